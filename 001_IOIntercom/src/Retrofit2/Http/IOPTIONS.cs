@@ -1,0 +1,16 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace IO.Intercom.Retrofit2.Http
+{
+    // Metadata.xml XPath interface reference: path="/api/package[@name='io.intercom.retrofit2.http']/interface[@name='OPTIONS']"
+    [Register("io/intercom/retrofit2/http/OPTIONS", "", "IO.Intercom.Retrofit2.Http.IOPTIONSInvoker")]
+    public interface IOPTIONS : IJavaObject, Java.Lang.Annotation.IAnnotation
+    {
+
+        // Metadata.xml XPath method reference: path="/api/package[@name='io.intercom.retrofit2.http']/interface[@name='OPTIONS']/method[@name='value' and count(parameter)=0]"
+        [Register ("value", "()Ljava/lang/String;", "GetValueHandler:IO.Intercom.Retrofit2.Http.IOPTIONSInvoker, MivoNix")]
+        string Value ();
+    }
+}

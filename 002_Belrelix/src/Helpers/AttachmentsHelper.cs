@@ -1,0 +1,54 @@
+namespace Belrelix.Helpers
+{
+    public static class AttachmentsHelper
+    {
+        /// <summary>
+        /// Lower-cased extension including the dot, e.g. "Cv.PDF" gives ".pdf". A name without a
+        /// dot makes LastIndexOf return -1 and Substring throw. A null name throws.
+        /// </summary>
+        public static string FileExtension(string name)
+        {
+            return name.Substring(name.LastIndexOf("." )).ToLower();
+        }
+        public static string DownloadAttachmentURL(string name, int docId)
+        {
+            string extension = FileExtension(name);
+            string uri;
+
+            // Only these three extensions use the image viewer endpoint. Everything else,
+            // uppercase ones included after lower-casing, uses the document endpoint.
+            if (extension.Equals(".jpg") || extension.Equals(".jpeg") || extension.Equals(".png"))
+            {
+                // The bearer token is sent in the query string, so the link authenticates itself
+                // wherever it is opened.
+                uri = Config.BaseUrl_Attachment + "document/viewimage/" + docId.ToString() +
+                              "?bearer=" + XamEssentialsPreference.BearerToken;
+            }
+            else
+            {
+                uri = Config.BaseUrl_Attachment + "document/viewdocument/" + docId.ToString() +
+                              "?bearer=" + XamEssentialsPreference.BearerToken;
+            }
+            return uri;
+        }
+
+        public static string DownloadEmailAttachmentURL(int docId)
+        {
+            string uri = Config.BaseUrl_Attachment + "document/emailattachment/" + docId.ToString() +
+                             "?bearer=" + XamEssentialsPreference.BearerToken;
+            return uri;
+        }
+
+        public static string GetFileName(string id, string contentType)
+        {
+            string fileName = string.Empty;
+
+            // Example: id "42", type "pdf" on 5 Mar gives "42-05_03_yyyy.pdf" with the current
+            // year. The date comes from local time.
+            fileName = id + "-" + StringFormatters.GetCurremtDate() + "."
+                       + contentType;
+
+            return fileName;
+        }
+    }
+}
