@@ -1,0 +1,18 @@
+// Stand-in for Xamarin.Essentials.Connectivity: the served package throws on this platform.
+// The console host is always on the network that reaches the API replacement.
+namespace Xamarin.Essentials
+{
+    public enum NetworkAccess
+    {
+        Unknown = 0,
+        None = 1,
+        Local = 2,
+        ConstrainedInternet = 3,
+        Internet = 4
+    }
+
+    public static class Connectivity
+    {
+        public static NetworkAccess NetworkAccess => NetworkAccess.Internet;
+    }
+}
