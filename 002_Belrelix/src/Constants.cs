@@ -132,6 +132,7 @@ namespace Belrelix
         /// </summary>
         public static string PAZE_SIZE = "10";
         public static int PAZE_SIZE_50 = 50;
+        public const int DEFAULT_ZERO = 0;
         public static string PAZE_SIZE10 = "10";
         public static string ACTION_RECEIVER = "com.belrelix.app.BelrelixBroadcastReceiver";
         public static string ACTION_RECEIVER_JOBS = "com.belrelix.app.BelrelixBroadcastReceiver.jobs";

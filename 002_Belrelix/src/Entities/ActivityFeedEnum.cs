@@ -13,6 +13,7 @@ namespace Belrelix.Entities
             Interview = 3, 
             Reports = 4, 
             Contacts = 5, 
+            Organisation = 6,
         }
 
         public enum ActivityType

@@ -6,7 +6,7 @@ using System.Threading.Tasks;
 using Belrelix.DTO;
 using Belrelix.DTO.Aggregates;
 using Belrelix.DTO.Candidate;
-using Belrelix.Entities.ActivityFeedEnum;
+using static Belrelix.Entities.ActivityFeedEnum;
 using Belrelix.Helpers;
 using Belrelix.Models;
 using Belrelix.Models.Aggregates;

@@ -2,7 +2,7 @@ using System.Net.Http;
 using System.Threading.Tasks;
 using Belrelix.DTO;
 using Belrelix.DTO.Interviews;
-using Belrelix.Entities.ActivityFeedEnum;
+using static Belrelix.Entities.ActivityFeedEnum;
 using Belrelix.Helpers;
 using Belrelix.Models.Common;
 using Belrelix.Utility;

@@ -12,6 +12,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using ListTypeConstants = Belrelix.Entities.BelrelixEntity.BelrelixTabs;
 
 namespace Belrelix.Services
 {

@@ -90,7 +90,7 @@ namespace Belrelix.Utility
         /// </summary>
         public static bool CanAddRemoveCandidate(int interviewId)
         {
-            UserAction _userAction = IsMyInterview(interviewId) ? UserAction.AddRemoveCandidatesMy : UserAction.AddRemoveCandidatesAll;
+            UserAction _userAction = IsMyInterview(interviewId) ? UserAction.InterviewAddRemoveCandidateMy : UserAction.InterviewAddRemoveCandidateAll;
             if (PermissionCheck.CheckPermission(UserModule.Interview, _userAction))
             {
                 return true;

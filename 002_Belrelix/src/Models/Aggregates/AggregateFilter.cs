@@ -111,10 +111,10 @@ namespace Belrelix.Models.Aggregates
                     nestedFilterList.Add
                     (
                         new NestedFilter(
-                            values: string.Empty,
-                            maxBuckets: 20,
-                            filterId: id,
-                            filterProperty: "Attributes.TypeId"
+                            searchTerm: string.Empty,
+                            size: 20,
+                            propertyTerm: id,
+                            propertyName: "Attributes.TypeId"
                         )
                     );
                 }

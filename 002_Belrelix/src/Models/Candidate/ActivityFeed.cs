@@ -1,5 +1,5 @@
 using System;
-using Belrelix.Entities.ActivityFeedEnum;
+using static Belrelix.Entities.ActivityFeedEnum;
 
 using Newtonsoft.Json;
 namespace Belrelix.Models.Candidate
@@ -21,7 +21,7 @@ public int? Id {get;set;}
 public int? EntityId {get;set;}
 
 public BelrelixEntityType EntityType {get;set;}
-public object Target {get;set;}
+public dynamic Target {get;set;}
 public DateTime? TimeStamp {get;set;}
 /// <summary>
 /// Computed from ActivityType on every read and has no setter; gives the enum member's name, or

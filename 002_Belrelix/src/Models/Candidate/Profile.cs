@@ -18,6 +18,8 @@ namespace Belrelix.Models.Candidate
             isChecked = false;
         }
 
+        public enum ProfileItemTypeEnum { CandidateLanguage = Constants.TYPE_LANG }
+
         public int viewType { get; set; }
 
         public int? Id { get; set; }
