@@ -1,6 +1,6 @@
 using System;
 using System.IO;
-using Belrelix.Helpers;
+using AndroidHost;
 using BelrelixApi;
 using Microsoft.AspNetCore.Builder;
 using Xunit;
@@ -22,6 +22,22 @@ namespace Belrelix.Tests
             BaseUrl = BelrelixApiServer.BaseAddress(App);
             Config.BaseUrl = BaseUrl;
             Xamarin.Essentials.Preferences.Folder = Path.Combine(Path.GetTempPath(), "belrelix-tests-" + Guid.NewGuid().ToString("N"));
+        }
+
+        /// <summary>Starts the app on the device as the launcher does; a new data folder is a fresh install.</summary>
+        public AndroidDevice Device(string dataDir = null) =>
+            AndroidDevice.Start(typeof(Belrelix.Droid.Activities.Others.LoginActivity).Assembly, BaseUrl,
+                dataDir ?? Path.Combine(Path.GetTempPath(), "belrelix-device-" + Guid.NewGuid().ToString("N")));
+
+        /// <summary>A fresh install, signed in through the login form.</summary>
+        public AndroidDevice SignedIn(string user = "recruiter@belrelix.test", string password = "secret123", string dataDir = null)
+        {
+            var device = Device(dataDir);
+            device.Type("etUsername", user);
+            device.Type("etPassword", password);
+            device.Tap("btnLogin");
+            Assert.Equal("BelrelixMainActivity", device.Activity);
+            return device;
         }
 
         public void Dispose() => App.StopAsync().GetAwaiter().GetResult();

@@ -8,7 +8,6 @@ using System;
 using System.IO;
 using Android.OS;
 using System.Net.Http;
-using Belrelix.CustomViews;
 using Belrelix.Helpers;
 using Java.Net;
 using System.Timers;

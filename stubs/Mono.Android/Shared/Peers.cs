@@ -29,11 +29,17 @@ namespace Android.Views
 
     public partial class View : Java.Lang.Object
     {
+        public View(Android.Content.Context context) { Context = context; }
+        public View(Android.Content.Context context, Android.Util.IAttributeSet attrs) : this(context) { }
+        public View(Android.Content.Context context, Android.Util.IAttributeSet attrs, int defStyleAttr) : this(context) { }
         protected View(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
     public partial class ViewGroup : View
     {
+        public ViewGroup(Android.Content.Context context) : base(context) { }
+        public ViewGroup(Android.Content.Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
+        public ViewGroup(Android.Content.Context context, Android.Util.IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         protected ViewGroup(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
@@ -73,16 +79,25 @@ namespace Android.Widget
 {
     public partial class LinearLayout : Android.Views.ViewGroup
     {
+        public LinearLayout(Android.Content.Context context) : base(context) { }
+        public LinearLayout(Android.Content.Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
+        public LinearLayout(Android.Content.Context context, Android.Util.IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         protected LinearLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
     public partial class FrameLayout : Android.Views.ViewGroup
     {
+        public FrameLayout(Android.Content.Context context) : base(context) { }
+        public FrameLayout(Android.Content.Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
+        public FrameLayout(Android.Content.Context context, Android.Util.IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         protected FrameLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
     public partial class ImageView : Android.Views.View
     {
+        public ImageView(Android.Content.Context context) : base(context) { }
+        public ImageView(Android.Content.Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
+        public ImageView(Android.Content.Context context, Android.Util.IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         protected ImageView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 }
@@ -91,6 +106,9 @@ namespace Android.Webkit
 {
     public partial class WebView : Android.Views.ViewGroup
     {
+        public WebView(Android.Content.Context context) : base(context) { }
+        public WebView(Android.Content.Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
+        public WebView(Android.Content.Context context, Android.Util.IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         protected WebView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 }

@@ -25,7 +25,7 @@ namespace Belrelix.Droid.Activities.Others
     /// Handling size and orientation changes itself means the activity is not recreated on those
     /// changes, so fields and the running login task survive them.
     /// </summary>
-    [Activity(Label = "", Theme = "@style/AppTheme", ConfigurationChanges = ConfigChanges.ScreenSize | ConfigChanges.Orientation,
+    [Activity(Label = "", MainLauncher = true, Theme = "@style/AppTheme", ConfigurationChanges = ConfigChanges.ScreenSize | ConfigChanges.Orientation,
     ScreenOrientation = ScreenOrientation.Portrait, WindowSoftInputMode = SoftInput.StateHidden | SoftInput.AdjustResize)]
 
     public class LoginActivity : AppCompatActivity

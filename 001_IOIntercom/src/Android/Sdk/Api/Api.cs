@@ -9,7 +9,7 @@ namespace IO.Intercom.Android.Sdk.Api
 	/// making an Android callable wrapper for this type, because the Java class already exists.
 	/// Every member below reaches the Java instance through JNI rather than holding its own state.
 	/// </summary>
-	[Android.Runtime.RegisterAttribute("io/intercom/android/sdk/api/Api", DoNotGenerateAcw=true)]
+	[global::Android.Runtime.RegisterAttribute("io/intercom/android/sdk/api/Api", DoNotGenerateAcw=true)]
 	public class Api : global::Java.Lang.Object
 	{
 

@@ -42,7 +42,7 @@ namespace IO.Intercom.Android.Sdk.Exceptions {
 
 		// A subclass or the framework may already have bound a Java instance; creating a second
 		// one here would orphan it.
-		if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+		if (this.Handle != IntPtr.Zero)
 			return;
 
 		// The message becomes a JNI local reference; a null message is passed to Java as null.

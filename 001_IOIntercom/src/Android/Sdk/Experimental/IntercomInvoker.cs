@@ -26,7 +26,7 @@ namespace IO.Intercom.Android.Sdk.Experimental {
 			get { return _members.ManagedPeerType; }
 		}
 
-		public override int UnreadConversationCount {
+		public unsafe override int UnreadConversationCount {
 			[Register ("getUnreadConversationCount", "()I", "GetGetUnreadConversationCountHandler")]
 			get {
 				const string __id = "getUnreadConversationCount.()I";
@@ -55,21 +55,21 @@ namespace IO.Intercom.Android.Sdk.Experimental {
 		}
 
 		[Register ("displayConversationsList", "()V", "GetDisplayConversationsListHandler")]
-		public override void DisplayConversationsList ()
+		public unsafe override void DisplayConversationsList ()
 		{
 			const string __id = "displayConversationsList.()V";
 			_members.InstanceMethods.InvokeAbstractVoidMethod (__id, this, null);
 		}
 
 		[Register ("displayHelpCenter", "()V", "GetDisplayHelpCenterHandler")]
-		public override void DisplayHelpCenter ()
+		public unsafe override void DisplayHelpCenter ()
 		{
 			const string __id = "displayHelpCenter.()V";
 			_members.InstanceMethods.InvokeAbstractVoidMethod (__id, this, null);
 		}
 
 		[Register ("displayMessageComposer", "()V", "GetDisplayMessageComposerHandler")]
-		public override void DisplayMessageComposer ()
+		public unsafe override void DisplayMessageComposer ()
 		{
 			const string __id = "displayMessageComposer.()V";
 			_members.InstanceMethods.InvokeAbstractVoidMethod (__id, this, null);
@@ -95,14 +95,14 @@ namespace IO.Intercom.Android.Sdk.Experimental {
 		}
 
 		[Register ("displayMessenger", "()V", "GetDisplayMessengerHandler")]
-		public override void DisplayMessenger ()
+		public unsafe override void DisplayMessenger ()
 		{
 			const string __id = "displayMessenger.()V";
 			_members.InstanceMethods.InvokeAbstractVoidMethod (__id, this, null);
 		}
 
 		[Register ("handlePushMessage", "()V", "GetHandlePushMessageHandler")]
-		public override void HandlePushMessage ()
+		public unsafe override void HandlePushMessage ()
 		{
 			const string __id = "handlePushMessage.()V";
 			_members.InstanceMethods.InvokeAbstractVoidMethod (__id, this, null);
@@ -122,7 +122,7 @@ namespace IO.Intercom.Android.Sdk.Experimental {
 		}
 
 		[Register ("hideMessenger", "()V", "GetHideMessengerHandler")]
-		public override void HideMessenger ()
+		public unsafe override void HideMessenger ()
 		{
 			const string __id = "hideMessenger.()V";
 			_members.InstanceMethods.InvokeAbstractVoidMethod (__id, this, null);
@@ -232,7 +232,7 @@ namespace IO.Intercom.Android.Sdk.Experimental {
 		}
 
 		[Register ("shutdown", "()V", "GetShutdownHandler")]
-		public override void Shutdown ()
+		public unsafe override void Shutdown ()
 		{
 			const string __id = "shutdown.()V";
 			_members.InstanceMethods.InvokeAbstractVoidMethod (__id, this, null);

@@ -27,7 +27,7 @@ namespace IO.Intercom.Android.Sdk.State {
 		}
 
 		[global::Android.Runtime.RegisterAttribute ("bottomPadding", "()I", "GetBottomPaddingHandler")]
-		public override int BottomPadding ()
+		public unsafe override int BottomPadding ()
 		{
 			// The string must match the Java name and JNI signature exactly; "()I" means no
 			// arguments and an int return, and a mismatch fails only at call time.
@@ -36,7 +36,7 @@ namespace IO.Intercom.Android.Sdk.State {
 		}
 
 		[global::Android.Runtime.RegisterAttribute ("conversations", "()Ljava/util/List;", "GetConversationsHandler")]
-		public override global::System.Collections.Generic.IList<global::IO.Intercom.Android.Sdk.Models.Conversation> Conversations ()
+		public unsafe override global::System.Collections.Generic.IList<global::IO.Intercom.Android.Sdk.Models.Conversation> Conversations ()
 		{
 			// TransferLocalRef hands the wrapper the call's local reference, so the returned list
 			// reads the live Java list instead of a copy.
@@ -44,7 +44,7 @@ namespace IO.Intercom.Android.Sdk.State {
 		}
 
 		[global::Android.Runtime.RegisterAttribute ("dismissedPartIds", "()Ljava/util/Set;", "GetDismissedPartIdsHandler")]
-		public override global::System.Collections.Generic.ICollection<string> DismissedPartIds ()
+		public unsafe override global::System.Collections.Generic.ICollection<string> DismissedPartIds ()
 		{
 			// The Java Set is exposed as an ICollection; duplicates are never present because the
 			// Java side is a set.
@@ -52,31 +52,31 @@ namespace IO.Intercom.Android.Sdk.State {
 		}
 
 		[global::Android.Runtime.RegisterAttribute ("launcherVisibility", "()Lio/intercom/android/sdk/Intercom$Visibility;", "GetLauncherVisibilityHandler")]
-		public override global::IO.Intercom.Android.Sdk.Intercom.Visibility LauncherVisibility ()
+		public unsafe override global::IO.Intercom.Android.Sdk.Intercom.Visibility LauncherVisibility ()
 		{
 			return global::Java.Lang.Object.GetObject<global::IO.Intercom.Android.Sdk.Intercom.Visibility> (_members.InstanceMethods.InvokeAbstractObjectMethod ("launcherVisibility.()Lio/intercom/android/sdk/Intercom$Visibility;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		[global::Android.Runtime.RegisterAttribute ("notificationVisibility", "()Lio/intercom/android/sdk/Intercom$Visibility;", "GetNotificationVisibilityHandler")]
-		public override global::IO.Intercom.Android.Sdk.Intercom.Visibility NotificationVisibility ()
+		public unsafe override global::IO.Intercom.Android.Sdk.Intercom.Visibility NotificationVisibility ()
 		{
 			return global::Java.Lang.Object.GetObject<global::IO.Intercom.Android.Sdk.Intercom.Visibility> (_members.InstanceMethods.InvokeAbstractObjectMethod ("notificationVisibility.()Lio/intercom/android/sdk/Intercom$Visibility;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		[global::Android.Runtime.RegisterAttribute ("pausedHostActivity", "()Landroid/app/Activity;", "GetPausedHostActivityHandler")]
-		public override global::Android.App.Activity PausedHostActivity ()
+		public unsafe override global::Android.App.Activity PausedHostActivity ()
 		{
 			return global::Java.Lang.Object.GetObject<global::Android.App.Activity> (_members.InstanceMethods.InvokeAbstractObjectMethod ("pausedHostActivity.()Landroid/app/Activity;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		[global::Android.Runtime.RegisterAttribute ("resumedHostActivity", "()Landroid/app/Activity;", "GetResumedHostActivityHandler")]
-		public override global::Android.App.Activity ResumedHostActivity ()
+		public unsafe override global::Android.App.Activity ResumedHostActivity ()
 		{
 			return global::Java.Lang.Object.GetObject<global::Android.App.Activity> (_members.InstanceMethods.InvokeAbstractObjectMethod ("resumedHostActivity.()Landroid/app/Activity;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		[global::Android.Runtime.RegisterAttribute ("toBuilder", "()Lio/intercom/android/sdk/state/OverlayState$Builder;", "GetToBuilderHandler")]
-		public override global::IO.Intercom.Android.Sdk.State.OverlayState.Builder ToBuilder ()
+		public unsafe override global::IO.Intercom.Android.Sdk.State.OverlayState.Builder ToBuilder ()
 		{
 			return global::Java.Lang.Object.GetObject<global::IO.Intercom.Android.Sdk.State.OverlayState.Builder> (_members.InstanceMethods.InvokeAbstractObjectMethod ("toBuilder.()Lio/intercom/android/sdk/state/OverlayState$Builder;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
 		}

@@ -28,7 +28,7 @@ namespace IO.Intercom.Com.Bumptech.Glide.Load.Resource.Drawable {
         protected UnitDrawableDecoder (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
         [Register (".ctor", "()V", "")]
-        public UnitDrawableDecoder () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        public unsafe UnitDrawableDecoder () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             // When Java created this peer first, Handle is already set, and building a second Java
             // object here would leave that one without a managed match.

@@ -1,0 +1,16 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace IO.Intercom.Android.Sdk.Overlay {
+
+	[global::Android.Runtime.Register ("io/intercom/android/sdk/overlay/OverlayPresenter", DoNotGenerateAcw=true)]
+	public partial class OverlayPresenter : global::Java.Lang.Object {
+		internal static readonly JniPeerMembers _members = new XAPeerMembers ("io/intercom/android/sdk/overlay/OverlayPresenter", typeof (OverlayPresenter));
+		internal static IntPtr class_ref => _members.JniPeerType.PeerReference.Handle;
+		public override JniPeerMembers JniPeerMembers => _members;
+		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
+		protected override Type ThresholdType => _members.ManagedPeerType;
+		protected OverlayPresenter (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}

@@ -1,0 +1,138 @@
+// Stand-in for Android.Graphics and Android.Graphics.Drawables: colours are real ARGB values,
+// bitmaps keep the encoded bytes they came from, drawing does nothing.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+
+namespace Android.Graphics
+{
+    public struct Color
+    {
+        readonly int argb;
+        public Color(int argb) { this.argb = argb; }
+        public Color(int r, int g, int b) : this(r, g, b, 255) { }
+        public Color(int r, int g, int b, int a) { argb = (a & 0xFF) << 24 | (r & 0xFF) << 16 | (g & 0xFF) << 8 | (b & 0xFF); }
+        public byte A => (byte)(argb >> 24);
+        public byte R => (byte)(argb >> 16);
+        public byte G => (byte)(argb >> 8);
+        public byte B => (byte)argb;
+        public int ToArgb() => argb;
+        public static implicit operator int(Color c) => c.argb;
+        public static bool operator ==(Color a, Color b) => a.argb == b.argb;
+        public static bool operator !=(Color a, Color b) => a.argb != b.argb;
+        public override bool Equals(object o) => o is Color c && c.argb == argb;
+        public override int GetHashCode() => argb;
+        public override string ToString() => $"Color [A={A}, R={R}, G={G}, B={B}]";
+        public static Color Rgb(int r, int g, int b) => new Color(r, g, b);
+        public static Color Argb(int a, int r, int g, int b) => new Color(r, g, b, a);
+
+        static readonly Dictionary<string, int> Names = new Dictionary<string, int>
+        {
+            ["black"] = unchecked((int)0xFF000000), ["darkgray"] = unchecked((int)0xFF444444), ["gray"] = unchecked((int)0xFF888888),
+            ["lightgray"] = unchecked((int)0xFFCCCCCC), ["white"] = -1, ["red"] = unchecked((int)0xFFFF0000), ["green"] = unchecked((int)0xFF00FF00),
+            ["blue"] = unchecked((int)0xFF0000FF), ["yellow"] = unchecked((int)0xFFFFFF00), ["cyan"] = unchecked((int)0xFF00FFFF),
+            ["magenta"] = unchecked((int)0xFFFF00FF), ["aqua"] = unchecked((int)0xFF00FFFF), ["fuchsia"] = unchecked((int)0xFFFF00FF),
+            ["darkgrey"] = unchecked((int)0xFF444444), ["grey"] = unchecked((int)0xFF888888), ["lightgrey"] = unchecked((int)0xFFCCCCCC),
+            ["lime"] = unchecked((int)0xFF00FF00), ["maroon"] = unchecked((int)0xFF800000), ["navy"] = unchecked((int)0xFF000080),
+            ["olive"] = unchecked((int)0xFF808000), ["purple"] = unchecked((int)0xFF800080), ["silver"] = unchecked((int)0xFFC0C0C0),
+            ["teal"] = unchecked((int)0xFF008080),
+        };
+
+        // "#RRGGBB", "#AARRGGBB" or one of Android's colour names; anything else is an error.
+        public static Color ParseColor(string colorString)
+        {
+            if (colorString != null && colorString.StartsWith("#") && (colorString.Length == 7 || colorString.Length == 9)
+                && uint.TryParse(colorString.Substring(1), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out uint v))
+                return new Color(unchecked((int)(colorString.Length == 7 ? v | 0xFF000000 : v)));
+            if (colorString != null && Names.TryGetValue(colorString.ToLowerInvariant(), out int named)) return new Color(named);
+            throw new ArgumentException("Unknown color");
+        }
+
+        public static Color Transparent => new Color(0);
+    }
+
+    public partial class Bitmap : Java.Lang.Object
+    {
+        // The encoded image (as picked or downloaded); Compress writes it back out unchanged.
+        internal byte[] Bytes { get; }
+        internal Bitmap(byte[] bytes, int width = 0, int height = 0) { Bytes = bytes; Width = width; Height = height; }
+        public int Width { get; }
+        public int Height { get; }
+        public bool Compress(CompressFormat format, int quality, Stream stream) { if (Bytes != null) stream.Write(Bytes, 0, Bytes.Length); return Bytes != null; }
+        public static Bitmap CreateScaledBitmap(Bitmap src, int dstWidth, int dstHeight, bool filter) => new Bitmap(src.Bytes, dstWidth, dstHeight);
+
+        public sealed class CompressFormat : Java.Lang.Object
+        {
+            public static CompressFormat Jpeg { get; } = new CompressFormat();
+            public static CompressFormat Png { get; } = new CompressFormat();
+        }
+    }
+
+    public static class BitmapFactory
+    {
+        public static Bitmap DecodeByteArray(byte[] data, int offset, int length) => data == null ? null : new Bitmap(data.AsSpan(offset, length).ToArray());
+        public static Bitmap DecodeStream(Stream stream) { var ms = new MemoryStream(); stream.CopyTo(ms); return new Bitmap(ms.ToArray()); }
+    }
+
+    public partial class Rect : Java.Lang.Object
+    {
+        public Rect() { }
+        public Rect(int left, int top, int right, int bottom) { Left = left; Top = top; Right = right; Bottom = bottom; }
+        public int Left { get; set; }
+        public int Top { get; set; }
+        public int Right { get; set; }
+        public int Bottom { get; set; }
+    }
+
+    [Flags]
+    public enum PaintFlags { AntiAlias = 1 }
+
+    public partial class Paint : Java.Lang.Object
+    {
+        public Paint() { }
+        public Paint(PaintFlags flags) { }
+        public Color Color { get; set; }
+        public float TextSize { get; set; } = 12;
+        public Align TextAlign { get; set; }
+
+        public sealed class Align : Java.Lang.Object
+        {
+            public static Align Center { get; } = new Align();
+        }
+    }
+
+    public partial class Canvas : Java.Lang.Object
+    {
+        public void DrawText(string text, float x, float y, Paint paint) { }
+    }
+
+    public partial class ColorFilter : Java.Lang.Object { }
+
+    public enum Format { Unknown = 0, Translucent = -3, Transparent = -2, Opaque = -1 }
+}
+
+namespace Android.Graphics.Drawables
+{
+    public partial class Drawable
+    {
+        public Rect Bounds { get; set; } = new Rect();
+        public virtual int IntrinsicWidth => -1;
+        public virtual int IntrinsicHeight => -1;
+        public virtual int Opacity => (int)Format.Translucent;
+        public virtual void Draw(Canvas canvas) { }
+        public virtual void SetAlpha(int alpha) { }
+        public virtual void SetColorFilter(ColorFilter colorFilter) { }
+        public void SetBounds(int left, int top, int right, int bottom) => Bounds = new Rect(left, top, right, bottom);
+    }
+
+    public enum ShapeType { Rectangle = 0, Oval = 1, Line = 2, Ring = 3 }
+
+    public partial class GradientDrawable : Drawable
+    {
+        public void SetColor(int argb) { }
+        public void SetStroke(int width, int color) { }
+        public void SetCornerRadius(float radius) { }
+        public void SetShape(ShapeType shape) { }
+    }
+}
