@@ -360,10 +360,6 @@ namespace Android.Support.V4.App
         public override bool IsViewFromObject(Android.Views.View view, Java.Lang.Object obj) => ((Fragment)obj).View == view;
     }
 
-    public abstract partial class FragmentStatePagerAdapter : FragmentPagerAdapter
-    {
-        protected FragmentStatePagerAdapter(FragmentManager fm) : base(fm) { }
-    }
 }
 
 namespace Android.Support.V4.Content
@@ -448,7 +444,7 @@ namespace Android.Support.V4.View
             {
                 if (adapter != null)
                 {
-                    adapter.Changed -= Queue;
+                    adapter.Changed -= DataChanged;
                     adapter.StartUpdate(this);
                     foreach (var kv in items) adapter.DestroyItem(this, kv.Key, kv.Value);
                     adapter.FinishUpdate(this);
@@ -456,12 +452,13 @@ namespace Android.Support.V4.View
                 }
                 adapter = value;
                 current = 0;
-                if (adapter != null) adapter.Changed += Queue;
+                if (adapter != null) adapter.Changed += DataChanged;
                 Queue();
                 AdapterChanged?.Invoke();
             }
         }
         internal event Action AdapterChanged;
+        void DataChanged() { Queue(); AdapterChanged?.Invoke(); }
 
         public int CurrentItem { get => current; set => SetCurrentItem(value, true); }
         public void SetCurrentItem(int item, bool smoothScroll)
@@ -713,15 +710,6 @@ namespace Android.Support.V7.Widget
         public AppCompatImageButton(Context context, IAttributeSet attrs) : base(context, attrs) { }
     }
 
-    public partial class CardView : FrameLayout
-    {
-        public CardView(Context context) : base(context) { }
-        public CardView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public float Radius { get; set; }
-        public float CardElevation { get; set; }
-        public void SetCardBackgroundColor(Color color) { }
-    }
-
     public partial class SearchView : LinearLayoutCompat
     {
         public SearchView(Context context) : base(context) { Build(); }
@@ -821,6 +809,7 @@ namespace Android.Support.V7.Widget
             adapter?.Attached.Remove(this);
             adapter = value;
             adapter?.Attached.Add(this);
+            if (layout != null) layout.First = 0;
             Queue();
         }
         public LayoutManager GetLayoutManager() => layout;
@@ -919,8 +908,9 @@ namespace Android.Support.V7.Widget
         public abstract partial class LayoutManager : Java.Lang.Object
         {
             internal RecyclerView Recycler;
+            int first;
             /// <summary>The first row on screen; ten rows fit.</summary>
-            internal int First;
+            internal int First { get => Math.Min(first, ItemCount - ChildCount); set => first = value; }
             public int ItemCount => Recycler?.adapter?.ItemCount ?? 0;
             public int ChildCount => Math.Min(10, ItemCount);
             public Android.Views.View GetChildAt(int index) => Recycler?.GetChildAt(First + index);
@@ -968,12 +958,6 @@ namespace Android.Support.V7.Widget
         public int FindLastVisibleItemPosition() => ItemCount == 0 ? RecyclerView.NoPosition : First + ChildCount - 1;
         public int FindLastCompletelyVisibleItemPosition() => FindLastVisibleItemPosition();
         public void ScrollToPositionWithOffset(int position, int offset) { }
-    }
-
-    public partial class GridLayoutManager : LinearLayoutManager
-    {
-        public GridLayoutManager(Context context, int spanCount) : base(context) { SpanCount = spanCount; }
-        public int SpanCount { get; set; }
     }
 }
 

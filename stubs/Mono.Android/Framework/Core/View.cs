@@ -74,7 +74,6 @@ namespace Android.Views
         public event EventHandler<TouchEventArgs> Touch;
         public event EventHandler<HoverEventArgs> Hover;
         public event EventHandler<FocusChangeEventArgs> FocusChange;
-        public event EventHandler<KeyEventArgs> KeyPress;
 
         public virtual bool PerformClick()
         {
@@ -183,25 +182,10 @@ namespace Android.Views
             public bool Handled { get; set; }
             public bool HasFocus { get; }
         }
-        public class KeyEventArgs : EventArgs
-        {
-            public KeyEventArgs(bool handled, Keycode keyCode, KeyEvent e) { Handled = handled; KeyCode = keyCode; Event = e; }
-            public bool Handled { get; set; }
-            public Keycode KeyCode { get; }
-            public KeyEvent Event { get; }
-        }
     }
 
     public enum LayerType { None = 0, Software = 1, Hardware = 2 }
     public enum FeedbackConstants { LongPress = 0, VirtualKey = 1 }
-    public enum Keycode { Back = 4, Enter = 66 }
-    public enum KeyEventActions { Down = 0, Up = 1 }
-
-    public partial class KeyEvent : Java.Lang.Object
-    {
-        public KeyEventActions Action { get; set; }
-    }
-
     public partial class MotionEvent : Java.Lang.Object
     {
         public MotionEvent(MotionEventActions action) { Action = action; }
@@ -308,10 +292,8 @@ namespace Android.Views
         public void SetFlags(WindowManagerFlags flags, WindowManagerFlags mask) { }
         public void AddFlags(WindowManagerFlags flags) { }
         public void ClearFlags(WindowManagerFlags flags) { }
-        public void RequestFeature(WindowFeatures feature) { }
     }
 
-    public enum WindowFeatures { NoTitle = 1 }
 
     public partial class WindowManagerLayoutParams : ViewGroup.LayoutParams
     {

@@ -198,12 +198,6 @@ namespace Android.Widget
         public Switch(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
     }
 
-    public partial class ToggleButton : CompoundButton
-    {
-        public ToggleButton(Context context) : base(context) { }
-        public ToggleButton(Context context, IAttributeSet attrs) : base(context, attrs) { }
-    }
-
     public partial class RadioButton : CompoundButton
     {
         public RadioButton(Context context) : base(context) { }
@@ -481,20 +475,6 @@ namespace Android.Widget
         public int DividerHeight { get; set; }
         public void AddHeaderView(View v) { }
         public void AddFooterView(View v) { }
-    }
-
-    public partial class GridView : AbsListView
-    {
-        public GridView(Context context) : base(context) { }
-        public GridView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public int NumColumns { get; set; }
-    }
-
-    public partial class Spinner : AdapterView<ISpinnerAdapter>
-    {
-        public Spinner(Context context) : base(context) { }
-        public Spinner(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public Java.Lang.Object SelectedItem => SelectedItemPosition < 0 ? null : Adapter?.GetItem(SelectedItemPosition);
     }
 
     public partial interface IExpandableListAdapter : IJavaObject
