@@ -9,5 +9,9 @@ namespace Belrelix.Models.Notification
         public int Id { get; set; }
         public int EntityType { get; set; }
         public int? EntityId { get; set; }
+        public string Title { get; set; }
+        public string Message { get; set; }
+        public bool Read { get; set; }
+        public System.DateTime? CreatedDate { get; set; }
     }
 }

@@ -661,6 +661,19 @@ namespace Belrelix.Droid.Activities.Candidates
                 Android.Support.V4.App.Fragment fragmentInterview = new CandidateInterviewsFragment();
                 fragmentInterview.Arguments = bundleInterview;
                 adapterVP.AddFragment(fragmentInterview, "Interview");
+
+                // Questionnaire and video screening fragments
+                Bundle bundleQuestionnaire = new Bundle();
+                bundleQuestionnaire.PutInt("CandiadteId", candidateId);
+                Android.Support.V4.App.Fragment fragmentQuestionnaire = new QuestionnaireFragment();
+                fragmentQuestionnaire.Arguments = bundleQuestionnaire;
+                adapterVP.AddFragment(fragmentQuestionnaire, GetString(Resource.String.questionnaires));
+
+                Bundle bundleVideoScreening = new Bundle();
+                bundleVideoScreening.PutInt("CandiadteId", candidateId);
+                Android.Support.V4.App.Fragment fragmentVideoScreening = new VideoScreeningFragment();
+                fragmentVideoScreening.Arguments = bundleVideoScreening;
+                adapterVP.AddFragment(fragmentVideoScreening, GetString(Resource.String.videoScreening));
             }
 
             // Score card fragment

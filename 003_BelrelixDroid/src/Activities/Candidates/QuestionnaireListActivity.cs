@@ -19,7 +19,7 @@ using Belrelix.Models.Common;
 using Belrelix.Services;
 using BelrelixAndroid.AndroidHelpers;
 using Newtonsoft.Json;
-using Constants = Belrelix.Droid.AndroidHelpers.Constants;
+using Constants = Belrelix.Constants;
 using Exception = System.Exception;
 
 namespace Belrelix.Droid.Activities.Candidates
@@ -197,7 +197,7 @@ namespace Belrelix.Droid.Activities.Candidates
             }
 
             progressDialog = AppHelper.CreateCustomProgressBar(this); 
-            AppHelper.ShowProgressDialog(progressDialog, Belrelix.Droid.AndroidHelpers.Constants.LOADING);
+            AppHelper.ShowProgressDialog(progressDialog, Constants.LOADING);
 
             string fileExtension = AttachmentsHelper.FileExtension(docName);
             var outputDirs = GetExternalFilesDir(null) + "/download/";
@@ -331,13 +331,13 @@ namespace Belrelix.Droid.Activities.Candidates
                         AppHelper.DismissProgressDialog(progressDialog);
                         // Exceptions are matched on message text: one equal to the 429 status
                         // constant logs the user out, and any other is shown as a timeout.
-                        if (ex.Message.Equals(Belrelix.Droid.AndroidHelpers.Constants.STATUS_CODE_429))
+                        if (ex.Message.Equals(Constants.STATUS_CODE_429))
                         {
                             Utility.UserLogout.Logout(this);
                         }
                         else
                         {
-                            MyToast.ToastShort(this,Belrelix.Droid.AndroidHelpers.Constants.TIMEOUT_ERROR);
+                            MyToast.ToastShort(this,Constants.TIMEOUT_ERROR);
                         }
                     });
                 }
@@ -362,7 +362,7 @@ namespace Belrelix.Droid.Activities.Candidates
                     else
                     {
                         AppHelper.DismissProgressDialog(progressDialog);
-                        MyToast.ToastShort(this, Belrelix.Droid.AndroidHelpers.Constants.CONNECTION_MESG);
+                        MyToast.ToastShort(this, Constants.CONNECTION_MESG);
                     }
 
 

@@ -15,7 +15,6 @@ using Belrelix.Droid.Adapters.Candidates;
 using Belrelix.Droid.AndroidHelpers;
 using Belrelix.Droid.Receivers;
 using Belrelix.Droid.Utility;
-using Belrelix.Maual.Client.Library.Common;
 using Belrelix.Models.Candidate;
 using Belrelix.Models.Common;
 using Belrelix.Models.Lookups;

@@ -19,7 +19,6 @@ using Belrelix.Models.Contacts;
 using Belrelix.Models.Lookups;
 using Belrelix.Services;
 using Belrelix.Utility;
-using Constants = Belrelix.Utility.Constants;
 using IconSizes = Belrelix.Entities.BelrelixEntity.IconSizes;
 
 namespace Belrelix.Droid.Activities.Crm_Contact
@@ -390,11 +389,11 @@ namespace Belrelix.Droid.Activities.Crm_Contact
                 {
                     // Errors are told apart by comparing the exception message with the
                     // status-code constants. A 429 logs the user out instead of showing a message.
-                    if (ex.Message.Equals(Belrelix.Utility.Constants.STATUS_CODE_429))
+                    if (ex.Message.Equals(Constants.STATUS_CODE_429))
                     {
                         UserLogout.Logout(this);
                     }
-                    else if (ex.Message.Equals(Belrelix.Utility.Constants.STATUS_CODE_404))
+                    else if (ex.Message.Equals(Constants.STATUS_CODE_404))
                     {
                         MyToast.CustomToastShort(this, GetString(Resource.String.err_record_does_not_exist), Resource.Drawable.error_toast);
                     }
@@ -521,11 +520,11 @@ namespace Belrelix.Droid.Activities.Crm_Contact
                 }
                 catch (Exception ex)
                 {
-                    if (ex.Message.Equals(Belrelix.Utility.Constants.STATUS_CODE_429))
+                    if (ex.Message.Equals(Constants.STATUS_CODE_429))
                     {
                         UserLogout.Logout(this);
                     }
-                    else if (ex.Message.Equals(Belrelix.Utility.Constants.STATUS_CODE_404))
+                    else if (ex.Message.Equals(Constants.STATUS_CODE_404))
                     {
                         MyToast.CustomToastShort(this, GetString(Resource.String.err_record_does_not_exist), Resource.Drawable.error_toast);
                     }
@@ -563,7 +562,7 @@ namespace Belrelix.Droid.Activities.Crm_Contact
                 }
                 catch (Exception ex)
                 {
-                    if (ex.Message.Equals(Belrelix.Utility.Constants.STATUS_CODE_429))
+                    if (ex.Message.Equals(Constants.STATUS_CODE_429))
                     {
                         UserLogout.Logout(this);
                         return;

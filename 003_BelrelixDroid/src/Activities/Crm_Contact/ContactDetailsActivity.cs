@@ -543,6 +543,7 @@ namespace Belrelix.Droid.Activities.Crm_Contact
             try
             {
                 isContact = response.IsContact;
+                email = StringFormatters.GetContactEmail(response.Emails);
                 if (isContact)
                 {
                     // The large name includes the prefix. The collapsed toolbar title uses only
@@ -739,7 +740,7 @@ namespace Belrelix.Droid.Activities.Crm_Contact
             }
             else
             {
-                linContactStatus.Visibility = ViewStates.Gone;
+                linContactStatus.Visibility = ViewStates.Visible;
 
                 // Value "1" shows the connect action. Other values show the status text, with
                 // special messages for "4" and "5".

@@ -13,7 +13,6 @@ using Belrelix.Droid.Adapters.Interviews;
 using Android.Views;
 using Belrelix.Services;
 using Belrelix.Droid.AndroidHelpers;
-using Belrelix.Models.Generic;
 using Belrelix.Entities;
 using BelrelixAndroid.AndroidHelpers;
 using Newtonsoft.Json;

@@ -13,7 +13,7 @@ using Belrelix.Droid.Adapters.Jobs;
 using Belrelix.Droid.AndroidHelpers;
 using Belrelix.Droid.Fragments.Jobs;
 using Belrelix.Droid.Utility;
-using Belrelix.Entities.BelrelixEntity;
+using static Belrelix.Entities.BelrelixEntity;
 using Belrelix.Models.Jobs;
 using Belrelix.Models.Lookups;
 using Belrelix.Services;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Android.OS;
@@ -232,12 +233,36 @@ namespace Belrelix.Droid.Activities.Jobs
 
         #region Service Calls
         /// <summary>
-        /// Only shows the offline toast when the host can't be reached; it never fetches anything
-        /// or calls LoadOrganization, so the list stays as it is.
+        /// Organisation records of the CRM search, as OrganizationList rows.
         /// </summary>
         async Task GetOrganizations(Dictionary<string, string> orgData, CancellationToken ct)
         {
-            if (!Connectivity.IsHostReachable())
+            if (Connectivity.IsHostReachable())
+            {
+                try
+                {
+                    ct.ThrowIfCancellationRequested();
+                    var result = await _crmService.GetContactsByFilter(orgData);
+                    ct.ThrowIfCancellationRequested();
+                    lstOrganization = result?.Data?.Where(p => !p.IsContact).Select(p => new OrganizationList { Id = p.Id, Name = p.Organisation?.Name ?? p.FirstName }).ToList();
+                    RunOnUiThread(() => LoadOrganization(lstOrganization));
+                }
+                catch (Exception ex)
+                {
+                    RunOnUiThread(() =>
+                    {
+                        if (ex.Message.Equals(Constants.STATUS_CODE_429))
+                        {
+                            Utility.UserLogout.Logout(this);
+                        }
+                        else
+                        {
+                            MyToast.ToastShort(this, Constants.TIMEOUT_ERROR);
+                        }
+                    });
+                }
+            }
+            else
             {
                 RunOnUiThread(() => {
                     MyToast.ToastShort(this, Constants.CONNECTION_MESG);

@@ -128,6 +128,24 @@ namespace Belrelix.Droid.Activities.Others
             Fragment fragment = null;
             switch (item)
             {
+                case "Dashboard":
+                    fragment = new Fragments.Others.DashboardFragment();
+                    break;
+                case "Contacts":
+                    fragment = new Fragments.Crm_Contact.ContactsFragment();
+                    break;
+                case "Jobs":
+                    fragment = new Fragments.Jobs.JobsFragment();
+                    break;
+                case "Candidates":
+                    fragment = new Fragments.Candidates.CandidatesFragment();
+                    break;
+                case "Interviews":
+                    fragment = new Fragments.Interviews.InterviewFragment();
+                    break;
+                case "Notifications":
+                    fragment = new Fragments.Others.NotificationsFragment();
+                    break;
                 case "Logout":
                     UserLogout.Logout(this);
                     break;

@@ -150,7 +150,7 @@ namespace Belrelix.Droid.Adapters.Candidates
                         // The privacy marker and long-press handlers are attached only to comments
                         // written by the signed-in user. Other comments have their drawable
                         // cleared, because a recycled row may still carry a marker.
-                        if (objReport.User != null && objReport.User.Equals(Utility.UserData.GetCurrentUserName()))
+                        if (objReport.User != null && objReport.User.Equals(Belrelix.Utility.UserData.GetCurrentUserName()))
                         {
                             // The first test below covers a note hidden from every audience, which
                             // gets a grey personal marker. The second covers a note visible to
@@ -158,7 +158,7 @@ namespace Belrelix.Droid.Adapters.Candidates
                             // Any other partial visibility gets the orange personal marker. A note
                             // visible to all audiences matches none of the tests, so the row keeps
                             // whatever drawable it already had.
-                            var note = objReport.Target.NotePrivacy;
+                            var note = objReport.Target.NotePrivacy.ToObject<Belrelix.Models.Common.PrivacyVM>();
                             //hides all privacy settings
                             if (!note.ShowAdmin && !note.ShowExternal && !note.ShowManager && !note.ShowPublic && !note.ShowUser)
                                 FontIcons.SetDrawableRightIcon(context, vh.tvATTitle, Resource.String.Personal, Resource.Color.Grey_300, IconSizes.ICON_16);
@@ -332,9 +332,9 @@ namespace Belrelix.Droid.Adapters.Candidates
 
                         // Unlike the comment case, this calls Equals on User without a null check,
                         // so a review with no user throws here.
-                        if (objReport.User.Equals(Utility.UserData.GetCurrentUserName()))
+                        if (objReport.User.Equals(Belrelix.Utility.UserData.GetCurrentUserName()))
                         {
-                            var retPrivacy = objReport.Target.ReviewPrivacy;
+                            var retPrivacy = objReport.Target.ReviewPrivacy.ToObject<Belrelix.Models.Common.PrivacyVM>();
                             // This uses the same three privacy rules as comments. A review visible
                             // to every audience gets no new marker.
                             if (!retPrivacy.ShowAdmin && !retPrivacy.ShowExternal && !retPrivacy.ShowManager && !retPrivacy.ShowPublic && !retPrivacy.ShowUser)

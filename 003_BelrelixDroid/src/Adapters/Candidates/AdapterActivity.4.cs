@@ -11,7 +11,6 @@ using Android.Widget;
 using Java.Util;
 
 using Belrelix.Droid.AndroidHelpers;
-using Belrelix.Droid.Constants;
 using Belrelix.Entities;
 using Belrelix.Models.Candidate;
 using Belrelix.Models.Common;

@@ -11,7 +11,6 @@ using Android.Content;
 using Android.Content.Res;
 using Belrelix.Droid.AndroidHelpers;
 using Belrelix.Models.Candidate;
-using Belrelix.Droid.Helpers;
 using Belrelix.Utility;
 
 namespace Belrelix.Droid.Adapters.Candidates

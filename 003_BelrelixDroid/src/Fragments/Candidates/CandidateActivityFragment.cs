@@ -23,7 +23,7 @@ using Belrelix.Models.Common;
 using Belrelix.Services;
 using BelrelixAndroid.AndroidHelpers;
 using Newtonsoft.Json;
-using Constants = Belrelix.Droid.Utility.Constants;
+using Constants = Belrelix.Constants;
 
 namespace Belrelix.Droid.Fragments.Candidates
 {
@@ -125,7 +125,7 @@ namespace Belrelix.Droid.Fragments.Candidates
                     // 20 + 1 = 3. This assumes the server pages by the same size as
                     // Constants.PAZE_SIZE_20; if the request size differs, pages are skipped or
                     // repeated.
-                    currentPage = (adapter.ItemCount - 1) / Constants.PAZE_SIZE_20 + 1;
+                    currentPage = (adapter.ItemCount - 1) / Constants.PAZE_SIZE_10 + 1;
                     Handler handler = new Handler();
                     Action runnable = async () =>
                     {

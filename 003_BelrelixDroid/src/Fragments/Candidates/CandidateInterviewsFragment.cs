@@ -15,7 +15,6 @@ using Newtonsoft.Json;
 using Belrelix.Models.Candidate;
 using Belrelix.Droid.AndroidHelpers;
 using Belrelix.Utility;
-using Belrelix.Models.Resume;
 using System.Linq;
 using Belrelix.DTO;
 using Belrelix.Droid.Activities.Interviews;

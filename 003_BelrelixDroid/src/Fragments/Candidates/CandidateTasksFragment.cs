@@ -22,6 +22,7 @@ using System.Threading.Tasks;
 using Newtonsoft.Json;
 using Belrelix.Entities;
 using Belrelix.Droid.Utility;
+using Belrelix.Utility;
 
 namespace Belrelix.Droid.Fragments.Candidates
 {

@@ -21,7 +21,6 @@ using Belrelix.Entities;
 using Belrelix.Helpers;
 using Belrelix.Models.Candidate;
 using Belrelix.Models.Common;
-using Belrelix.Serialization;
 using Belrelix.Services;
 using Belrelix.Utility;
 using BelrelixAndroid.AndroidHelpers;
@@ -439,7 +438,8 @@ namespace Belrelix.Droid.Fragments.Candidates
         /// </summary>
         private void CreateNewCandidateOnClick(object sender, EventArgs e)
         {
-
+            // A candidate is added by importing a résumé.
+            Activity.SupportFragmentManager.BeginTransaction().Replace(Resource.Id.content_frame, new Others.ImportFragment()).Commit();
         }
 
         public void onItemClick(View v, CandidateListItem item, int position)

@@ -15,7 +15,6 @@ using Android.Content;
 using Android.Support.V4.Content;
 using BelrelixAndroid.AndroidHelpers;
 using Belrelix.Droid.Activities.Crm_Contact;
-using Belrelix.Droid.Activities.Crm_Enquiry;
 using Belrelix.Droid.AndroidHelpers;
 using Belrelix.Droid.Adapters.Crm_Contact;
 using Belrelix.Droid.Listeners;

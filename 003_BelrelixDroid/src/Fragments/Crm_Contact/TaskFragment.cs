@@ -1,3 +1,4 @@
+using Android.Content;
 using Android.OS;
 using Android.Support.Design.Widget;
 using Android.Support.V4.App;
@@ -12,7 +13,6 @@ using Belrelix.Droid.Listeners;
 using Belrelix.Droid.Utility;
 using Belrelix.Entities;
 using Belrelix.Models.Contacts;
-using Belrelix.Models.Timeline;
 using Belrelix.Services;
 using System;
 using System.Collections.Generic;

@@ -26,7 +26,6 @@ using Belrelix.Models.Interviews;
 using Belrelix.Entities;
 using Belrelix.Droid.Activities.Interviews;
 using Belrelix.Droid.Fragments.Candidates;
-using Belrelix.Droid.Activities.Main;
 using Belrelix.Droid.Activities.Jobs;
 using Belrelix.Droid.Utility;
 

@@ -23,13 +23,9 @@ using Belrelix.Droid.Adapters.Jobs;
 using Belrelix.Models.Notification;
 using BelrelixAndroid.AndroidHelpers;
 using AlertDialog = Android.App.AlertDialog;
-using Belrelix.Droid.Helpers;
 using Belrelix.Models.Common;
 using Refractored.Controls;
-using Belrelix.Adapters.Others;
 using Belrelix.Droid.Listeners;
-using Belrelix.Droid.Resources;
-using Belrelix.Droid.Fragments.Me;
 using Android.Graphics;
 
 namespace Belrelix.Droid.Fragments.Others

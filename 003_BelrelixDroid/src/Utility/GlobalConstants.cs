@@ -1,0 +1,7 @@
+namespace Belrelix.Droid.Utility
+{
+    public static class GlobalConstants
+    {
+        public enum DialogType { DeleteAttachment }
+    }
+}
