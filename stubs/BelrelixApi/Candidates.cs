@@ -26,6 +26,7 @@ namespace BelrelixApi
         public static JObject View(Store s, JObject c, int uid, string jobId = null)
         {
             var v = Q.Arrays((JObject)c.DeepClone(), Lists);
+            if (!(v["Attributes"] is JObject)) v["Attributes"] = new JObject();
             int id = (int)v["Id"];
             foreach (JObject a in v["Jobs"])
             {
@@ -170,7 +171,7 @@ namespace BelrelixApi
                 return s.All("Candidates").Any(o => o != c && (string.Equals((string)o["Email"], (string)c["Email"], StringComparison.OrdinalIgnoreCase) || (string)o["FullName"] == (string)c["FullName"]));
             });
             a.Get("candidates/candidateblockstatus", r => s.All("Candidates").Any(c => string.Equals((string)c["Email"], r.Q("email"), StringComparison.OrdinalIgnoreCase) && (bool?)c["Blocked"] == true));
-            a.Post("candidates/blockunblockcandidate", r => { s.Find("Candidates", r.Body["Id"])["Blocked"] = r.Body["CandidateBlocked"]; return true; });
+            a.Post("candidates/blockunblockcandidate", r => (bool)(s.Find("Candidates", r.Body["Id"])["Blocked"] = !(bool)r.Body["CandidateBlocked"]));
             a.Post("candidates/shared", r => new JArray(r.Body.Select(id => View(s, s.Find("Candidates", (string)id), r.UserId)).Select(v => new JObject
             {
                 ["Id"] = v["Id"], ["FullName"] = v["FullName"], ["PrimaryJobName"] = v["PrimaryJob"], ["Rating"] = v["Score"], ["PipelineId"] = (int?)v["PipelineId"] ?? 0,

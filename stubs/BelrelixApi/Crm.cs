@@ -53,7 +53,7 @@ namespace BelrelixApi
 
             #region Lists and details
 
-            a.Post("crm/contacts/search", r => Q.Page(Q.Sort(Filtered(s, r, Q.Groups(r.F), r.Q("query")), r.Q("sort"), Alias), r));
+            a.Post("crm/contacts/search", r => Q.Page(Q.Sort(Filtered(s, r, Q.Groups(r.F), r.Q("query")).Where(v => r.Q("entity") != "Organisation" || (bool?)v["IsContact"] == false), r.Q("sort"), Alias), r));
             a.Post("crm/contacts/organisation", r => Q.Page(Q.Sort(Filtered(s, r, Q.Groups(r.F), null).Where(v => (bool?)v["IsContact"] != false), r.Q("sort"), Alias), r));
             a.Post("crm/contacts/share", r => Q.Page(Q.Sort(Filtered(s, r, Q.Groups(r.F), r.Q("query")).Where(v => (bool?)v["IsContact"] != false), r.Q("sort"), Alias).Select(Row), r));
             a.Post("crm/contacts/organisation/list", r => new JArray(s.All("Contacts").Where(c => (bool?)c["IsContact"] == false).Take(r.QI("size", 20)).Select(c => Other.Lv(Name(c), c["Id"]))));

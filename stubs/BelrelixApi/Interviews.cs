@@ -1,6 +1,7 @@
 // Replacement of the Belrelix REST API: interviews, their candidates and interviewers, and suggested times.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using Newtonsoft.Json.Linq;
 
@@ -181,10 +182,10 @@ namespace BelrelixApi
                 var length = to - from;
                 return new JArray(Enumerable.Range(0, 3).Select(d => from.Date.AddDays(d)).Select(day => new JObject
                 {
-                    ["SuggestedDate"] = day.ToString("yyyy-MM-dd"),
+                    ["SuggestedDate"] = day.ToString("dd MMMM yyyy", CultureInfo.InvariantCulture),
                     ["SuggestedTimes"] = new JArray(Enumerable.Range(0, (int)(TimeSpan.FromHours(8) / length)).Select(k => day.AddHours(9) + k * length)
                         .Where(t => t >= from && !users.Any(u => Busy(s, u, t, t + length, (int?)r.Body["InterviewId"] ?? 0)))
-                        .Select(t => new JObject { ["StartTime"] = t.ToString("s"), ["SuggestedTimeText"] = t.ToString("HH:mm") + " - " + (t + length).ToString("HH:mm") }))
+                        .Select(t => new JObject { ["StartTime"] = t.ToString("s"), ["SuggestedTimeText"] = t.ToString("hh:mm tt", CultureInfo.InvariantCulture) + " - " + (t + length).ToString("hh:mm tt", CultureInfo.InvariantCulture) }))
                 }).Where(x => x["SuggestedTimes"].Any()));
             });
             a.Post("social/intervieweravailable", r =>

@@ -222,25 +222,25 @@ namespace BelrelixApi
             if (type != "publish" && type != "unpublish") throw new NotFound();
             bool on = type == "publish";
             var pubs = (JArray)Q.Arrays(j, "Publish")["Publish"];
-            if (portalId == null) j["Published"] = on;
-            else
+            // Without a board id the call acts on every active free and web board.
+            var portals = s.Db["Masterlookups"]["Portals"].Values().SelectMany(x => x)
+                .Where(x => portalId == null ? (string)x["Type"] != "paid" && (bool)x["IsActive"] : (int?)x["PortalId"] == portalId).ToList();
+            if (portals.Count == 0 && portalId != null) throw new NotFound();
+            foreach (var portal in portals)
             {
-                var p = pubs.FirstOrDefault(x => (int?)x["JobPortalId"] == portalId);
+                var p = pubs.FirstOrDefault(x => (int?)x["JobPortalId"] == (int)portal["PortalId"]);
                 if (p == null)
-                {
-                    var portal = s.Db["Masterlookups"]["Portals"].Values().SelectMany(x => x).FirstOrDefault(x => (int?)x["PortalId"] == portalId) ?? throw new NotFound();
                     pubs.Add(p = new JObject
                     {
-                        ["Id"] = pubs.Select(x => (int)x["Id"]).DefaultIfEmpty().Max() + 1, ["JobPortalId"] = portalId, ["JobPortalName"] = portal["PortalName"],
+                        ["Id"] = pubs.Select(x => (int)x["Id"]).DefaultIfEmpty().Max() + 1, ["JobPortalId"] = portal["PortalId"], ["JobPortalName"] = portal["PortalName"],
                         ["JobPortalTitle"] = portal["Title"], ["JobPortalLogo"] = portal["Logo"], ["JobPortalType"] = portal["Type"]
                     });
-                }
                 p["Status"] = on ? 1 : 0;
                 p["JobPublishStatus"] = on ? "Published" : "Unpublished";
                 p["PublishDate"] = on ? Store.Now : p["PublishDate"];
                 p["ClosingDate"] = j["ClosingDate"];
-                if (on) j["Published"] = true;
             }
+            if (portalId == null || on) j["Published"] = on;
             if (!on) j["JobUnpublishCounter"] = ((int?)j["JobUnpublishCounter"] ?? 0) + 1;
             return View(s, j, r.UserId)["Publish"];
         }

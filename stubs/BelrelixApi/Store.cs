@@ -229,7 +229,8 @@ namespace BelrelixApi
                     .GroupBy(v => v).Select(g => new { Id = g.Key, Name = name(field, g.Key) ?? g.Key, Count = g.Count() })
                     .Where(b => string.IsNullOrEmpty(term) || b.Name.Contains(term, StringComparison.OrdinalIgnoreCase))
                     .OrderByDescending(b => b.Count).ThenBy(b => b.Name).ToList();
-                res[field] = Bucket(buckets.Take(size).Select(b => (b.Id, b.Name, b.Name, b.Count)), buckets.Count > size);
+                // A ".keyword" bucket carries the raw key (e.g. the organisation id) in Name and its label in DisplayName.
+                res[field] = Bucket(buckets.Take(size).Select(b => (b.Id, field.EndsWith(".keyword") ? b.Id : b.Name, b.Name, b.Count)), buckets.Count > size);
             }
             return res;
         }

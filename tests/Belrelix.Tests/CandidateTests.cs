@@ -1,0 +1,250 @@
+using System.IO;
+using System.Linq;
+using AndroidHost;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Belrelix.Tests
+{
+    /// <summary>The candidate screens: the list, its filter, and a candidate's details and tabs.</summary>
+    [Collection("api")]
+    public class CandidateTests
+    {
+        readonly ApiFixture api;
+        public CandidateTests(ApiFixture api) { this.api = api; }
+
+        AndroidDevice List()
+        {
+            var device = api.SignedIn();
+            device.Tap("lvNavigation", "Candidates");
+            device.Tap("relAllCandidates");
+            return device;
+        }
+
+        AndroidDevice Open(string name)
+        {
+            var device = List();
+            device.Tap("rvCandidateList", name);
+            Assert.Equal("CandidateDetailsActivity", device.Activity);
+            return device;
+        }
+
+        /// <summary>Adds copies of Bob to the store (no jobs if <paramref name="jobs"/> is false).</summary>
+        int[] AddCopies(int count, string first, bool jobs = true) => Enumerable.Range(100, count).Select(id =>
+        {
+            var c = (JObject)api.Store.Find("Candidates", 2).DeepClone();
+            c["Id"] = id; c["FirstName"] = first; c["FullName"] = first + " " + id;
+            if (!jobs) c["Jobs"] = new JArray();
+            api.Store["Candidates"].Add(c);
+            return id;
+        }).ToArray();
+
+        void Remove(int[] ids) { foreach (var id in ids) api.Store.TryFind("Candidates", id)?.Remove(); }
+
+        [Fact]
+        public void TheListShowsItsTabsSearchesLoadsTheNextPageAndRefreshes()
+        {
+            var ids = AddCopies(10, "Page");
+            try
+            {
+                using var device = api.SignedIn();
+                string my = device.Tap("lvNavigation", "Candidates");
+                Assert.Contains("Bob Smith", my);
+                Assert.DoesNotContain("Carol White", my);
+                string fav = device.Tap("relFavCandidates");
+                Assert.Contains("Carol White", fav);
+                Assert.DoesNotContain("Bob Smith", fav);
+                device.Tap("relAllCandidates");
+                Assert.Null(device.TextOf("tvCandidateName", 10));
+                device.Scroll("rvCandidateList");
+                Assert.NotNull(device.TextOf("tvCandidateName", 12));
+                Remove(ids);
+                Assert.DoesNotContain("Page 1", device.Refresh("swipeRefreshLayout"));
+                string found = device.Type("action_search", "alice");
+                Assert.Contains("Alice Johnson", found);
+                Assert.DoesNotContain("Bob Smith", found);
+            }
+            finally { Remove(ids); }
+        }
+
+        [Fact]
+        public void TheFilterNarrowsSortsAndClears()
+        {
+            using var device = api.SignedIn();
+            device.Tap("lvNavigation", "Candidates");
+            device.Tap("relAllCandidates");
+            device.Menu("action_filter");
+            device.Check("swArchived");
+            device.Tap("rbAll");
+            Assert.Contains("Frank Miller", device.Tap("fabApplyFilter"));
+            device.Menu("action_filter");
+            device.Check("swArchived");
+            device.Tap("rbFirstName");
+            device.Tap("rbAsc");
+            device.Tap("fabApplyFilter");
+            Assert.Equal("Alice Johnson", device.TextOf("tvCandidateName", 0));
+            device.Menu("action_filter");
+            device.Tap("linFilterJobs");
+            device.Check("ckItem", 1);
+            device.Back();
+            Assert.Equal("1 selected", device.TextOf("tvJobCount"));
+            device.Tap("fabApplyFilter");
+            Assert.Equal("Product Designer", device.TextOf("tvCandidateJob", 0));
+            device.Menu("action_filter");
+            device.Menu("action_clearAll");
+            string cleared = device.Tap("fabApplyFilter");
+            Assert.DoesNotContain("Frank Miller", cleared);
+            Assert.Contains("Bob Smith", cleared);
+        }
+
+        [Fact]
+        public void ASearchWithNoMatchShowsTheNoDataView()
+        {
+            using var device = List();
+            device.Type("action_search", "nobody-by-this-name");
+            Assert.Equal("No candidates found", device.TextOf("tvNoCandidates"));
+            Assert.Null(device.TextOf("tvCandidateName"));
+        }
+
+        [Fact]
+        public void ACandidateDeletedSinceTheListLoadedIsNotOpened()
+        {
+            var ids = AddCopies(1, "Gone");
+            try
+            {
+                using var device = List();
+                Remove(ids);
+                string after = device.Tap("rvCandidateList", "Gone");
+                Assert.DoesNotContain("crash:", after);
+                Assert.Contains("toast:", after);
+                Assert.Equal("BelrelixMainActivity", device.Activity);
+            }
+            finally { Remove(ids); }
+        }
+
+        [Fact]
+        public void TheDetailsMenuChangesTheCandidate()
+        {
+            using var device = Open("Bob");
+            Assert.Equal("Bob Smith", device.TextOf("tvCandidateName"));
+            Assert.Equal("Screening", device.TextOf("tvSelectPipelineStages"));
+            Assert.Contains("toast: Success - Candidate added to favorites", device.Menu("menu_fav"));
+            Assert.Contains(2, (JArray)api.Store.Find("Candidates", 2)["Likes"]);
+            device.Menu("menu_unfav");
+            Assert.DoesNotContain(1, ((JArray)api.Store.Find("Candidates", 2)["Likes"]).Select(x => (int)x));
+            device.Menu("menu_archive");
+            Assert.Contains("toast: Success - Candidate archived", device.Dialog("positive"));
+            Assert.Equal("Archived", device.TextOf("tvArchived"));
+            device.Menu("menu_restore");
+            device.Dialog("positive");
+            Assert.Null(device.TextOf("tvArchived"));
+            device.Menu("menu_block");
+            Assert.Contains("toast: Success - Candidate blocked", device.Dialog("positive"));
+            device.Menu("menu_unblock");
+            Assert.Contains("toast: Success - Candidate unblocked", device.Dialog("positive"));
+            Assert.Contains("intent: Intent { act=android.intent.action.DIAL dat=tel:", device.Menu("menu_phone"));
+            string file = Path.Combine(Path.GetTempPath(), "note.txt");
+            File.WriteAllText(file, "notes");
+            device.Menu("menu_attachment");
+            Assert.Contains("toast: Success - File uploaded", device.Pick(file));
+        }
+
+        [Fact]
+        public void DeletingACandidateTakesItOffTheList()
+        {
+            var ids = AddCopies(1, "Doomed");
+            try
+            {
+                using var device = Open("Doomed");
+                device.Menu("menu_delete");
+                string after = device.Dialog("positive");
+                Assert.Contains("toast:", after);
+                Assert.Null(api.Store.TryFind("Candidates", ids[0]));
+                Assert.Equal("BelrelixMainActivity", device.Activity);
+                Assert.DoesNotContain("Doomed", device.Screen());
+            }
+            finally { Remove(ids); }
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void WithoutASubscriptionACandidateWithNoJobHasNoActions(bool paid)
+        {
+            var ids = AddCopies(1, "Zed", jobs: false);
+            api.Store.SubscriptionActive = paid;
+            try
+            {
+                using var device = Open("Zed");
+                string screen = device.Screen();
+                Assert.Equal(!paid, screen.Contains("fabMenuAddComment FloatingActionButton (disabled)"));
+                Assert.Equal(paid, screen.Contains("menu_attachment"));
+            }
+            finally { api.Store.SubscriptionActive = false; Remove(ids); }
+        }
+
+        [Fact]
+        public void TheProfileTabShowsTheCandidateAndItsAttachments()
+        {
+            using var device = Open("Alice");
+            Assert.Equal("alice.johnson@mail.test", device.TextOf("tv_email"));
+            string screen = device.Screen();
+            foreach (var text in new[] { "remote", "C#", "University of Leeds", "Hooli", "Peter Gibbons", "German", "Notice period", "Backend engineer", "Alice_Portfolio.png" })
+                Assert.Contains(text, screen);
+            device.Tap("iv_linkedIn");
+            Assert.Equal("WebviewActivity", device.Activity);
+            Assert.Contains("linkedin.com/in/alice-example", device.TextOf("webView"));
+            device.Back();
+            Assert.Contains("lin_view_attachment", device.Tap("rvProfile", "Alice_Johnson_CV.pdf"));
+            Assert.Contains("intent: Intent { act=android.intent.action.VIEW dat=content://belrelixdroid/files/1_Alice_Johnson_CV.pdf", device.Dialog("0"));
+        }
+
+        [Fact]
+        public void TheActivityTabShowsTheTimelineAndItsScheduledActions()
+        {
+            using var device = Open("Alice");
+            string timeline = device.Tab(1);
+            foreach (var text in new[] { "Scheduled 1 day", "shared profile with Jane Roe", "created Task", "confirmed In Person interview", "changed Status", "Received Email from Alice Johnson" })
+                Assert.Contains(text, timeline);
+            Assert.Contains("added Review", device.Scroll("activity_rv"));
+        }
+
+        [Fact]
+        public void TheTasksTabShowsTheCandidatesTasks()
+        {
+            using var device = Open("Alice");
+            device.Tab(2);
+            Assert.Equal("Prepare interview questions", device.TextOf("tvTaskTitle", 0));
+            Assert.Equal("High", device.TextOf("tvTaskPriority", 1));
+        }
+
+        [Fact]
+        public void TheInterviewsTabShowsTheCandidatesInterviews()
+        {
+            using var device = Open("Alice");
+            device.Tab(3);
+            Assert.Equal("Technical interview - Alice Johnson - In Person", device.TextOf("tvInterviewName"));
+            Assert.Equal("Confirmed", device.TextOf("tvSlotStatus"));
+        }
+
+        [Fact]
+        public void TheQuestionnaireAndVideoTabsShowTheAnswers()
+        {
+            using var device = Open("Alice");
+            device.Tab(4);
+            Assert.Equal("Screening questions", device.TextOf("tvQsTitle"));
+            device.Tab(5);
+            Assert.Equal("Intro video", device.TextOf("tvQsTitle"));
+        }
+
+        [Fact]
+        public void TheScoreCardShowsCategorizedScores()
+        {
+            using var device = Open("Alice");
+            device.Tab(6);
+            Assert.Equal("All", device.TextOf("tv_select_tenant_user"));
+            Assert.Equal("Skills", device.TextOf("tvCategoryName", 0));
+            Assert.Equal("Communication: 4\nTeamwork: 3.5", device.TextOf("tvCriteriaScores", 1));
+        }
+    }
+}
