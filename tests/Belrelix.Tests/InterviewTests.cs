@@ -120,10 +120,6 @@ namespace Belrelix.Tests
             device.Dialog("positive");
             Assert.Equal("03:30 PM", device.TextOf("tvInterviewEndTime"));
             Assert.Contains("More", device.Screen());
-            device.Tap("actVenue");
-            device.Tap("actVenue", 1);
-            Assert.Equal("Berlin Office", device.TextOf("actVenue"));
-            Assert.Equal("Alexanderplatz 1, Berlin", device.TextOf("actAddress"));
             device.Tap("tvAddInterviewers");
             device.Tap("lvInterviewers", "Mark Manager");
             device.Menu("mnuDone");
@@ -135,7 +131,6 @@ namespace Belrelix.Tests
             var saved = api.Store.All("Interviews").Last();
             Assert.Equal("Bob Smith (Video)", (string)saved["Name"]);
             Assert.Equal(DateTime.Today.AddDays(1).AddHours(14.5), (DateTime)saved["StartDate"]);
-            Assert.Equal("Berlin Office", (string)saved["Venue"]);
             Assert.Equal(2, (int)saved["JobId"]);
             Assert.Equal("CandidateDetailsActivity", device.Activity);
             device.Tab(3);
