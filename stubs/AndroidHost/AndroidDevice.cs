@@ -163,6 +163,7 @@ namespace AndroidHost
                 return parts[0] switch
                 {
                     "screen" => Screen(),
+                    "tap" when ResourceTable.Id("Id", Arg(1)) == 0 => Tap(Rest(1).Trim('"')),
                     "tap" => parts.Length > 2 && !int.TryParse(parts[2], out _) ? Tap(Arg(1), Rest(2)) : Tap(Arg(1), N(2)),
                     "longtap" => LongTap(Arg(1), N(2)),
                     "type" => Type(Arg(1), Rest(2)),
@@ -183,7 +184,7 @@ namespace AndroidHost
             }
         }
 
-        public const string Usage = "commands: screen | tap ID [N|TEXT] | longtap ID [N] | type ID TEXT | check ID [N] | menu ITEM_ID | back | tab N | scroll ID | refresh ID | dialog positive|negative|N | pick PATH | quit";
+        public const string Usage = "commands: screen | tap ID [N|TEXT] | tap TEXT | longtap ID [N] | type ID TEXT | check ID [N] | menu ITEM_ID | back | tab N | scroll ID | refresh ID | dialog positive|negative|N | pick PATH | quit";
 
         static DeviceCommandException Fail(string message) => new DeviceCommandException(message);
 
@@ -224,7 +225,7 @@ namespace AndroidHost
                 else Touch(Shown(rows[row]).FirstOrDefault(v => longTap ? v.HasLongClickListeners : Handles(v)) ?? rows[row], longTap);
                 return;
             }
-            var view = rowText == null ? Find(id, n) : Shown(Root).FirstOrDefault(v => v.Id == ResourceTable.Id("Id", id) && v.ScreenText?.Contains(rowText) == true)
+            var view = rowText == null ? Find(id, n, false) ?? Shown(Root).Where(v => v.ScreenText == id).ElementAtOrDefault(n) ?? Find(id, n) : Shown(Root).FirstOrDefault(v => v.Id == ResourceTable.Id("Id", id) && v.ScreenText?.Contains(rowText) == true)
                 ?? throw Fail($"no view {id} shows \"{rowText}\"");
             if (view is Android.Support.V7.Widget.Toolbar t && !longTap && t.Navigate()) return;
             // A finger lands on the innermost view that handles it.

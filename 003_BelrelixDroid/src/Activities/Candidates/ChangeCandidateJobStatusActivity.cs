@@ -172,8 +172,12 @@ namespace Belrelix.Droid.Activities.Candidates
                     return;
                 }
             }
+            if (scheduleOptions == null)
+                return;
+            // The picker lists each option's Value, so the option's text goes there.
+            var options = ScheduleGroup().ToDictionary(g => g.Key, g => g.Value.Select(o => new LookupVM(o.Value, o.Text)).ToList());
             var intent = new Intent(this, typeof(SelectRejectReasonActivity));
-            intent.PutExtra("ScheduleOptions", JsonConvert.SerializeObject(ScheduleGroup()));
+            intent.PutExtra("ScheduleOptions", JsonConvert.SerializeObject(options));
             StartActivityForResult(intent, 1);
         }
 
@@ -208,21 +212,20 @@ namespace Belrelix.Droid.Activities.Candidates
         }
 
         /// <summary>
-        /// The picker returns an option's value in Text ("0" now, minutes from now, "tomorrow",
-        /// "manual"), or a picked date and time in Text with an empty Value.
+        /// The picker returns an option's text, whose value is "0" (now), minutes from now,
+        /// "tomorrow" or "manual"; or a picked date and time in Text with an empty Value.
         /// </summary>
         void SetSchedule(LookupVM option)
         {
+            tvScheduleOption.Text = option.Text;
             scheduledTime = null;
             if (option.Value == string.Empty)
             {
                 sendLater = true;
                 scheduledTime = option.Text;
-                tvScheduleOption.Text = option.Text;
                 return;
             }
-            var value = option.Text;
-            tvScheduleOption.Text = ScheduleGroup()?.SelectMany(g => g.Value).FirstOrDefault(o => o.Value == value)?.Text ?? value;
+            var value = ScheduleGroup().SelectMany(g => g.Value).FirstOrDefault(o => o.Text == option.Text)?.Value ?? option.Text;
             sendLater = value != "0";
             if (int.TryParse(value, out int minutes) && minutes > 0)
                 scheduledTime = DateTime.Now.AddMinutes(minutes).ToString("yyyy-MM-dd HH:mm:ss");

@@ -89,7 +89,7 @@ namespace Belrelix.Droid.Fragments.Others
                     // Derives the next page from rows already shown; the minus one drops the
                     // loading footer from the count. With a page size of 20 and 21 items (20 rows
                     // plus footer), (21 - 1) / 20 + 1 = 2.
-                    currentPage = ((adapterNotifications.ItemCount - 1) / Convert.ToInt32(Constants.PAZE_SIZE)) + 1;
+                    currentPage = ((adapterNotifications.ItemCount - 1) / Constants.PAZE_SIZE_20) + 1;
                     _ = Task.Run(async () =>
                     {
                         try

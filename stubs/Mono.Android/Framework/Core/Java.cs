@@ -18,7 +18,7 @@ namespace Java.IO
         public const string Separator = "/";
         public const char SeparatorChar = '/';
         readonly string path = "";
-        public File(string pathname) { path = pathname ?? ""; }
+        public File(string pathname) { path = (pathname ?? "").Length > 1 ? pathname.TrimEnd('/') : pathname ?? ""; }
         public File(string parent, string child) : this(System.IO.Path.Combine(parent ?? "", child)) { }
         public File(File parent, string child) : this(parent?.path, child) { }
         public string Path => path;
@@ -238,7 +238,7 @@ namespace Java.Text
                     'a' => "tt",
                     'z' or 'Z' or 'X' => "zzz",
                     'k' => "HH",
-                    _ => char.IsLetter(t[0]) ? "" : "\\" + t
+                    _ => char.IsLetter(t[0]) ? "" : t == " " ? t : "\\" + t
                 });
             }
             var s = sb.ToString();

@@ -118,7 +118,7 @@ namespace Android.Content.Res
 
         internal static int Color(int id) => ParseColor(Value("color", Name(id) ?? "")) ?? unchecked((int)0xFF000000);
 
-        static int? ParseColor(string v)
+        internal static int? ParseColor(string v)
         {
             if (v == null) return null;
             v = v.Trim();
@@ -212,6 +212,10 @@ namespace Android.Content.Res
             return view;
         }
 
+        /// <summary>A layout_width/height: match_parent -1, wrap_content -2, or a size ("16dp", "@dimen/x").</summary>
+        static int Size(string v) => v is "match_parent" or "fill_parent" ? -1 : float.TryParse(Regex.Match(ResourceTable.Text(v) ?? "", @"-?[\d.]+").Value,
+            NumberStyles.Float, CultureInfo.InvariantCulture, out var f) ? (int)f : -2;
+
         static void Apply(View view, XElement e)
         {
             string A(string name) => (string)e.Attribute(android + name);
@@ -223,6 +227,8 @@ namespace Android.Content.Res
                 case "visible": view.Visibility = ViewStates.Visible; break;
             }
             if (A("enabled") == "false") view.Enabled = false;
+            if (A("layout_width") != null || view.LayoutParameters == null) view.LayoutParameters = new ViewGroup.MarginLayoutParams(Size(A("layout_width")), Size(A("layout_height")));
+            if (A("background") != null) view.Background = ResourceTable.ParseColor(A("background")) is int argb ? new Android.Graphics.Drawables.ColorDrawable(new Android.Graphics.Color(argb)) : new Android.Graphics.Drawables.Drawable();
             if (view is Android.Widget.TextView tv)
             {
                 if (A("text") != null) tv.Text = ResourceTable.Text(A("text"));

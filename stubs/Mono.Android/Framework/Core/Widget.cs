@@ -345,7 +345,7 @@ namespace Android.Widget
     public abstract partial class BaseAdapter<T> : BaseAdapter
     {
         public abstract T this[int position] { get; }
-        public override Java.Lang.Object GetItem(int position) => this[position] as Java.Lang.Object;
+        public override Java.Lang.Object GetItem(int position) => this[position] switch { Java.Lang.Object o => o, null => null, var x => new Java.Lang.String(x.ToString()) };
     }
 
     public partial class ArrayAdapter<T> : BaseAdapter<T>

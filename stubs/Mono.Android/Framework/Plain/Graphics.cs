@@ -126,6 +126,12 @@ namespace Android.Graphics.Drawables
         public void SetBounds(int left, int top, int right, int bottom) => Bounds = new Rect(left, top, right, bottom);
     }
 
+    public partial class ColorDrawable : Drawable
+    {
+        public ColorDrawable(Color color) { Color = color; }
+        public Color Color { get; set; }
+    }
+
     public enum ShapeType { Rectangle = 0, Oval = 1, Line = 2, Ring = 3 }
 
     public partial class GradientDrawable : Drawable
