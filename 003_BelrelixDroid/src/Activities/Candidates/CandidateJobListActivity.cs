@@ -196,7 +196,7 @@ namespace Belrelix.Droid.Activities.Candidates
             {
                 var builder = new Android.Support.V7.App.AlertDialog.Builder(this, Resource.Style.MyAlertDialogTheme);
                 builder.SetMessage("Are you sure you want to remove " + item.Job.Name + " from candidate ?");
-                builder.SetPositiveButton(GetString(Resource.String.Remove), (sender, args) => ChangeJob(item, true));
+                builder.SetPositiveButton("Remove", (sender, args) => ChangeJob(item, true));
                 builder.SetNegativeButton(GetString(Resource.String.text_no), (sender, args) => { });
                 builder.Create().Show();
             };
