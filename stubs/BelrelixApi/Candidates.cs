@@ -264,12 +264,12 @@ namespace BelrelixApi
                         }, later, at, jobId);
                     }
                     if ((bool?)b["SendSms"] == true)
-                        Message(s, cid, 11, r.UserId, new JObject { ["Message"] = b["CustomSms"]?["Text"] ?? b["Sms"]?["Text"] ?? s.TryFind("SmsTemplates", b["SmsTemplateId"])?["Text"] }, later, at, jobId);
+                        Message(s, cid, 11, r.UserId, new JObject { ["Message"] = (b["CustomSms"] as JObject)?["Text"] ?? (b["Sms"] as JObject)?["Text"] ?? s.TryFind("SmsTemplates", b["SmsTemplateId"])?["Text"] }, later, at, jobId);
                     if ((bool?)b["SendQuestionnaire"] == true)
                         Message(s, cid, 16, r.UserId, new JObject { ["QuestionnaireName"] = s.LookupText("Questionnaires", b["QuestionnaireId"]) }, later, at, jobId);
                     if ((bool?)b["SendVideoScreen"] == true)
                         Message(s, cid, 18, r.UserId, new JObject { ["QuestionnaireName"] = s.LookupText("VideoQuestionnaires", b["VideoScreenId"]) }, later, at, jobId);
-                    var text = (string)b["Note"]?["Html"] ?? (string)b["Note"]?["Body"];
+                    var text = (string)(b["Note"] as JObject)?["Html"] ?? (string)(b["Note"] as JObject)?["Body"];
                     if (!string.IsNullOrWhiteSpace(text)) AddNote(s, cid, text, r.UserId);
                 }
                 return Other.Status("Status updated");
