@@ -191,7 +191,7 @@ namespace BelrelixApi
                 var likes = Q.Arrays(Cand(r), "Likes")["Likes"];
                 likes.Where(x => (int)x == r.UserId).ToList().ForEach(x => x.Remove());
                 if (r.R("type") == "like") ((JArray)likes).Add(r.UserId); else if (r.R("type") != "unlike") throw new NotFound();
-                return true;
+                return r.R("type") == "like";
             });
             a.Put("candidates/{id:int}/{type}", r =>
             {

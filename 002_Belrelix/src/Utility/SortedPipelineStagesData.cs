@@ -159,7 +159,7 @@ namespace Belrelix.Utility
                 // The stage's type id is read first, and the next stage is then searched for by
                 // type id.
                 var StageTypeId = pipelineStage.FirstOrDefault(p => p.Id == Id).StageTypeId.Value;
-                pipelineStageVM = pipelineStage.FirstOrDefault(p => p.StageTypeId == ++StageTypeId);
+                pipelineStageVM = pipelineStage.FirstOrDefault(p => p.StageTypeId == StageTypeId + 1);
             }
             return pipelineStageVM;
         }
