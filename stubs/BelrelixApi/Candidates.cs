@@ -105,8 +105,16 @@ namespace BelrelixApi
         static JObject Note(JObject n) => new JObject
         {
             ["NoteId"] = n["Id"], ["Body"] = n["Body"], ["ContactName"] = null,
-            ["NotePrivacy"] = new JObject { ["ShowAdmin"] = true, ["ShowManager"] = true, ["ShowUser"] = true, ["ShowExternal"] = false, ["ShowPublic"] = false }
+            ["NotePrivacy"] = n["Privacy"]?.DeepClone() ?? new JObject { ["ShowAdmin"] = true, ["ShowManager"] = true, ["ShowUser"] = true, ["ShowExternal"] = false, ["ShowPublic"] = false }
         };
+
+        /// <summary>Keeps who may see a note, as the comment form sends it.</summary>
+        static JObject KeepPrivacy(JObject n, JToken body)
+        {
+            if (body["ShowAdmin"] != null)
+                n["Privacy"] = new JObject(new[] { "ShowAdmin", "ShowManager", "ShowUser", "ShowExternal", "ShowPublic" }.Select(k => new JProperty(k, (bool?)body[k] ?? false)));
+            return n;
+        }
 
         static JObject ReviewTarget(JObject rv) => new JObject
         {
@@ -358,12 +366,12 @@ namespace BelrelixApi
 
             #region Notes, reviews, privacy
 
-            a.Post("note/web", r => NoteOut(AddNote(s, (int?)r.Body["EntityId"] ?? 0, (string)r.Body["Html"] ?? (string)r.Body["Body"] ?? (string)r.Body["Text"], r.UserId)));
+            a.Post("note/web", r => NoteOut(KeepPrivacy(AddNote(s, (int?)r.Body["EntityId"] ?? 0, (string)r.Body["Html"] ?? (string)r.Body["Body"] ?? (string)r.Body["Text"], r.UserId), r.Body)));
             a.Put("note/web", r =>
             {
                 var n = s.Find("Notes", r.Body["Id"]);
                 n["Body"] = (string)r.Body["Html"] ?? (string)r.Body["Body"] ?? (string)r.Body["Text"];
-                return NoteOut(n);
+                return NoteOut(KeepPrivacy(n, r.Body));
             });
             a.Delete("note/{id:int}", r =>
             {
