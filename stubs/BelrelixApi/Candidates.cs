@@ -289,7 +289,7 @@ namespace BelrelixApi
                 app.Remove();
                 if (c["Jobs"].Any() && !c["Jobs"].Any(j => (bool?)j["IsPrimary"] == true)) c["Jobs"][0]["IsPrimary"] = true;
                 s.Feed((int)c["Id"], 10, "Removed", r.UserId, new JObject { ["Name"] = s.TryFind("Jobs", r.Id("jobId"))?["Name"] });
-                return "Job removed";
+                return "";
             });
             a.Put("candidates/{id:int}/jobs/{jobId:int}/primary", r =>
             {

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using AndroidHost;
@@ -8,10 +9,12 @@ namespace Belrelix.Tests
 {
     /// <summary>The candidate screens: the list, its filter, and a candidate's details and tabs.</summary>
     [Collection("api")]
-    public class CandidateTests
+    public class CandidateTests : IDisposable
     {
         readonly ApiFixture api;
-        public CandidateTests(ApiFixture api) { this.api = api; }
+        readonly JObject seed;
+        public CandidateTests(ApiFixture api) { this.api = api; seed = (JObject)api.Store.Db.DeepClone(); }
+        public void Dispose() => api.Store.Db = seed;
 
         AndroidDevice List()
         {
@@ -130,7 +133,7 @@ namespace Belrelix.Tests
             Assert.Equal("Screening", device.TextOf("tvSelectPipelineStages"));
             Assert.Contains("toast: Success - Candidate added to favorites", device.Menu("menu_fav"));
             Assert.Contains(2, (JArray)api.Store.Find("Candidates", 2)["Likes"]);
-            device.Menu("menu_unfav");
+            Assert.Contains("toast: Success - Candidate removed from Favorites", device.Menu("menu_unfav"));
             Assert.DoesNotContain(1, ((JArray)api.Store.Find("Candidates", 2)["Likes"]).Select(x => (int)x));
             device.Menu("menu_archive");
             Assert.Contains("toast: Success - Candidate archived", device.Dialog("positive"));
@@ -147,6 +150,19 @@ namespace Belrelix.Tests
             File.WriteAllText(file, "notes");
             device.Menu("menu_attachment");
             Assert.Contains("toast: Success - File uploaded", device.Pick(file));
+        }
+
+        /// <summary>The job actions sheet (remove job) is attached only when the candidate has exactly one job.</summary>
+        [Fact]
+        public void TheJobActionsSheetRemovesTheOnlyJob()
+        {
+            using (var bob = Open("Bob"))
+                Assert.DoesNotContain("lin_bottom_sheet_RemoveJob", bob.LongTap("linStatusChange"));
+            using var device = Open("Alice");
+            Assert.Contains("lin_bottom_sheet_RemoveJob", device.LongTap("linStatusChange"));
+            device.Tap("lin_bottom_sheet_RemoveJob");
+            Assert.Contains("toast: Success - Job Removed", device.Dialog("positive"));
+            Assert.Empty(api.Store.All("Candidates").First(c => (string)c["FirstName"] == "Alice")["Jobs"]);
         }
 
         [Fact]
@@ -188,6 +204,7 @@ namespace Belrelix.Tests
         {
             using var device = Open("Alice");
             Assert.Equal("alice.johnson@mail.test", device.TextOf("tv_email"));
+            Assert.Equal("4/5", device.TextOf("rbCandidate"));
             string screen = device.Screen();
             foreach (var text in new[] { "remote", "C#", "University of Leeds", "Hooli", "Peter Gibbons", "German", "Notice period", "Backend engineer", "Alice_Portfolio.png" })
                 Assert.Contains(text, screen);
@@ -197,6 +214,58 @@ namespace Belrelix.Tests
             device.Back();
             Assert.Contains("lin_view_attachment", device.Tap("rvProfile", "Alice_Johnson_CV.pdf"));
             Assert.Contains("intent: Intent { act=android.intent.action.VIEW dat=content://belrelixdroid/files/1_Alice_Johnson_CV.pdf", device.Dialog("0"));
+        }
+
+        [Fact]
+        public void AnAttachmentIsDownloadedSetAsResumeAndDeleted()
+        {
+            using var device = Open("Alice");
+            JArray Docs() => (JArray)api.Store.Find("Candidates", 1)["Attachments"];
+            device.Tap("rvProfile", "Alice_Portfolio.png");
+            Assert.Contains("intent: Intent { act=android.intent.action.VIEW dat=" + api.BaseUrl.Replace("/api/", "/app/document/viewimage/2"), device.Tap("lin_download_attachment"));
+            device.Tap("rvProfile", "Alice_Portfolio.png");
+            device.Tap("lin_set_as_resume");
+            device.Dialog("positive");
+            Assert.True((bool)Docs().Single(d => (int)d["Id"] == 2)["IsResume"]);
+            Assert.Matches("\"Alice_Portfolio.png\"\\s+tvName TextView \"Primary\"", device.Screen());
+            device.Tap("rvProfile", "Alice_Johnson_CV.pdf");
+            device.Tap("lin_delete");
+            Assert.Contains("toast: Success - Attachment removed", device.Dialog("positive"));
+            Assert.DoesNotContain(Docs(), d => (int)d["Id"] == 1);
+            Assert.DoesNotContain("Alice_Johnson_CV.pdf", device.Screen());
+        }
+
+        [Fact]
+        public void ACommentAndAReviewAreEditedAndDeletedFromTheActivityTab()
+        {
+            using var device = Open("Alice");
+            device.Tab(1);
+            device.Scroll("activity_rv");
+            device.LongTap("activity_rv", 14);
+            device.Tap("llEdit_Comment");
+            Assert.Equal("AddCommentActivity", device.Activity);
+            device.Type("etComment", "Edited words");
+            Assert.Contains("toast: Success - Comment Edited", device.Menu("menuDecoratedSaveId"));
+            device.Tab(1);
+            Assert.Contains("Edited words", device.Scroll("activity_rv"));
+            device.LongTap("activity_rv", 10);
+            device.Tap("llEdit_Comment");
+            Assert.Equal("AddReviewActivity", device.Activity);
+            device.Tap("rbDefinitelyYes");
+            device.Type("etComment", "Superb");
+            Assert.Contains("toast: Success - Review Edited", device.Menu("menuDecoratedSaveId"));
+            Assert.Equal(1, (int)api.Store.Find("Reviews", 2)["Decision"]);
+            device.Tab(1);
+            Assert.Contains("Superb", device.Scroll("activity_rv"));
+            device.LongTap("activity_rv", 14);
+            device.Tap("llDelete_Comment");
+            Assert.Contains("toast: Success - Comment deleted", device.Dialog("positive"));
+            Assert.Null(api.Store.TryFind("Notes", 1));
+            device.LongTap("activity_rv", 10);
+            device.Tap("llDelete_Comment");
+            Assert.Contains("toast: Success - Review deleted", device.Dialog("positive"));
+            Assert.Null(api.Store.TryFind("Reviews", 2));
+            Assert.DoesNotContain("Superb", device.Screen());
         }
 
         [Fact]
@@ -210,12 +279,23 @@ namespace Belrelix.Tests
         }
 
         [Fact]
-        public void TheTasksTabShowsTheCandidatesTasks()
+        public void TheTasksTabShowsCompletesFiltersAndDeletesTasks()
         {
             using var device = Open("Alice");
             device.Tab(2);
             Assert.Equal("Prepare interview questions", device.TextOf("tvTaskTitle", 0));
             Assert.Equal("High", device.TextOf("tvTaskPriority", 1));
+            Assert.Contains("toast: Success - Task Completed", device.Tap("linStatus", 0));
+            Assert.True((bool)api.Store.Find("Todoes", 5)["Complete"]);
+            Assert.Equal("Call Alice about notice period", device.TextOf("tvTaskTitle", 0));
+            Assert.Null(device.TextOf("tvTaskTitle", 1));
+            device.Check("swFilterTask");
+            Assert.Equal("Prepare interview questions", device.TextOf("tvTaskTitle", 0));
+            device.LongTap("linDetails", 0);
+            device.Dialog("positive");
+            Assert.Null(api.Store.TryFind("Todoes", 5));
+            Assert.Equal("Call Alice about notice period", device.TextOf("tvTaskTitle", 0));
+            Assert.Null(device.TextOf("tvTaskTitle", 1));
         }
 
         [Fact]
@@ -225,16 +305,34 @@ namespace Belrelix.Tests
             device.Tab(3);
             Assert.Equal("Technical interview - Alice Johnson - In Person", device.TextOf("tvInterviewName"));
             Assert.Equal("Confirmed", device.TextOf("tvSlotStatus"));
+            device.Tap("linInterviewItem", 0);
+            Assert.Equal("InterviewDetailsActivity", device.Activity);
+            Assert.Equal("HQ Room 1, 1 King St, London", device.TextOf("tvInterviewVenue"));
+            Assert.Equal("Alice Johnson", device.TextOf("tv_cand_name", 0));
         }
 
         [Fact]
         public void TheQuestionnaireAndVideoTabsShowTheAnswers()
         {
             using var device = Open("Alice");
+            device.Tap("rvProfile", "Screening questions");
+            Assert.Equal("QuestionnaireListActivity", device.Activity);
+            Assert.Equal("£75,000", device.TextOf("tvAnswer", 1));
+            device.Back();
             device.Tab(4);
             Assert.Equal("Screening questions", device.TextOf("tvQsTitle"));
+            device.Tap("explstView_Qs", 0);
+            Assert.Equal("£75,000", device.TextOf("tvAnswer", 1));
             device.Tab(5);
             Assert.Equal("Intro video", device.TextOf("tvQsTitle"));
+            device.Tap("expListVideoScreening", 0);
+            device.Tap("linQsAnswer", 0);
+            Assert.Equal("VideoScreeningQsAnswerActivity", device.Activity);
+            Assert.Equal("Why Acme?", device.TextOf("tvQuestion", 1));
+            device.Tap("linQsAnswer", 0);
+            Assert.Equal("VideoViewActivity", device.Activity);
+            Assert.Equal("Tell us about yourself", device.TextOf("tvQs"));
+            Assert.EndsWith("/answers/1.mp4", device.TextOf("videoView"));
         }
 
         [Fact]
@@ -245,6 +343,11 @@ namespace Belrelix.Tests
             Assert.Equal("All", device.TextOf("tv_select_tenant_user"));
             Assert.Equal("Skills", device.TextOf("tvCategoryName", 0));
             Assert.Equal("Communication: 4\nTeamwork: 3.5", device.TextOf("tvCriteriaScores", 1));
+            device.Tap("tv_select_tenant_user");
+            Assert.Equal("SelectReviewerActivity", device.Activity);
+            device.Tap("ckItem", 1);
+            Assert.Equal("Mark Manager", device.TextOf("tv_select_tenant_user"));
+            Assert.Equal("Communication: 4\nTeamwork: 4", device.TextOf("tvCriteriaScores", 1));
         }
     }
 }

@@ -738,6 +738,7 @@ namespace Belrelix.Droid.Activities.Candidates
                 tvLikes.Text = candidateDetails.UpVotes.ToString();
                 tvunLikes.Text = candidateDetails.DownVotes.ToString();
 
+                AverageScore = (double)candidateDetails.AverageReviewScore;
                 rbCandidate.Rating = StringFormatters.GetRatingScore((double)candidateDetails.AverageReviewScore);
                 tvRatingScore.Text = AverageScore.ToString();
                 
