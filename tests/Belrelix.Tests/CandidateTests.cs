@@ -212,6 +212,8 @@ namespace Belrelix.Tests
             Assert.Equal("WebviewActivity", device.Activity);
             Assert.Contains("linkedin.com/in/alice-example", device.TextOf("webView"));
             device.Back();
+            string menu = device.Screen().Split('\n').First(l => l.StartsWith("menu: "));
+            Assert.NotEqual(menu.Contains("menu_fav "), menu.Contains("menu_unfav "));
             Assert.Contains("lin_view_attachment", device.Tap("rvProfile", "Alice_Johnson_CV.pdf"));
             Assert.Contains("intent: Intent { act=android.intent.action.VIEW dat=content://belrelixdroid/files/1_Alice_Johnson_CV.pdf", device.Dialog("0"));
         }

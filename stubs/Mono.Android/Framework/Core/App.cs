@@ -175,7 +175,7 @@ namespace Android.App
             OnPostCreate(null);
         }
         internal virtual void PerformStart(bool restart) { if (restart) OnRestart(); OnStart(); Started = true; }
-        internal virtual void PerformResume() { OnResume(); Resumed = true; OnPostResume(); InvalidateOptionsMenu(); }
+        internal virtual void PerformResume() { OnResume(); Resumed = true; OnPostResume(); if (OptionsMenu == null) InvalidateOptionsMenu(); }
         internal virtual void PerformPause() { Resumed = false; OnPause(); }
         internal virtual void PerformStop() { Started = false; OnStop(); }
         internal virtual void PerformDestroy() { OnDestroy(); IsDestroyed = true; }
