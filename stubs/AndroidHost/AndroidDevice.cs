@@ -62,7 +62,8 @@ namespace AndroidHost
         public void Dispose() => looper.Quit();
 
         /// <summary>Runs the UI queue until nothing is queued or running, no background work of
-        /// the app is left, and nothing is due within 3 s; then 30 ms more of quiet.</summary>
+        /// the app is left, no HTTP request or its body is under way, and nothing is due within
+        /// 3 s; then 30 ms more of quiet.</summary>
         public void WaitIdle()
         {
             var clock = Stopwatch.StartNew();

@@ -112,6 +112,9 @@ namespace Belrelix.Tests
             Assert.Equal("ScheduleNewInterviewActivity", device.Activity);
             device.Tap("tvInterviewType");
             device.Tap("lvItems", "Video");
+            device.Tap("actVenue");
+            device.Tap("actVenue", "Berlin Office");
+            Assert.Equal("Alexanderplatz 1, Berlin", device.TextOf("actAddress"));
             device.Tap("tvScheduleInterviewDate");
             device.Type("datePicker", DateTime.Today.AddDays(1).ToString("yyyy-MM-dd"));
             device.Dialog("positive");
@@ -119,18 +122,26 @@ namespace Belrelix.Tests
             device.Type("timePicker", "14:30");
             device.Dialog("positive");
             Assert.Equal("03:30 PM", device.TextOf("tvInterviewEndTime"));
-            Assert.Contains("More", device.Screen());
             device.Tap("tvAddInterviewers");
             device.Tap("lvInterviewers", "Mark Manager");
             device.Menu("mnuDone");
             Assert.Equal("Mark Manager", device.TextOf("tv_interviwer", 1));
+            device.Tap("03:00 PM - 04:00 PM");
+            device.Dialog("positive");
+            Assert.Equal("04:00 PM", device.TextOf("tvInterviewEndTime").Trim());
+            device.Tap("More…");
+            Assert.Equal("SuggestedTimesActivity", device.Activity);
+            device.Tap("10:00 AM - 11:00 AM");
+            device.Dialog("positive");
+            Assert.Equal(DateTime.Today.AddDays(2).ToString("ddd, MMM dd yyyy"), device.TextOf("tvScheduleInterviewDate"));
             device.Tap("tvSelectJob");
             device.Tap("lvItems", "Product Designer");
             Assert.Contains("toast: Success - Interview scheduled", device.Menu("mnuDone"));
 
             var saved = api.Store.All("Interviews").Last();
             Assert.Equal("Bob Smith (Video)", (string)saved["Name"]);
-            Assert.Equal(DateTime.Today.AddDays(1).AddHours(14.5), (DateTime)saved["StartDate"]);
+            Assert.Equal(DateTime.Today.AddDays(2).AddHours(10), (DateTime)saved["StartDate"]);
+            Assert.Equal("Berlin Office", (string)saved["Venue"]);
             Assert.Equal(2, (int)saved["JobId"]);
             Assert.Equal("CandidateDetailsActivity", device.Activity);
             device.Tab(3);
@@ -138,6 +149,7 @@ namespace Belrelix.Tests
 
             device.Back();
             device.Tap("lvNavigation", "Interviews");
+            device.Tap("ivNext");
             device.Tap("ivNext");
             Assert.Contains("Bob Smith (Video)", device.Screen());
         }

@@ -37,26 +37,22 @@ namespace Android.OS
             else if (e.CurrentValue == null && e.PreviousValue != null) Interlocked.Decrement(ref busy);
         }
 
-        static Looper()
-        {
-            DiagnosticListener.AllListeners.Subscribe(new Observer<DiagnosticListener>(l =>
-            {
-                if (l.Name == "HttpHandlerDiagnosticListener")
-                    l.Subscribe(new Observer<KeyValuePair<string, object>>(kv =>
-                    {
-                        if (kv.Key == "System.Net.Http.Request") Interlocked.Increment(ref http);
-                        else if (kv.Key == "System.Net.Http.Response") Interlocked.Decrement(ref http);
-                    }), name => name == "System.Net.Http.Request" || name == "System.Net.Http.Response");
-            }));
-        }
+        static readonly HttpRequests requests;
+        static Looper() { requests = new HttpRequests(); }
 
-        sealed class Observer<T> : IObserver<T>
+        /// <summary>Counts HttpClient requests from their start until their body is read: the
+        /// app goes on reading a response after its headers arrive.</summary>
+        sealed class HttpRequests : System.Diagnostics.Tracing.EventListener
         {
-            readonly Action<T> next;
-            public Observer(Action<T> next) { this.next = next; }
-            public void OnNext(T value) => next(value);
-            public void OnError(Exception error) { }
-            public void OnCompleted() { }
+            protected override void OnEventSourceCreated(System.Diagnostics.Tracing.EventSource s)
+            {
+                if (s.Name == "System.Net.Http") EnableEvents(s, System.Diagnostics.Tracing.EventLevel.Informational);
+            }
+            protected override void OnEventWritten(System.Diagnostics.Tracing.EventWrittenEventArgs e)
+            {
+                if (e.EventName == "RequestStart") Interlocked.Increment(ref http);
+                else if (e.EventName == "RequestStop") Interlocked.Decrement(ref http);
+            }
         }
 
         internal bool IsCurrent => Thread.CurrentThread == Thread;
