@@ -3,6 +3,7 @@ using System.IO;
 using AndroidHost;
 using BelrelixApi;
 using Microsoft.AspNetCore.Builder;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -41,6 +42,23 @@ namespace Belrelix.Tests
         }
 
         public void Dispose() => App.StopAsync().GetAwaiter().GetResult();
+    }
+
+    /// <summary>Screen tests: each starts from the API's data as it is and puts it back afterwards.</summary>
+    public abstract class ScreenTests : IDisposable
+    {
+        protected readonly ApiFixture api;
+        readonly JObject seed;
+        protected ScreenTests(ApiFixture api) { this.api = api; seed = (JObject)api.Store.Db.DeepClone(); }
+        public void Dispose() => api.Store.Db = seed;
+
+        /// <summary>Signs in and opens a screen of the drawer.</summary>
+        protected AndroidDevice Drawer(string item)
+        {
+            var device = api.SignedIn();
+            device.Tap("lvNavigation", item);
+            return device;
+        }
     }
 
     [CollectionDefinition("api")]

@@ -8,17 +8,13 @@ namespace Belrelix.Tests
 {
     /// <summary>A candidate's actions: comment, task, email, SMS, review, stage changes and its jobs.</summary>
     [Collection("api")]
-    public class CandidateActionTests : IDisposable
+    public class CandidateActionTests : ScreenTests
     {
-        readonly ApiFixture api;
-        readonly JObject seed;
-        public CandidateActionTests(ApiFixture api) { this.api = api; seed = (JObject)api.Store.Db.DeepClone(); }
-        public void Dispose() => api.Store.Db = seed;
+        public CandidateActionTests(ApiFixture api) : base(api) { }
 
         AndroidDevice Bob()
         {
-            var device = api.SignedIn();
-            device.Tap("lvNavigation", "Candidates");
+            var device = Drawer("Candidates");
             device.Tap("relAllCandidates");
             device.Tap("rvCandidateList", "Bob Smith");
             Assert.Equal("CandidateDetailsActivity", device.Activity);

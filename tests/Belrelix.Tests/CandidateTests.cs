@@ -9,17 +9,13 @@ namespace Belrelix.Tests
 {
     /// <summary>The candidate screens: the list, its filter, and a candidate's details and tabs.</summary>
     [Collection("api")]
-    public class CandidateTests : IDisposable
+    public class CandidateTests : ScreenTests
     {
-        readonly ApiFixture api;
-        readonly JObject seed;
-        public CandidateTests(ApiFixture api) { this.api = api; seed = (JObject)api.Store.Db.DeepClone(); }
-        public void Dispose() => api.Store.Db = seed;
+        public CandidateTests(ApiFixture api) : base(api) { }
 
         AndroidDevice List()
         {
-            var device = api.SignedIn();
-            device.Tap("lvNavigation", "Candidates");
+            var device = Drawer("Candidates");
             device.Tap("relAllCandidates");
             return device;
         }

@@ -9,17 +9,11 @@ namespace Belrelix.Tests
 {
     /// <summary>The contacts: the list and its filter, a contact's details, tabs, tasks and messages.</summary>
     [Collection("api")]
-    public class ContactTests
+    public class ContactTests : ScreenTests
     {
-        readonly ApiFixture api;
-        public ContactTests(ApiFixture api) { this.api = api; }
+        public ContactTests(ApiFixture api) : base(api) { }
 
-        AndroidDevice Contacts()
-        {
-            var device = api.SignedIn();
-            device.Tap("lvNavigation", "Contacts");
-            return device;
-        }
+        AndroidDevice Contacts() => Drawer("Contacts");
 
         AndroidDevice Contact(string name)
         {

@@ -8,19 +8,11 @@ namespace Belrelix.Tests
 {
     /// <summary>The interviews: the list by day, its filter, an interview's candidates and scheduling one for a candidate.</summary>
     [Collection("api")]
-    public class InterviewTests : IDisposable
+    public class InterviewTests : ScreenTests
     {
-        readonly ApiFixture api;
-        readonly JObject seed;
-        public InterviewTests(ApiFixture api) { this.api = api; seed = (JObject)api.Store.Db.DeepClone(); }
-        public void Dispose() => api.Store.Db = seed;
+        public InterviewTests(ApiFixture api) : base(api) { }
 
-        AndroidDevice Interviews()
-        {
-            var device = api.SignedIn();
-            device.Tap("lvNavigation", "Interviews");
-            return device;
-        }
+        AndroidDevice Interviews() => Drawer("Interviews");
 
         [Fact]
         public void TheListGoesByDayForMineOrAllAndLoadsTheNextPage()

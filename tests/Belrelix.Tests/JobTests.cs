@@ -8,19 +8,11 @@ namespace Belrelix.Tests
 {
     /// <summary>The jobs: the list and its tabs, the filter, creating a job, its candidates, its info and its job boards.</summary>
     [Collection("api")]
-    public class JobTests : IDisposable
+    public class JobTests : ScreenTests
     {
-        readonly ApiFixture api;
-        readonly JObject seed;
-        public JobTests(ApiFixture api) { this.api = api; seed = (JObject)api.Store.Db.DeepClone(); }
-        public void Dispose() => api.Store.Db = seed;
+        public JobTests(ApiFixture api) : base(api) { }
 
-        AndroidDevice Jobs()
-        {
-            var device = api.SignedIn();
-            device.Tap("lvNavigation", "Jobs");
-            return device;
-        }
+        AndroidDevice Jobs() => Drawer("Jobs");
 
         JObject Job(string name) => api.Store.All("Jobs").FirstOrDefault(j => (string)j["Name"] == name);
 
