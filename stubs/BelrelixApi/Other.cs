@@ -187,7 +187,8 @@ namespace BelrelixApi
     public static class Documents
     {
         public static IEnumerable<JObject> All(Store s) =>
-            s.All("Candidates").Concat(s.All("Jobs")).SelectMany(o => (o["Attachments"] as JArray ?? new JArray()).OfType<JObject>());
+            s.All("Candidates").Concat(s.All("Jobs")).SelectMany(o => (o["Attachments"] as JArray ?? new JArray()).OfType<JObject>())
+                .Concat(s.All("Candidates").SelectMany(c => c.SelectTokens("Questionnaires[*].CandidateQuestions[*].FileAttribute")).OfType<JObject>());
         public static JObject Find(Store s, int id) => All(s).FirstOrDefault(d => (int?)d["Id"] == id) ?? throw new NotFound();
         public static object Bytes(Store s, int id) => s.Files.TryGetValue(id.ToString(), out var b) ? b : Find(s, id) != null ? Store.BlankPng : null;
         public static JObject Owner(Store s, int type, int id) => Q.Arrays(type == 2 ? s.Find("Jobs", id) : s.Find("Candidates", id), "Attachments");

@@ -316,6 +316,9 @@ namespace Belrelix.Tests
             device.Tap("rvProfile", "Screening questions");
             Assert.Equal("QuestionnaireListActivity", device.Activity);
             Assert.Equal("£75,000", device.TextOf("tvAnswer", 1));
+            Assert.Equal("Alice_Portfolio.pdf", device.TextOf("tvAnswer", 2));
+            Assert.Contains("lin_bottom_sheet_ViewAttachment", device.Tap("tvAnswer", 2));
+            Assert.Contains("intent: Intent { act=android.intent.action.VIEW dat=content://belrelixdroid/files/9_Alice_Portfolio.pdf", device.Tap("lin_bottom_sheet_ViewAttachment"));
             device.Back();
             device.Tab(4);
             Assert.Equal("Screening questions", device.TextOf("tvQsTitle"));
