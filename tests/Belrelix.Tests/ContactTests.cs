@@ -62,11 +62,15 @@ namespace Belrelix.Tests
         [Fact]
         public void TheFilterNarrowsByTagsAndAttributesAndResets()
         {
+            var tags = (JArray)api.Store.Find("Contacts", "con-1")["Tags"];
+            for (int i = 1; i <= 40; i++) tags.Add(new JObject { ["Id"] = "x" + i, ["Name"] = $"tag-{i:00}", ["EntityType"] = "Person" });
             using var device = Contacts();
             device.Tap("contacts_all_tab_rel");
             device.Menu("action_filter");
             Assert.Equal("ContactListFilterActivity", device.Activity);
             device.Tap("rvFilterCategories", 0);
+            for (int page = 0; page < 3; page++) device.Scroll("rv_contact_filter");
+            Assert.Equal(43, Rows(device, "ckFilter"));
             device.Tap("ckFilter", Row(device, "ckFilter", "prospect"));
             device.Tap("fab_contact_Filter");
             Assert.Equal("BelrelixMainActivity", device.Activity);

@@ -5,15 +5,21 @@ namespace Belrelix.Droid.Listeners
 {
     /// <summary>
     /// Raises LoadMoreEvent once when the last row comes into view, unless a page is loading, the
-    /// last page is shown or a request is already out. The owner clears serviceCalled when that
-    /// request ends and pushes its paging flags back after each load.
+    /// last page is shown or a request is already out. The owner pushes its paging flags back
+    /// after each load; a request is over when isLoading comes back false (or the owner clears
+    /// serviceCalled itself).
     /// </summary>
     public class PaginationRVOnScrollListener_v2 : RecyclerView.OnScrollListener
     {
         public event EventHandler LoadMoreEvent;
         readonly LinearLayoutManager layoutManager;
         public bool isLastPage;
-        public bool isLoading;
+        bool loading;
+        public bool isLoading
+        {
+            get => loading;
+            set { loading = value; if (!value) serviceCalled = false; }
+        }
         public bool serviceCalled;
 
         public PaginationRVOnScrollListener_v2(LinearLayoutManager layoutManager)
