@@ -113,7 +113,8 @@ namespace Belrelix.Tests
             Assert.StartsWith("%PDF", scanned);
             Assert.Contains("/Width 1 /Height 1 /ColorSpace /DeviceGray /BitsPerComponent 8 /Filter /DCTDecode", scanned);
 
-            device.Tap("lvNavigation", "Candidates");
+            device.Back();
+            Assert.Equal("BelrelixMainActivity", device.Activity);
             Assert.Contains("Dana Green", device.Screen());
         }
     }

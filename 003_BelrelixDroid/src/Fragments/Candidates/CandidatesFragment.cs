@@ -439,7 +439,7 @@ namespace Belrelix.Droid.Fragments.Candidates
         private void CreateNewCandidateOnClick(object sender, EventArgs e)
         {
             // A candidate is added by importing a résumé.
-            Activity.SupportFragmentManager.BeginTransaction().Replace(Resource.Id.content_frame, new Others.ImportFragment()).Commit();
+            Activity.SupportFragmentManager.BeginTransaction().Replace(Resource.Id.content_frame, new Others.ImportFragment()).AddToBackStack(null).Commit();
         }
 
         public void onItemClick(View v, CandidateListItem item, int position)
