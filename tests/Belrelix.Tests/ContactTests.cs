@@ -146,6 +146,8 @@ namespace Belrelix.Tests
                 foreach (var text in new[] { "100 Main St Springfield", "+44 7700900200", "jane@mail.test", "https://www.linkedin.com/in/jane-roe-example",
                     "Globex Corp", "client, hiring-manager", "Industry", "Technology", "Jane_Roe_Brief.docx" })
                     Assert.Contains(text, profile);
+                Assert.Contains("lin_bottom_sheet_DownloadAttachment", device.Tap("recyclerview_layout1", "Jane_Roe_Brief.docx"));
+                Assert.Contains("intent: Intent { act=android.intent.action.VIEW dat=content://belrelixdroid/files/doc-c2_Jane_Roe_Brief.docx", device.Tap("lin_bottom_sheet_DownloadAttachment"));
                 device.Tab(1);
                 Assert.Contains("Rita Recruiter sent an email", device.TextOf("tvFeedTitle"));
                 Assert.Equal("Terms attached", device.TextOf("tvFeedContent"));
