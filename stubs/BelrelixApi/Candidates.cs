@@ -23,7 +23,7 @@ namespace BelrelixApi
             review["Criteria"] is JArray c && c.Any(x => (double?)x["Score"] > 0) ? Math.Round(c.Where(x => (double?)x["Score"] > 0).Average(x => (double)x["Score"]), 2) : 0;
 
         /// <summary>The stored candidate plus everything the list row and the detail screen compute (CandidateListItem and CandidateDetails).</summary>
-        public static JObject View(Store s, JObject c, int uid, string jobId = null)
+        public static JObject View(Store s, JObject c, int uid, ICollection<string> jobIds = null)
         {
             var v = Q.Arrays((JObject)c.DeepClone(), Lists);
             if (!(v["Attributes"] is JObject)) v["Attributes"] = new JObject();
@@ -35,7 +35,7 @@ namespace BelrelixApi
                 a["Job"]["Archived"] = (bool?)j?["Archived"] == true;
                 a["Status"]["PipelineId"] = s.Stage(a["Status"]["Id"])?["PipelineId"];
             }
-            var apps = v["Jobs"].Where(a => jobId == null || Store.Str(a["Job"]["Id"]) == jobId).ToList();
+            var apps = v["Jobs"].Where(a => jobIds == null || jobIds.Count == 0 || jobIds.Contains(Store.Str(a["Job"]["Id"]))).ToList();
             v["Applications"] = new JArray(apps);
             var app = apps.FirstOrDefault(a => (bool?)a["IsPrimary"] == true) ?? apps.FirstOrDefault();
             var stage = app == null ? null : s.Stage(app["Status"]["Id"]);
@@ -69,8 +69,8 @@ namespace BelrelixApi
 
         static IEnumerable<JObject> Filtered(Store s, Req r, List<Q.Group> groups, string mode, string list, string query)
         {
-            var jobId = groups.SelectMany(g => g.F).FirstOrDefault(f => f.P == "jobApplications.jobId")?.V;
-            return s.All("Candidates").Select(c => View(s, c, r.UserId, jobId))
+            var jobIds = groups.SelectMany(g => g.F).Where(f => f.P == "jobApplications.jobId").Select(f => f.V).ToList();
+            return s.All("Candidates").Select(c => View(s, c, r.UserId, jobIds))
                 .Where(v => mode == "my" ? (bool)v["MyCandidate"] : mode == "fav" ? (bool)v["IsLike"] : true)
                 .Where(v => list == "Active" ? s.StageType(v["PipelineStageId"]) < 5 : list == "Closed" ? s.StageType(v["PipelineStageId"]) >= 5 : true)
                 .Where(v => Q.Search(v, query, "FullName", "Email", "Phone", "City", "Tags.Name", "Jobs.Job.Name", "Skills.Skill"))
@@ -88,12 +88,12 @@ namespace BelrelixApi
             return v;
         }
 
-        static int NextTargetId(Store s, int type) => s.All("Activities").Where(x => (int)x["ActivityType"] == type).Select(x => (int?)x["Target"]["Id"] ?? 0).DefaultIfEmpty().Max() + 1;
+        static int NextTargetId(Store s) => s.All("Activities").Select(x => (int?)x["Target"]["Id"] ?? 0).DefaultIfEmpty().Max() + 1;
 
         /// <summary>An e-mail (4), SMS (11), questionnaire (16) or video screening (18) sent now or scheduled.</summary>
         public static JObject Message(Store s, int cid, int type, int uid, JObject target, bool later, DateTime? at, int? jobId = null)
         {
-            target["Id"] = NextTargetId(s, type);
+            target["Id"] = NextTargetId(s);
             target["SendLater"] = later;
             target["SentAt"] = later ? null : Store.Str(Store.Now);
             target["ScheduledTime"] = later && at != null ? Store.Str(at) : null;
@@ -119,7 +119,7 @@ namespace BelrelixApi
         static JObject ReviewTarget(JObject rv) => new JObject
         {
             ["ReviewId"] = rv["Id"], ["Comment"] = rv["Comment"], ["AverageScore"] = Score(rv), ["Decision"] = (int?)rv["Decision"] ?? 0, ["Scores"] = Categorized(rv["Criteria"]),
-            ["ReviewPrivacy"] = new JObject { ["ShowAdmin"] = true, ["ShowManager"] = true, ["ShowUser"] = true, ["ShowExternal"] = false, ["ShowPublic"] = false }
+            ["ReviewPrivacy"] = new JObject(new[] { "ShowAdmin", "ShowManager", "ShowUser", "ShowExternal", "ShowPublic" }.Select(k => new JProperty(k, (bool?)rv[k] ?? false)))
         };
 
         static JArray Categorized(JToken criteria) => new JArray((criteria as JArray ?? new JArray()).GroupBy(c => (string)c["ReviewCategory"] ?? "General").Select(g => new JObject
@@ -348,9 +348,9 @@ namespace BelrelixApi
                 (c["VideoQuestionnaires"] as JArray ?? new JArray()).Any(q => (string)q["IVuePersonId"] == r.R("ivue"))) ?? throw new NotFound())["VideoAnswers"] ?? new JArray());
             a.Get("candidates/questionnaire/{id:int}", r => s.Lookups["QuestionnaireTemplates"][r.R("id")] ?? throw new NotFound());
             a.Get("candidates/videoquestionnaire/{id:int}", r => s.Lookups["VideoQuestionnaireTemplates"][r.R("id")] ?? throw new NotFound());
-            foreach (var (path, type, key) in new[] { ("email", 4, "emailId"), ("sms", 11, "smsId"), ("videoquestionnaire", 18, "emailId") })
+            foreach (var (path, types, key) in new[] { ("email", new[] { 4, 16, 18 }, "emailId"), ("sms", new[] { 11 }, "smsId"), ("videoquestionnaire", new[] { 18 }, "emailId") })
             {
-                JObject Scheduled(int id) => s.All("Activities").FirstOrDefault(x => (int)x["ActivityType"] == type && (int?)x["Target"]["Id"] == id) ?? throw new NotFound();
+                JObject Scheduled(int id) => s.All("Activities").FirstOrDefault(x => types.Contains((int)x["ActivityType"]) && (int?)x["Target"]["Id"] == id) ?? throw new NotFound();
                 a.Delete("candidates/" + path + "/{id:int}", r => { Scheduled(r.Id()).Remove(); return null; });
                 a.Get("candidates/reject/" + path, r =>
                 {
@@ -401,7 +401,7 @@ namespace BelrelixApi
             a.Put("reviews/web", r =>
             {
                 var rv = s.Find("Reviews", r.Body["Id"]);
-                foreach (var k in new[] { "Comment", "Decision", "Criteria", "CategorizedCriteria", "Summary", "Attachments" }) if (r.Body[k] != null) rv[k] = r.Body[k].DeepClone();
+                foreach (var k in new[] { "Comment", "Decision", "Criteria", "CategorizedCriteria", "Summary", "Attachments", "ShowAdmin", "ShowManager", "ShowUser", "ShowExternal", "ShowPublic" }) if (r.Body[k] != null) rv[k] = r.Body[k].DeepClone();
                 return rv;
             });
             a.Delete("reviews/{id:int}", r =>
@@ -483,8 +483,8 @@ namespace BelrelixApi
             a.Put("todoes/{id:int}/complete", r =>
             {
                 var t = s.Find("Todoes", r.Id());
-                t["Complete"] = true;
-                if ((int?)t["EntityType"] == 1 && s.TryFind("Candidates", t["EntityId"]) != null)
+                t["Complete"] = !(bool)t["Complete"];
+                if ((bool)t["Complete"] && (int?)t["EntityType"] == 1 && s.TryFind("Candidates", t["EntityId"]) != null)
                     s.Feed((int)t["EntityId"], 6, "Completed", r.UserId, new JObject { ["Id"] = t["Id"], ["Title"] = t["Title"] });
                 return TaskView(s, t);
             });

@@ -57,9 +57,9 @@ namespace BelrelixApi
             return v;
         }
 
-        static JObject SlotView(Store s, JObject slot, int uid)
+        static JObject SlotView(Store s, JObject i, JObject slot, int uid)
         {
-            var c = Candidates.View(s, s.Find("Candidates", slot["CandidateId"]), uid);
+            var c = Candidates.View(s, s.Find("Candidates", slot["CandidateId"]), uid, (int?)i["JobId"] > 0 ? new[] { Store.Str(i["JobId"]) } : null);
             foreach (var k in new[] { "Id", "StartTime", "EndTime", "InterviewStatusId" }) c[k] = slot[k];
             c["SlotId"] = slot["Id"];
             c["CandidateId"] = slot["CandidateId"];
@@ -111,7 +111,7 @@ namespace BelrelixApi
             });
             a.Get("interviews/categories", r => s.Db["Masterlookups"]["InterviewTypes"]["create"]);
             a.Get("interviews/{id:int}/detail", r => View(s, Interview(r)));
-            a.Get("interviews/{id:int}/interviewcandidatelist", r => Q.Page(Q.Sort(Slots(Interview(r)).Select(x => SlotView(s, x, r.UserId))
+            a.Get("interviews/{id:int}/interviewcandidatelist", r => Q.Page(Q.Sort(Slots(Interview(r)).Select(x => SlotView(s, Interview(r), x, r.UserId))
                 .Where(v => Q.Match(v, Q.Groups(r.F), Alias)), string.IsNullOrEmpty(r.Q("sort")) ? "Id-asc" : r.Q("sort"), Alias), r));
             a.Get("interviews/{id:int}/candidatedetail", r =>
             {

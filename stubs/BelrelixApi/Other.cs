@@ -113,9 +113,8 @@ namespace BelrelixApi
             JObject Unread(Req r) => new JObject { ["UnreadAlerts"] = Mine(r).Count(n => !(bool)n["Read"]), ["UnreadAnnouncements"] = 0 };
             a.Get("notifications/alerts", r =>
             {
-                var page = Q.Page(Q.Sort(Mine(r), string.IsNullOrEmpty(r.Q("sort")) ? "CreatedDate-desc" : r.Q("sort")), r);
                 if (r.QB("setRead")) foreach (var n in Mine(r)) n["Read"] = true;
-                return page;
+                return Q.Page(Q.Sort(Mine(r), string.IsNullOrEmpty(r.Q("sort")) ? "CreatedDate-desc" : r.Q("sort")), r);
             });
             a.Get("notifications/alerts/unread", Unread);
             a.Post("notifications/alerts/{id}/read", r =>

@@ -128,11 +128,14 @@ namespace Belrelix.Tests
             Assert.Equal("4/5", device.TextOf("rbCriteriaScore", 0));
             device.Tap("ivStar5", 2);
             device.Type("etComment", "Solid, good team player");
+            device.Check("swPrivacy");
+            device.Check("ckManager");
             Assert.Contains("toast: Success - Review Edited", device.Menu("menuDecoratedSaveId"));
             Assert.Equal("4/5", device.TextOf("rbCandidate"));
             var review = Last("Reviews", r => (int)r["CandidateId"] == 2);
             Assert.Equal("Solid, good team player", (string)review["Comment"]);
             Assert.Equal(new[] { 4, 3, 5 }, review["Criteria"].Select(c => (int)c["Score"]));
+            Assert.False((bool)review["ShowManager"]);
         }
 
         [Fact]
@@ -173,6 +176,9 @@ namespace Belrelix.Tests
             Assert.Equal(new DateTime(2026, 12, 24, 10, 15, 0), (DateTime)mail["ScheduledTime"]);
             device.Tab(1);
             Assert.Contains("Scheduled", device.TextOf("tvActScheduled", 0));
+            device.LongTap("activity_rv", 4);
+            Assert.Contains("toast: Success - Questionnaire Sent", device.Tap("llCancelAction"));
+            Assert.NotNull((string)api.Store.Find("Activities", 40)["Target"]["SentAt"]);
         }
 
         [Fact]

@@ -90,6 +90,13 @@ namespace Belrelix.Tests
             device.Tap("fabApplyFilter");
             Assert.Equal("Product Designer", device.TextOf("tvCandidateJob", 0));
             device.Menu("action_filter");
+            device.Tap("linFilterJobs");
+            device.Check("ckItem", 0);
+            device.Back();
+            string twoJobs = device.Tap("fabApplyFilter");
+            Assert.Contains("Alice Johnson", twoJobs);
+            Assert.Contains("Carol White", twoJobs);
+            device.Menu("action_filter");
             device.Menu("action_clearAll");
             string cleared = device.Tap("fabApplyFilter");
             Assert.DoesNotContain("Frank Miller", cleared);
