@@ -128,7 +128,7 @@ namespace Belrelix.Tests
             Assert.Equal("Bob Smith", device.TextOf("tvCandidateName"));
             Assert.Equal("Screening", device.TextOf("tvSelectPipelineStages"));
             Assert.Contains("toast: Success - Candidate added to favorites", device.Menu("menu_fav"));
-            Assert.Contains(2, (JArray)api.Store.Find("Candidates", 2)["Likes"]);
+            Assert.Contains(1, ((JArray)api.Store.Find("Candidates", 2)["Likes"]).Select(x => (int)x));
             Assert.Contains("toast: Success - Candidate removed from Favorites", device.Menu("menu_unfav"));
             Assert.DoesNotContain(1, ((JArray)api.Store.Find("Candidates", 2)["Likes"]).Select(x => (int)x));
             device.Menu("menu_archive");
