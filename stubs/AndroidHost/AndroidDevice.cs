@@ -235,7 +235,7 @@ namespace AndroidHost
             Touch(view, longTap);
         }
 
-        static bool Handles(View v) => v.HasOnClickListeners || v.HasTouchListeners || v is CompoundButton;
+        static bool Handles(View v) => v.HasOnClickListeners && v.Clickable || v.HasTouchListeners || v is CompoundButton;
         static void Touch(View v, bool longTap) { if (longTap) v.PerformLongClick(); else v.Tap(); }
 
         static void TypeText(string id, string text)

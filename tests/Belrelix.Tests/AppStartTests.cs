@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using Java.Interop;
 using Xunit;
 
 namespace Belrelix.Tests
@@ -16,6 +18,8 @@ namespace Belrelix.Tests
         {
             using var device = api.Device();
             Assert.Equal("LoginActivity", device.Activity);
+            lock (JniRuntimeLog.Calls)
+                Assert.IsType<Belrelix.Droid.BelrelixApplication>(JniRuntimeLog.Calls.Last(c => c.Method == "initialize").Args[0]);
             device.Type("etUsername", "recruiter@belrelix.test");
             device.Type("etPassword", "secret123");
             string after = device.Tap("btnLogin");

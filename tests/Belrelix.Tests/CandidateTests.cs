@@ -334,6 +334,8 @@ namespace Belrelix.Tests
             Assert.Equal("VideoViewActivity", device.Activity);
             Assert.Equal("Tell us about yourself", device.TextOf("tvQs"));
             Assert.EndsWith("/answers/1.mp4", device.TextOf("videoView"));
+            device.Tap("next");
+            Assert.Equal("Why Acme?", device.TextOf("tvQs"));
         }
 
         [Fact]

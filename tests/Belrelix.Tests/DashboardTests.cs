@@ -89,10 +89,9 @@ namespace Belrelix.Tests
         [Fact]
         public void AResumeFileAndAPhotoImportAsCandidates()
         {
-            string pdf = Path.Combine(temp, "Dana_Green.pdf"), photo = Path.Combine(temp, "photo.jpg");
+            string pdf = Path.Combine(temp, "Dana_Green.pdf"), photo = Path.Combine(temp, "photo.png");
             File.WriteAllText(pdf, "%PDF-1.4\n%%EOF\n");
-            File.WriteAllBytes(photo, Convert.FromBase64String("/9j/4AAQSkZJRgABAQEASABIAAD/2wBDAP//////////////////////////////////////////////////////////////"
-                + "////////////////////////wgALCAABAAEBAREA/8QAFBABAAAAAAAAAAAAAAAAAAAAAP/aAAgBAQABPxA="));
+            File.WriteAllBytes(photo, Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAIAAACQd1PeAAAADElEQVR4nGP4z8AAAAMBAQDJ/pLvAAAAAElFTkSuQmCC"));
             int seeded = Store["Candidates"].Count;
             using var device = SignedIn();
             device.Tap("lvNavigation", "Candidates");
@@ -111,7 +110,7 @@ namespace Belrelix.Tests
             Assert.Equal("application/pdf", (string)scan["ContentType"]);
             string scanned = System.Text.Encoding.Latin1.GetString(Store.Files[(string)scan["Id"]]);
             Assert.StartsWith("%PDF", scanned);
-            Assert.Contains("/Width 1 /Height 1 /ColorSpace /DeviceGray /BitsPerComponent 8 /Filter /DCTDecode", scanned);
+            Assert.Contains("/Width 1 /Height 1 /ColorSpace /DeviceRGB /BitsPerComponent 8 /Filter /DCTDecode", scanned);
 
             device.Back();
             Assert.Equal("BelrelixMainActivity", device.Activity);

@@ -385,12 +385,12 @@ namespace Android.App
             Android.Content.Res.Inflater.Reset();
         }
 
-        /// <summary>Creates a Java-side class the way the runtime does: the handle constructor
-        /// where there is one, else the default one.</summary>
+        /// <summary>Creates a Java-side class the way the runtime does: the handle constructor, given
+        /// the new Java object's handle, where there is one, else the default one.</summary>
         internal static object Create(Type type)
         {
             var ctor = type.GetConstructor(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(IntPtr), typeof(JniHandleOwnership) }, null);
-            return ctor != null ? ctor.Invoke(new object[] { IntPtr.Zero, JniHandleOwnership.DoNotTransfer }) : Activator.CreateInstance(type, true);
+            return ctor != null ? ctor.Invoke(new object[] { Java.Interop.JniHandles.New(), JniHandleOwnership.DoNotTransfer }) : Activator.CreateInstance(type, true);
         }
 
         internal static Java.IO.File Dir(string sub)

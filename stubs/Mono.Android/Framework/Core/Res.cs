@@ -66,6 +66,9 @@ namespace Android.Content.Res
                             values[(e.Name.LocalName == "item" ? (string)e.Attribute("type") : e.Name.LocalName) + "/" + (string)e.Attribute("name")] = e.Value;
         }
 
+        /// <summary>An id of the framework's own layouts (android:id/NAME), named for the screen and the console.</summary>
+        internal static int Framework(string name, int id) { names.TryAdd(id, ("Id", name)); ids.TryAdd("Id/" + name, id); return id; }
+
         internal static string Name(int id) => names.TryGetValue(id, out var n) ? n.name : null;
         internal static string Kind(int id) => names.TryGetValue(id, out var n) ? n.kind : null;
         internal static int Id(string kind, string name) => ids.TryGetValue(kind + "/" + name, out var id) ? id

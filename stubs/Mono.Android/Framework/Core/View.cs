@@ -64,12 +64,14 @@ namespace Android.Views
         public Drawable Background { get; set; }
         public ViewGroup.LayoutParams LayoutParameters { get; set; }
         public ViewTreeObserver ViewTreeObserver { get; } = new ViewTreeObserver();
-        public bool HasOnClickListeners => Click != null;
+        public bool HasOnClickListeners => click != null;
         internal bool HasTouchListeners => Touch != null;
         internal bool HasLongClickListeners => LongClick != null;
         public bool IsFocused { get; private set; }
 
-        public event EventHandler Click;
+        EventHandler click;
+        /// <summary>As SetOnClickListener, a listener makes the view clickable.</summary>
+        public event EventHandler Click { add { click += value; Clickable = true; } remove => click -= value; }
         public event EventHandler<LongClickEventArgs> LongClick;
         public event EventHandler<TouchEventArgs> Touch;
         public event EventHandler<HoverEventArgs> Hover;
@@ -78,8 +80,8 @@ namespace Android.Views
         public virtual bool PerformClick()
         {
             if (!Enabled) return false;
-            Click?.Invoke(this, EventArgs.Empty);
-            return Click != null;
+            click?.Invoke(this, EventArgs.Empty);
+            return click != null;
         }
 
         public virtual bool PerformLongClick()
@@ -90,7 +92,7 @@ namespace Android.Views
             return e.Handled;
         }
 
-        /// <summary>A finger's tap: touch listeners first (handled stops there), then the click.</summary>
+        /// <summary>A finger's tap: touch listeners first (handled stops there), then the click if the view is clickable.</summary>
         internal bool Tap()
         {
             if (Touch != null)
@@ -104,7 +106,7 @@ namespace Android.Views
                 }
                 if (handled) return true;
             }
-            return PerformClick();
+            return Clickable && PerformClick();
         }
 
         public T FindViewById<T>(int id) where T : View => (T)FindViewById(id);

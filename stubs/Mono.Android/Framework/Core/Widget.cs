@@ -101,7 +101,13 @@ namespace Android.Widget
         public AutoCompleteTextView(Context context, IAttributeSet attrs) : base(context, attrs) { }
         public AutoCompleteTextView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         public IListAdapter Adapter { get; set; }
-        public int Threshold { get; set; }
+        public int Threshold { get; set; } = 2;
+        /// <summary>Once Threshold characters are typed, the adapter's filter keeps only the rows that begin with them.</summary>
+        public override string Text
+        {
+            get => base.Text;
+            set { base.Text = value; if (Text.Length >= Threshold) (Adapter as BaseAdapter)?.Filter(Text); }
+        }
         public bool IsPopupShowing { get; private set; }
         public event EventHandler<AdapterView.ItemClickEventArgs> ItemClick;
         public void ShowDropDown() => IsPopupShowing = true;
@@ -109,10 +115,10 @@ namespace Android.Widget
         internal override IEnumerable<View> Children => IsPopupShowing && Adapter != null
             ? Enumerable.Range(0, Adapter.Count).Select(i => (View)new TextView(Context) { Text = Adapter.GetItem(i)?.ToString() }) : base.Children;
 
-        /// <summary>Picks row <paramref name="position"/> of the drop-down, as a finger would.</summary>
+        /// <summary>Picks row <paramref name="position"/> of the drop-down, as a finger would; its text filters nothing.</summary>
         internal void Pick(int position)
         {
-            Text = Adapter.GetItem(position)?.ToString();
+            base.Text = Adapter.GetItem(position)?.ToString();
             IsPopupShowing = false;
             ItemClick?.Invoke(this, new AdapterView.ItemClickEventArgs(null, this, position, position));
         }
@@ -340,6 +346,7 @@ namespace Android.Widget
         public virtual int GetItemViewType(int position) => 0;
         public virtual void NotifyDataSetChanged() => Changed?.Invoke();
         public virtual void NotifyDataSetInvalidated() => Changed?.Invoke();
+        internal virtual void Filter(string prefix) { }
     }
 
     public abstract partial class BaseAdapter<T> : BaseAdapter
@@ -352,12 +359,13 @@ namespace Android.Widget
     {
         readonly Context context;
         readonly int resource;
-        readonly List<T> items;
+        readonly List<T> all;
+        List<T> items;
         public ArrayAdapter(Context context, int textViewResourceId) : this(context, textViewResourceId, new List<T>()) { }
         public ArrayAdapter(Context context, int textViewResourceId, T[] objects) : this(context, textViewResourceId, objects.ToList()) { }
         public ArrayAdapter(Context context, int textViewResourceId, IList<T> objects)
         {
-            this.context = context; resource = textViewResourceId; items = objects as List<T> ?? objects.ToList();
+            this.context = context; resource = textViewResourceId; items = all = objects as List<T> ?? objects.ToList();
         }
         public Context Context => context;
         public override int Count => items.Count;
@@ -365,10 +373,17 @@ namespace Android.Widget
         public new T GetItem(int position) => items[position];
         public int GetPosition(T item) => items.IndexOf(item);
         public override long GetItemId(int position) => position;
-        public void Add(T item) { items.Add(item); NotifyDataSetChanged(); }
-        public void AddAll(ICollection<T> collection) { items.AddRange(collection); NotifyDataSetChanged(); }
-        public void Clear() { items.Clear(); NotifyDataSetChanged(); }
-        public void Remove(T item) { items.Remove(item); NotifyDataSetChanged(); }
+        public void Add(T item) { all.Add(item); NotifyDataSetChanged(); }
+        public void AddAll(ICollection<T> collection) { all.AddRange(collection); NotifyDataSetChanged(); }
+        public void Clear() { all.Clear(); NotifyDataSetChanged(); }
+        public void Remove(T item) { all.Remove(item); NotifyDataSetChanged(); }
+        /// <summary>ArrayAdapter's filter: the rows whose text, or a word of it, starts with the prefix.</summary>
+        internal override void Filter(string prefix)
+        {
+            var p = prefix.ToLowerInvariant();
+            items = all.Where(i => (i?.ToString() ?? "").ToLowerInvariant() is var s && (s.StartsWith(p) || s.Split(' ').Any(w => w.StartsWith(p)))).ToList();
+            NotifyDataSetChanged();
+        }
         public void SetDropDownViewResource(int resource) { }
         public override View GetView(int position, View convertView, ViewGroup parent)
         {
@@ -622,19 +637,23 @@ namespace Android.Widget
         public int Year => date.Year;
         public int Month => date.Month - 1;
         public int DayOfMonth => date.Day;
-        public long MinDate { get; set; }
-        public long MaxDate { get; set; }
+        long minDate = new DateTimeOffset(new DateTime(1900, 1, 1)).ToUnixTimeMilliseconds(), maxDate = new DateTimeOffset(new DateTime(2100, 12, 31)).ToUnixTimeMilliseconds();
+        /// <summary>The first and last day that can be set (Java millis, 1900 to 2100 unless set); the date is kept within them.</summary>
+        public long MinDate { get => minDate; set { minDate = value; date = Clamp(date); } }
+        public long MaxDate { get => maxDate; set { maxDate = value; date = Clamp(date); } }
+        DateTime Clamp(DateTime d) => d < Day(minDate) ? Day(minDate) : d > Day(maxDate) ? Day(maxDate) : d;
+        static DateTime Day(long millis) => DateTimeOffset.FromUnixTimeMilliseconds(millis).LocalDateTime.Date;
         public DateTime DateTime { get => date; set => UpdateDate(value.Year, value.Month - 1, value.Day); }
         public override string ScreenText => date.ToString("yyyy-MM-dd");
         public void Init(int year, int monthOfYear, int dayOfMonth, IOnDateChangedListener onDateChangedListener)
         {
-            date = new DateTime(year, monthOfYear + 1, dayOfMonth);
+            date = Clamp(new DateTime(year, monthOfYear + 1, dayOfMonth));
             listener = onDateChangedListener;
         }
         public void UpdateDate(int year, int month, int dayOfMonth)
         {
-            date = new DateTime(year, month + 1, dayOfMonth);
-            listener?.OnDateChanged(this, year, month, dayOfMonth);
+            date = Clamp(new DateTime(year, month + 1, dayOfMonth));
+            listener?.OnDateChanged(this, Year, Month, DayOfMonth);
         }
         public partial interface IOnDateChangedListener : IJavaObject { void OnDateChanged(DatePicker view, int year, int monthOfYear, int dayOfMonth); }
     }
@@ -663,16 +682,27 @@ namespace Android.Widget
     {
         public VideoView(Context context) : base(context) { }
         public VideoView(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        MediaController controller;
         public event EventHandler Completion;
         public event EventHandler Error;
         public event EventHandler Prepared;
         public bool IsPlaying { get; private set; }
         public Android.Net.Uri Uri { get; private set; }
         public override string ScreenText => Uri?.ToString();
-        public void SetMediaController(MediaController controller) { }
-        public void SetVideoURI(Android.Net.Uri uri) => Uri = uri;
-        public void SetVideoPath(string path) => Uri = Android.Net.Uri.Parse(path);
-        public void Start() => IsPlaying = true;
+        public void SetMediaController(MediaController controller) { this.controller = controller; controller.SetAnchorView(Parent as View ?? this); }
+        /// <summary>The stand-in decodes no frames: a set URI is prepared on the next turn of the UI
+        /// thread (a playing one then shows the controls), and a started one is at its end at once.</summary>
+        public void SetVideoURI(Android.Net.Uri uri)
+        {
+            Uri = uri;
+            Post(() => { Prepared?.Invoke(this, EventArgs.Empty); if (IsPlaying) controller?.Show(); });
+        }
+        public void SetVideoPath(string path) => SetVideoURI(Android.Net.Uri.Parse(path));
+        public void Start()
+        {
+            IsPlaying = true;
+            Post(() => { if (IsPlaying) { IsPlaying = false; Completion?.Invoke(this, EventArgs.Empty); } });
+        }
         public void Pause() => IsPlaying = false;
         public void StopPlayback() => IsPlaying = false;
         public void SeekTo(int msec) { }
@@ -684,13 +714,29 @@ namespace Android.Widget
     {
         public MediaController(Context context) : base(context) { }
         public MediaController(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        View anchor;
         public event EventHandler NextClick;
         public event EventHandler PreviousClick;
-        public virtual void SetAnchorView(View view) { }
+        /// <summary>Builds the controls as the framework's media_controller layout holds them (AppCompat
+        /// inflates its ImageButtons as AppCompatImageButton): prev, rew, pause, ffwd, next.</summary>
+        public virtual void SetAnchorView(View view)
+        {
+            anchor = view;
+            RemoveAllViews();
+            var buttons = new LinearLayout(Context);
+            foreach (var (name, id) in new[] { ("prev", 0x010203c6), ("rew", 0x010203ea), ("pause", 0x010203a2), ("ffwd", 0x01020270), ("next", 0x01020358) })
+                buttons.AddView(new Android.Support.V7.Widget.AppCompatImageButton(Context) { Id = Android.Content.Res.ResourceTable.Framework(name, id) });
+            buttons.GetChildAt(0).Click += (s, e) => PreviousClick?.Invoke(this, e);
+            buttons.GetChildAt(4).Click += (s, e) => NextClick?.Invoke(this, e);
+            var root = new LinearLayout(Context) { Orientation = Orientation.Vertical };
+            root.AddView(buttons);
+            AddView(root);
+        }
         public void SetMediaPlayer(IMediaPlayerControl player) { }
-        public virtual void Show() { }
-        public virtual void Show(int timeout) { }
-        public virtual void Hide() { }
+        /// <summary>Shows the controls in the anchor's window until Hide.</summary>
+        public virtual void Show() { if (Parent == null) (anchor?.RootView as ViewGroup)?.AddView(this); }
+        public virtual void Show(int timeout) => Show();
+        public virtual void Hide() => (Parent as ViewGroup)?.RemoveView(this);
         public void SetPrevNextListeners(View.IOnClickListener next, View.IOnClickListener prev) { }
         public partial interface IMediaPlayerControl : IJavaObject { }
     }

@@ -1,9 +1,10 @@
 // Stand-in for Android.Graphics and Android.Graphics.Drawables: colours are real ARGB values,
-// bitmaps keep the encoded bytes they came from, drawing does nothing.
+// bitmaps are decoded and encoded through SkiaSharp, drawing does nothing.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using SkiaSharp;
 
 namespace Android.Graphics
 {
@@ -54,25 +55,33 @@ namespace Android.Graphics
 
     public partial class Bitmap : Java.Lang.Object
     {
-        // The encoded image (as picked or downloaded); Compress writes it back out unchanged.
-        internal byte[] Bytes { get; }
-        internal Bitmap(byte[] bytes, int width = 0, int height = 0) { Bytes = bytes; Width = width; Height = height; }
-        public int Width { get; }
-        public int Height { get; }
-        public bool Compress(CompressFormat format, int quality, Stream stream) { if (Bytes != null) stream.Write(Bytes, 0, Bytes.Length); return Bytes != null; }
-        public static Bitmap CreateScaledBitmap(Bitmap src, int dstWidth, int dstHeight, bool filter) => new Bitmap(src.Bytes, dstWidth, dstHeight);
+        // The pixels, as ARGB_8888 holds them; Compress encodes them in the format asked.
+        readonly SKBitmap pixels;
+        internal Bitmap(SKBitmap pixels) { this.pixels = pixels; }
+        public int Width => pixels.Width;
+        public int Height => pixels.Height;
+        public bool Compress(CompressFormat format, int quality, Stream stream) => pixels.Encode(stream, format.Format, quality);
+        public static Bitmap CreateScaledBitmap(Bitmap src, int dstWidth, int dstHeight, bool filter) =>
+            new Bitmap(src.pixels.Resize(new SKImageInfo(dstWidth, dstHeight, SKColorType.Rgba8888, SKAlphaType.Premul), new SKSamplingOptions(filter ? SKFilterMode.Linear : SKFilterMode.Nearest)));
 
         public sealed class CompressFormat : Java.Lang.Object
         {
-            public static CompressFormat Jpeg { get; } = new CompressFormat();
-            public static CompressFormat Png { get; } = new CompressFormat();
+            internal SKEncodedImageFormat Format;
+            public static CompressFormat Jpeg { get; } = new CompressFormat { Format = SKEncodedImageFormat.Jpeg };
+            public static CompressFormat Png { get; } = new CompressFormat { Format = SKEncodedImageFormat.Png };
         }
     }
 
     public static class BitmapFactory
     {
-        public static Bitmap DecodeByteArray(byte[] data, int offset, int length) => data == null ? null : new Bitmap(data.AsSpan(offset, length).ToArray());
-        public static Bitmap DecodeStream(Stream stream) { var ms = new MemoryStream(); stream.CopyTo(ms); return new Bitmap(ms.ToArray()); }
+        public static Bitmap DecodeByteArray(byte[] data, int offset, int length) => data == null ? null : DecodeStream(new MemoryStream(data, offset, length));
+        /// <summary>The image decoded into ARGB_8888 pixels, as Android's default config; null when the bytes are no image.</summary>
+        public static Bitmap DecodeStream(Stream stream)
+        {
+            using var codec = SKCodec.Create(stream);
+            var pixels = codec == null ? null : SKBitmap.Decode(codec, new SKImageInfo(codec.Info.Width, codec.Info.Height, SKColorType.Rgba8888, SKAlphaType.Premul));
+            return pixels == null ? null : new Bitmap(pixels);
+        }
     }
 
     public partial class Rect : Java.Lang.Object
