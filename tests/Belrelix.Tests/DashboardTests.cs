@@ -78,7 +78,7 @@ namespace Belrelix.Tests
             Assert.Equal("CandidateDetailsActivity", device.Activity);
             Assert.Equal("Carol White", device.TextOf("tvCandidateName"));
             device.Back();
-            device.Tap("recycler_view", "Sales Manager passed its closing date.");
+            Assert.DoesNotContain("This record does not exist.", device.Tap("recycler_view", "Sales Manager passed its closing date."));
             Assert.Equal("JobDetailsActivity", device.Activity);
             Assert.Equal("Sales Manager", device.Title);
             device.Back();

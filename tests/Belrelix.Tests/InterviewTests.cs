@@ -69,6 +69,9 @@ namespace Belrelix.Tests
             device.Menu("action_reset");
             Assert.Equal("Phone screen - Dan Brown", device.TextOf("tvInterviewName", 0));
             Assert.DoesNotContain("Eve Davis", device.Screen());
+            device.Tap("relMyInterviews");
+            device.Tap("relAllInterviews");
+            Assert.DoesNotContain("Eve Davis", device.Screen());
         }
 
         [Fact]

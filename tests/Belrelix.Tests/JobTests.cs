@@ -133,6 +133,7 @@ namespace Belrelix.Tests
             Assert.Equal("Build and run our backend services.", device.TextOf("webViewDescription"));
             Assert.Equal("Organisation:  Globex Corp", device.TextOf("tvJI_Organisation"));
             Assert.Equal("Salary:  £ 60000 - 85000", device.TextOf("tvSalary"));
+            Assert.StartsWith("Closing date:", device.TextOf("tvJI_closedOn"));
             Assert.Contains("Senior_Developer_JD.pdf", device.Screen());
         }
 

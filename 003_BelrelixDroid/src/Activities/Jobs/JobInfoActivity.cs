@@ -109,12 +109,12 @@ namespace Belrelix.Droid.Activities.Jobs
             ShowHideViews.ShowHideTextView(tvJI_Location, GetString(Resource.String.txtLocation), jobLocation);
             ShowHideViews.ShowHideTextView(tvJI_postedOn, GetString(Resource.String.postedOn), postedOn);
 
-            // A null closing date hides the row. Otherwise CompareDate picks the label:
-            // ClosingDate when it returns true, ClosedOn when it returns false.
+            // A null closing date hides the row. Otherwise CompareDate (true for a past date) picks the label:
+            // ClosedOn when it returns true, ClosingDate when it returns false.
             if (jobDetails.ClosingDate != null)
             {
                 tvJI_closedOn.Visibility = (Android.Views.ViewStates)ViewStates.Visible;
-                if (DateTimeFormater.CompareDate(jobDetails.ClosingDate.Value))
+                if (!DateTimeFormater.CompareDate(jobDetails.ClosingDate.Value))
                 {
                     var CloseDate = TextColorFormatter.TextBlackBold(GetString(Resource.String.ClosingDate)) + "  " + closedOn;
                     tvJI_closedOn.SetText(TextColorFormatter.RemoveHtmlTagFromString(CloseDate), TextView.BufferType.Spannable);

@@ -230,13 +230,13 @@ namespace Belrelix.Droid.Fragments.Interviews
             vMy.Visibility = ViewStates.Visible; vAll.Visibility = ViewStates.Invisible;
             adapterInterview.ClearAll();
             XamEssentialsPreference.SelectedInterviewTab = "my";
-            // Switching tabs clears the archive and type filters in preferences. showArchived,
-            // however, still holds the value from the last LoadSelectedTabData call.
+            // Switching tabs clears the archive and type filters in preferences, and the load
+            // below reads the cleared archive switch.
             XamEssentialsPreference.RemoveArchivedSwitchInterview();
             XamEssentialsPreference.RemoveInterviewTypeId();
             progressBar.Visibility = ViewStates.Visible;
             relNoInterview.Visibility = ViewStates.Gone;
-            if (!showArchived)
+            if (!XamEssentialsPreference.ArchivedInterviewSwitch)
             {
                 LoadTabDataNonArchived();
             }
@@ -257,7 +257,7 @@ namespace Belrelix.Droid.Fragments.Interviews
             XamEssentialsPreference.RemoveInterviewTypeId();
             progressBar.Visibility = ViewStates.Visible;
             relNoInterview.Visibility = ViewStates.Gone;
-            if (!showArchived)
+            if (!XamEssentialsPreference.ArchivedInterviewSwitch)
             {
                 LoadTabDataNonArchived();
             }

@@ -374,8 +374,8 @@ namespace Belrelix.Droid.Fragments.Others
         }
 
         /// <summary>
-        /// Candidate notifications pass EntityId as "CandiadteId"; job notifications pass the
-        /// notification's own Id as "JobId". Any other type does nothing, and exceptions, such as a
+        /// Candidate notifications pass EntityId as "CandiadteId"; job notifications pass EntityId
+        /// as "JobId". Any other type does nothing, and exceptions, such as a
         /// null EntityId, are swallowed.
         /// </summary>
         public void onItemClick(View v, NotificationsData item, int position)
@@ -392,7 +392,7 @@ namespace Belrelix.Droid.Fragments.Others
                         break;
                     case (int)NotificationType.Jobs:
                         intent = new Intent(Context, typeof(JobDetailsActivity));
-                        intent.PutExtra("JobId", item.Id);
+                        intent.PutExtra("JobId", item.EntityId.Value);
                         StartActivity(intent);
                         break;
                     default:
