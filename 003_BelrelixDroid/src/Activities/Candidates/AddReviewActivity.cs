@@ -148,7 +148,7 @@ namespace Belrelix.Droid.Activities.Candidates
                     LoadCriteria(review.Criteria);
                     if (reviewId > 0)
                     {
-                        etComment.Text = review.Comment;
+                        etComment.Text = TextColorFormatter.RemoveHtmlTagFromString(review.Comment);
                         int decision = review.Decision ?? 0;
                         if (decision > 0 && decision <= decisionIds.Length)
                             rgDecision.Check(decisionIds[decision - 1]);

@@ -149,6 +149,11 @@ namespace Belrelix.Droid.Activities.Candidates
                 DialogUserRights.DialogPermissionCustomAlert(this, GetString(Resource.String.user_no_rights_contact_admin));
                 return;
             }
+            if (!CandidateDetailsActivity.enableAction)
+            {
+                DialogUserRights.DialogPermissionCustomAlert(this, CandidateDetailsActivity.disableActionMessage);
+                return;
+            }
             switch (v.Id)
             {
                 case Resource.Id.linCandidate_Jobs:

@@ -90,8 +90,8 @@ namespace Belrelix.Droid.Activities.Jobs
         protected override void OnResume()
         {
             base.OnResume();
-            // A publish all or unpublish all on the job boards screen changed the job's published
-            // state.
+            // A publish (all or one board) or unpublish all on the job boards screen changed the
+            // job's published state.
             if (jobDetails != null && JobPublishActivity.jobsPublishUnpublishOnPortals != 0)
             {
                 jobDetails.Published = JobPublishActivity.jobsPublishUnpublishOnPortals == 1;

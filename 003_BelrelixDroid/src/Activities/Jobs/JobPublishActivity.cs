@@ -50,8 +50,8 @@ namespace Belrelix.Droid.Activities.Jobs
         CancellationTokenSource cts = null;
         CancellationToken ct;
         /// <summary>
-        /// Set to 1 after a bulk publish and 2 after a bulk unpublish. It stays 0 if neither has
-        /// happened since the process started.
+        /// Set to 1 after a publish (bulk or on one board) and 2 after a bulk unpublish. It stays 0
+        /// if neither has happened since the process started.
         /// </summary>
         public static int jobsPublishUnpublishOnPortals;
         LinearLayout linNoData, linBtns;

@@ -7,6 +7,7 @@ using Android.Content;
 using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
+using Belrelix.Droid.Activities.Jobs;
 using Belrelix.Droid.AndroidHelpers;
 using Belrelix.Droid.Fragments.Jobs;
 using Belrelix.Droid.Utility;
@@ -115,6 +116,8 @@ namespace Belrelix.Droid.Adapters.Jobs
                     {
                         item.isSelected = publish;
                         JobsFragment.reloadJobList = true;
+                        if (publish)
+                            JobPublishActivity.jobsPublishUnpublishOnPortals = 1;
                         MyToast.CustomToastShort(context, (publish ? "Job published on " : "Job unpublished from ") + (item.Title ?? item.PortalName), Resource.Drawable.ic_tick_mark);
                     });
                 }
