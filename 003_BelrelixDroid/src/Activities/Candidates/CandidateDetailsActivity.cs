@@ -45,7 +45,7 @@ namespace Belrelix.Droid.Activities.Candidates
 {
     /// <summary>
     /// CandidateDetailsActivity shows the details of single candidate and contains Profile,Activity,Tasks,
-    /// Interviews and Score Card tabs 
+    /// Interviews,Questionnaires,Video Screening and Score Card tabs 
     /// </summary>
     [Activity(Label = "",
               Theme = "@style/AppTheme",
@@ -643,7 +643,7 @@ namespace Belrelix.Droid.Activities.Candidates
             adapterVP.AddFragment(fragmentActivity, "Activity");
 
             // A GDPR-wiped candidate gets three tabs (Profile, Activity, Score Card). Any other
-            // candidate gets five.
+            // candidate gets seven.
             if (!candidateDetails.GDPRWiped)
             {
                 var CandidateInfo = JsonConvert.SerializeObject(candidateDetails);

@@ -121,9 +121,9 @@ namespace Belrelix.Droid.Fragments.Candidates
                     isLoading = true;
                     // Derives the next page from how many rows the adapter already holds, minus
                     // the loading footer row, so a page that was partly loaded or a removed row
-                    // shifts the result. Example: 41 items including the footer gives (41 - 1) /
-                    // 20 + 1 = 3. This assumes the server pages by the same size as
-                    // Constants.PAZE_SIZE_20; if the request size differs, pages are skipped or
+                    // shifts the result. Example: 21 items including the footer gives (21 - 1) /
+                    // 10 + 1 = 3. This assumes the server pages by the same size as
+                    // Constants.PAZE_SIZE_10; if the request size differs, pages are skipped or
                     // repeated.
                     currentPage = (adapter.ItemCount - 1) / Constants.PAZE_SIZE_10 + 1;
                     Handler handler = new Handler();

@@ -433,9 +433,6 @@ namespace Belrelix.Droid.Fragments.Candidates
             GetCandidatesAsync(candidateData);
         }
 
-        /// <summary>
-        /// No handler body, so tapping the add button does nothing.
-        /// </summary>
         private void CreateNewCandidateOnClick(object sender, EventArgs e)
         {
             // A candidate is added by importing a résumé.
