@@ -7,8 +7,6 @@ namespace Refractored.Controls
 {
     public class CircleImageView : ImageView
     {
-        public CircleImageView(Context context) : base(context) { }
         public CircleImageView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public CircleImageView(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle) { }
     }
 }

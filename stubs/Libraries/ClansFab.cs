@@ -10,16 +10,13 @@ namespace Clans.Fab
 {
     public class FloatingActionButton : ImageButton
     {
-        public FloatingActionButton(Context context) : base(context) { }
         public FloatingActionButton(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public FloatingActionButton(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         public void SetLabelColors(int colorNormal, int colorPressed, int colorRipple) { }
     }
 
     public class FloatingActionMenu : ViewGroup
     {
         IOnMenuToggleListener listener;
-        public FloatingActionMenu(Context context) : this(context, null) { }
         public FloatingActionMenu(Context context, IAttributeSet attrs) : this(context, attrs, 0) { }
         public FloatingActionMenu(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { Click += (s, e) => Toggle(true); }
         public bool IsOpened { get; private set; }

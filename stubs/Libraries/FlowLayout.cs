@@ -7,9 +7,7 @@ namespace Apmem
 {
     public class FlowLayout : ViewGroup
     {
-        public FlowLayout(Context context) : base(context) { }
         public FlowLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public FlowLayout(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle) { }
 
         public new class LayoutParams : MarginLayoutParams
         {

@@ -36,7 +36,6 @@ namespace Microcharts.Droid
 {
     public class ChartView : Android.Views.View
     {
-        public ChartView(Context context) : base(context) { }
         public ChartView(Context context, IAttributeSet attrs) : base(context, attrs) { }
         public Chart Chart { get; set; }
         public override string ScreenText => Chart == null ? null : string.Join(", ", Chart.Entries.Select(e => $"{e.Label}: {e.ValueLabel ?? e.Value.ToString()}"));

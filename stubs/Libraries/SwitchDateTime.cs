@@ -1,5 +1,6 @@
-// Stand-in for Kunzisoft.SwitchDateTime (a date-and-time picker dialog fragment): settings are
-// taken and kept, nothing more.
+// Stand-in for Kunzisoft.SwitchDateTime (a date-and-time picker dialog fragment), only so that
+// Date_PickerDialog compiles: no screen calls its DialogDatePicker(FragmentManager). The fragment
+// shows nothing and picks no date, and its Set* methods keep nothing.
 using Java.Text;
 using Java.Util;
 

@@ -73,7 +73,6 @@ namespace Java.Lang
     public partial class RuntimeException : Exception
     {
         public RuntimeException() { }
-        public RuntimeException(string message) : base(message) { }
         protected RuntimeException(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 }

@@ -80,8 +80,6 @@ namespace Android.OS
     [Flags]
     public enum ParcelableWriteFlags
     {
-        None = 0,
-        ReturnValue = 1
     }
 
     public sealed partial class Parcel : Java.Lang.Object

@@ -81,7 +81,6 @@ namespace Android.Widget
     {
         public LinearLayout(Android.Content.Context context) : base(context) { }
         public LinearLayout(Android.Content.Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
-        public LinearLayout(Android.Content.Context context, Android.Util.IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         protected LinearLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
@@ -89,7 +88,6 @@ namespace Android.Widget
     {
         public FrameLayout(Android.Content.Context context) : base(context) { }
         public FrameLayout(Android.Content.Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
-        public FrameLayout(Android.Content.Context context, Android.Util.IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         protected FrameLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
@@ -97,7 +95,6 @@ namespace Android.Widget
     {
         public ImageView(Android.Content.Context context) : base(context) { }
         public ImageView(Android.Content.Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
-        public ImageView(Android.Content.Context context, Android.Util.IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         protected ImageView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 }
@@ -106,9 +103,7 @@ namespace Android.Webkit
 {
     public partial class WebView : Android.Views.ViewGroup
     {
-        public WebView(Android.Content.Context context) : base(context) { }
         public WebView(Android.Content.Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
-        public WebView(Android.Content.Context context, Android.Util.IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         protected WebView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 }

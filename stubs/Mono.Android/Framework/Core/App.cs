@@ -16,21 +16,14 @@ using SupportFragment = Android.Support.V4.App.Fragment;
 
 namespace Android.App
 {
-    public enum Result { Canceled = 0, Ok = -1, FirstUser = 1 }
+    public enum Result { Canceled = 0, Ok = -1 }
 
     [AttributeUsage(AttributeTargets.Class)]
     public sealed partial class ActivityAttribute : Attribute
     {
         public string Label { get; set; }
         public string Theme { get; set; }
-        public string Icon { get; set; }
-        public string RoundIcon { get; set; }
-        public string Name { get; set; }
         public bool MainLauncher { get; set; }
-        public bool NoHistory { get; set; }
-        public bool Exported { get; set; }
-        public bool Enabled { get; set; }
-        public Type ParentActivity { get; set; }
         public ScreenOrientation ScreenOrientation { get; set; }
         public ConfigChanges ConfigurationChanges { get; set; }
         public SoftInput WindowSoftInputMode { get; set; }
@@ -40,27 +33,12 @@ namespace Android.App
     [AttributeUsage(AttributeTargets.Class)]
     public sealed partial class ApplicationAttribute : Attribute
     {
-        public string Label { get; set; }
-        public string Icon { get; set; }
-        public string RoundIcon { get; set; }
-        public string Theme { get; set; }
-        public string Name { get; set; }
-        public bool AllowBackup { get; set; }
-        public bool Debuggable { get; set; }
-        public bool LargeHeap { get; set; }
-        public bool SupportsRtl { get; set; }
-        public bool UsesCleartextTraffic { get; set; }
     }
 
     public partial class Application
     {
         public Application() { }
-        public static Context Context => Host.Application;
         public virtual void OnCreate() { }
-        public virtual void OnTerminate() { }
-        public virtual void OnLowMemory() { }
-        public void RegisterActivityLifecycleCallbacks(IActivityLifecycleCallbacks callback) { }
-        public partial interface IActivityLifecycleCallbacks : IJavaObject { }
     }
 
     public partial class Activity
@@ -82,12 +60,9 @@ namespace Android.App
         public Intent Intent { get; set; }
         public bool IsFinishing { get; private set; }
         public bool IsDestroyed { get; internal set; }
-        public Application Application => Host.Application;
-        public Window Window { get; } = new Window();
         public virtual LayoutInflater LayoutInflater => LayoutInflater.From(this);
         public virtual MenuInflater MenuInflater => new MenuInflater(this);
         public string Title { get => title ?? Label; set { title = value; OnTitleChanged(value); } }
-        public Java.Lang.ICharSequence TitleFormatted { get => new Java.Lang.String(Title); set => Title = value?.ToString(); }
         public void SetTitle(int titleId) => Title = GetString(titleId);
         internal virtual void OnTitleChanged(string value) { }
         internal string Label => GetType().GetCustomAttribute<ActivityAttribute>()?.Label;
@@ -103,38 +78,23 @@ namespace Android.App
         protected virtual void OnPause() { }
         protected virtual void OnStop() { }
         protected virtual void OnDestroy() { }
-        protected virtual void OnNewIntent(Intent intent) { }
-        protected virtual void OnSaveInstanceState(Bundle outState) { }
         protected virtual void OnActivityResult(int requestCode, [GeneratedEnum] Result resultCode, Intent data) { }
         public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Permission[] grantResults) { }
         public virtual void OnBackPressed() => Finish();
-        public virtual void OnConfigurationChanged(Android.Content.Res.Configuration newConfig) { }
-        public virtual void OnWindowFocusChanged(bool hasFocus) { }
         public virtual bool OnCreateOptionsMenu(IMenu menu) => true;
         public virtual bool OnPrepareOptionsMenu(IMenu menu) => true;
         public virtual bool OnOptionsItemSelected(IMenuItem item) => false;
-        public virtual bool OnSupportNavigateUp() => false;
 
         public virtual void SetContentView(int layoutResID)
         {
             Decor.RemoveAllViews();
             LayoutInflater.Inflate(layoutResID, Decor, true);
         }
-        public virtual void SetContentView(View view)
-        {
-            Decor.RemoveAllViews();
-            Decor.AddView(view);
-        }
-        public virtual void SetContentView(View view, ViewGroup.LayoutParams lp) => SetContentView(view);
         public T FindViewById<T>(int id) where T : View => Decor.FindViewById<T>(id);
         public View FindViewById(int id) => Decor.FindViewById(id);
-        public View CurrentFocus => null;
 
         public void RunOnUiThread(Action action) => Looper.Main.RunOnUi(action);
-        public void RunOnUiThread(Java.Lang.IRunnable action) => RunOnUiThread(action.Run);
         public virtual void StartActivityForResult(Intent intent, int requestCode) => Host.StartActivity(intent, this, requestCode, null);
-        public void StartActivityForResult(Type activityType, int requestCode) => StartActivityForResult(new Intent(this, activityType), requestCode);
-        public void SetResult(Result resultCode) => SetResult(resultCode, null);
         public void SetResult(Result resultCode, Intent data) { ResultCode = resultCode; ResultData = data; }
         public virtual void Finish()
         {
@@ -142,12 +102,9 @@ namespace Android.App
             IsFinishing = true;
             Looper.Main.Post(() => Host.Destroy(this));
         }
-        public void FinishAffinity() { foreach (var a in Host.Stack.ToList()) a.Finish(); }
-        public bool MoveTaskToBack(bool nonRoot) => true;
         public void OverridePendingTransition(int enterAnim, int exitAnim) { }
         public void RequestPermissions(string[] permissions, int requestCode) =>
             Looper.Main.Post(() => OnRequestPermissionsResult(requestCode, permissions, permissions.Select(p => Permission.Granted).ToArray()));
-        public bool ShouldShowRequestPermissionRationale(string permission) => false;
         public virtual void InvalidateOptionsMenu()
         {
             if (menuQueued) return;
@@ -193,7 +150,6 @@ namespace Android.App
     public partial class Dialog : Java.Lang.Object, IDialogInterface
     {
         public Dialog(Context context) { Context = context; Window = new Window(); }
-        public Dialog(Context context, int themeResId) : this(context) { }
         protected Dialog(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
         bool created;
         internal bool Cancelable = true;
@@ -215,14 +171,7 @@ namespace Android.App
 
         public virtual void SetContentView(int layoutResID) => Content = LayoutInflater.Inflate(layoutResID, null, false);
         public virtual void SetContentView(View view) => Content = view;
-        public virtual void SetContentView(View view, ViewGroup.LayoutParams lp) => Content = view;
-        public virtual void SetTitle(int titleId) => Title = Context.GetString(titleId);
-        public virtual void SetTitle(Java.Lang.ICharSequence title) => Title = title?.ToString();
-        public void SetTitle(string title) => Title = title;
         public void SetCancelable(bool flag) => Cancelable = flag;
-        public void SetCanceledOnTouchOutside(bool cancel) { }
-        public void SetOnDismissListener(IDialogInterfaceOnDismissListener listener) { if (listener != null) DismissEvent += (s, e) => listener.OnDismiss(this); }
-        public void SetOnCancelListener(IDialogInterfaceOnCancelListener listener) { if (listener != null) CancelEvent += (s, e) => listener.OnCancel(this); }
         public T FindViewById<T>(int id) where T : View => (T)FindViewById(id);
         public View FindViewById(int id) => Content?.FindViewById(id);
         internal Button AlertButton(int which) => Alert != null && Alert.Views.TryGetValue((DialogButtonType)which, out var b) ? b : null;
@@ -303,12 +252,9 @@ namespace Android.App
     {
         protected internal AlertDialog(Context context) : base(context) { Alert = new AlertParams(); }
         public Button GetButton(int whichButton) => AlertButton(whichButton);
-        public void SetMessage(string message) => Alert.Message = message;
-        public void SetView(View view) => Alert.View = view;
 
         public partial class Builder : AlertBuilder<Builder, AlertDialog>
         {
-            public Builder(Context context) : base(context) { }
             public Builder(Context context, int themeResId) : base(context) { }
             protected override AlertDialog New() => new AlertDialog(Context);
         }
@@ -324,26 +270,15 @@ namespace Android.App
         protected abstract TDialog New();
         TBuilder Set(Action a) { a(); return (TBuilder)this; }
         public TBuilder SetTitle(string title) => Set(() => p.Title = title);
-        public TBuilder SetTitle(int titleId) => SetTitle(Context.GetString(titleId));
-        public TBuilder SetTitle(Java.Lang.ICharSequence title) => SetTitle(title?.ToString());
         public TBuilder SetMessage(string message) => Set(() => p.Message = message);
-        public TBuilder SetMessage(int messageId) => SetMessage(Context.GetString(messageId));
-        public TBuilder SetMessage(Java.Lang.ICharSequence message) => SetMessage(message?.ToString());
         public TBuilder SetCustomTitle(View view) => Set(() => p.CustomTitle = view);
         public TBuilder SetView(View view) => Set(() => p.View = view);
         public TBuilder SetView(int layoutResId) => Set(() => p.ViewLayout = layoutResId);
-        public TBuilder SetIcon(int iconId) => (TBuilder)this;
-        public TBuilder SetIcon(Android.Graphics.Drawables.Drawable icon) => (TBuilder)this;
         public TBuilder SetCancelable(bool cancelable) => Set(() => this.cancelable = cancelable);
         public TBuilder SetItems(string[] items, EventHandler<DialogClickEventArgs> handler) => Set(() => { p.Items = items; p.ItemsHandler = handler; });
-        public TBuilder SetSingleChoiceItems(string[] items, int checkedItem, EventHandler<DialogClickEventArgs> handler) => SetItems(items, handler);
         TBuilder Button(DialogButtonType type, string text, EventHandler<DialogClickEventArgs> handler) => Set(() => p.Buttons[type] = (text, handler));
         public TBuilder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) => Button(DialogButtonType.Positive, text, handler);
-        public TBuilder SetPositiveButton(int textId, EventHandler<DialogClickEventArgs> handler) => SetPositiveButton(Context.GetString(textId), handler);
         public TBuilder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) => Button(DialogButtonType.Negative, text, handler);
-        public TBuilder SetNegativeButton(int textId, EventHandler<DialogClickEventArgs> handler) => SetNegativeButton(Context.GetString(textId), handler);
-        public TBuilder SetNeutralButton(string text, EventHandler<DialogClickEventArgs> handler) => Button(DialogButtonType.Neutral, text, handler);
-        public TBuilder SetNeutralButton(int textId, EventHandler<DialogClickEventArgs> handler) => SetNeutralButton(Context.GetString(textId), handler);
         public TDialog Create()
         {
             var d = New();

@@ -16,33 +16,19 @@ namespace Java.IO
     public partial class File : ISerializable
     {
         public const string Separator = "/";
-        public const char SeparatorChar = '/';
         readonly string path = "";
         public File(string pathname) { path = (pathname ?? "").Length > 1 ? pathname.TrimEnd('/') : pathname ?? ""; }
         public File(string parent, string child) : this(System.IO.Path.Combine(parent ?? "", child)) { }
         public File(File parent, string child) : this(parent?.path, child) { }
         public string Path => path;
         public string AbsolutePath => System.IO.Path.GetFullPath(path);
-        public File AbsoluteFile => new File(AbsolutePath);
         public string CanonicalPath => AbsolutePath;
         public string Name => System.IO.Path.GetFileName(path.TrimEnd('/'));
-        public string Parent => System.IO.Path.GetDirectoryName(AbsolutePath);
-        public File ParentFile => Parent == null ? null : new File(Parent);
         public bool IsDirectory => Directory.Exists(path);
         public bool IsFile => System.IO.File.Exists(path);
         public bool Exists() => IsFile || IsDirectory;
-        public bool CanRead() => Exists();
-        public bool CanWrite() => Exists();
-        public long Length() => IsFile ? new FileInfo(path).Length : 0;
-        public long LastModified() => Exists() ? new DateTimeOffset(System.IO.File.GetLastWriteTimeUtc(path)).ToUnixTimeMilliseconds() : 0;
         public bool Mkdir() => !Exists() && Directory.Exists(System.IO.Path.GetDirectoryName(AbsolutePath)) && Directory.CreateDirectory(path) != null;
         public bool Mkdirs() => !Exists() && Directory.CreateDirectory(path) != null;
-        public bool CreateNewFile()
-        {
-            if (Exists()) return false;
-            System.IO.File.Create(path).Dispose();
-            return true;
-        }
         public bool Delete()
         {
             if (IsFile) System.IO.File.Delete(path);
@@ -51,12 +37,6 @@ namespace Java.IO
             return true;
         }
         public string[] List() => IsDirectory ? Directory.GetFileSystemEntries(path).Select(System.IO.Path.GetFileName).ToArray() : null;
-        public File[] ListFiles() => IsDirectory ? Directory.GetFileSystemEntries(path).Select(p => new File(p)).ToArray() : null;
-        public bool RenameTo(File dest)
-        {
-            if (IsFile) System.IO.File.Move(path, dest.path); else if (IsDirectory) Directory.Move(path, dest.path); else return false;
-            return true;
-        }
         public override string ToString() => path;
     }
 
@@ -64,9 +44,6 @@ namespace Java.IO
     {
         internal Stream Stream;
         public virtual void Write(byte[] buffer) => Stream.Write(buffer, 0, buffer.Length);
-        public virtual void Write(byte[] buffer, int offset, int count) => Stream.Write(buffer, offset, count);
-        public virtual void Write(int b) => Stream.WriteByte((byte)b);
-        public virtual void Flush() => Stream.Flush();
         public virtual void Close() => Stream.Dispose();
         protected override void Dispose(bool disposing) { if (disposing) Stream?.Dispose(); base.Dispose(disposing); }
     }
@@ -75,24 +52,13 @@ namespace Java.IO
     {
         public FileOutputStream(File file) : this(file, false) { }
         public FileOutputStream(File file, bool append) : this(file.Path, append) { }
-        public FileOutputStream(string name) : this(name, false) { }
         public FileOutputStream(string name, bool append) { Stream = new FileStream(name, append ? FileMode.Append : FileMode.Create); }
     }
 
     public partial class InputStream : Java.Lang.Object
     {
         internal Stream Stream;
-        public virtual int Read() => Stream.ReadByte();
-        public virtual int Read(byte[] buffer) => Read(buffer, 0, buffer.Length);
-        public virtual int Read(byte[] buffer, int offset, int count) { int n = Stream.Read(buffer, offset, count); return n == 0 ? -1 : n; }
-        public virtual void Close() => Stream.Dispose();
         protected override void Dispose(bool disposing) { if (disposing) Stream?.Dispose(); base.Dispose(disposing); }
-    }
-
-    public partial class FileInputStream : InputStream
-    {
-        public FileInputStream(File file) : this(file.Path) { }
-        public FileInputStream(string name) { Stream = System.IO.File.OpenRead(name); }
     }
 }
 
@@ -100,24 +66,14 @@ namespace Java.Util
 {
     public enum CalendarField
     {
-        Era = 0, Year = 1, Month = 2, WeekOfYear = 3, Date = 5, DayOfMonth = 5, DayOfYear = 6, DayOfWeek = 7, AmPm = 9, Hour = 10,
+        Year = 1, Month = 2, Date = 5, DayOfMonth = 5, DayOfYear = 6, DayOfWeek = 7, AmPm = 9, Hour = 10,
         HourOfDay = 11, Minute = 12, Second = 13, Millisecond = 14
     }
 
     public partial class Date : Java.Lang.Object
     {
         internal DateTime Value;
-        public Date() : this(DateTime.Now) { }
-        public Date(long millis) : this(DateTimeOffset.FromUnixTimeMilliseconds(millis).LocalDateTime) { }
         internal Date(DateTime value) { Value = value; }
-        public long Time
-        {
-            get => new DateTimeOffset(Value).ToUnixTimeMilliseconds();
-            set => Value = DateTimeOffset.FromUnixTimeMilliseconds(value).LocalDateTime;
-        }
-        public bool Before(Date when) => Value < when.Value;
-        public bool After(Date when) => Value > when.Value;
-        public int CompareTo(Date other) => Value.CompareTo(other.Value);
         public override string ToString() => Value.ToString("ddd MMM dd HH:mm:ss yyyy", CultureInfo.InvariantCulture);
     }
 
@@ -125,11 +81,7 @@ namespace Java.Util
     {
         internal DateTime Value = DateTime.Now;
         public static Calendar Instance => new GregorianCalendar();
-        public static Calendar GetInstance(Locale locale) => Instance;
-        public static Calendar GetInstance(TimeZone zone) => Instance;
         public Date Time { get => new Date(Value); set => Value = value.Value; }
-        public long TimeInMillis { get => Time.Time; set => Value = new Date(value).Value; }
-        public TimeZone TimeZone { get; set; } = TimeZone.Default;
         public int Get(CalendarField field) => field switch
         {
             CalendarField.Year => Value.Year,
@@ -145,56 +97,21 @@ namespace Java.Util
             CalendarField.Millisecond => Value.Millisecond,
             _ => 0
         };
-        public void Set(CalendarField field, int value) => Value = field switch
-        {
-            CalendarField.Year => Value.AddYears(value - Value.Year),
-            CalendarField.Month => Value.AddMonths(value - (Value.Month - 1)),
-            CalendarField.DayOfMonth => Value.AddDays(value - Value.Day),
-            CalendarField.HourOfDay or CalendarField.Hour => Value.AddHours(value - Value.Hour),
-            CalendarField.Minute => Value.AddMinutes(value - Value.Minute),
-            CalendarField.Second => Value.AddSeconds(value - Value.Second),
-            CalendarField.Millisecond => Value.AddMilliseconds(value - Value.Millisecond),
-            _ => Value
-        };
-        public void Set(int year, int month, int date) => Value = new DateTime(year, 1, 1, Value.Hour, Value.Minute, Value.Second).AddMonths(month).AddDays(date - 1);
         public void Set(int year, int month, int date, int hourOfDay, int minute) => Value = new DateTime(year, 1, 1, hourOfDay, minute, 0).AddMonths(month).AddDays(date - 1);
-        public void Add(CalendarField field, int amount) => Value = field switch
-        {
-            CalendarField.Year => Value.AddYears(amount),
-            CalendarField.Month => Value.AddMonths(amount),
-            CalendarField.DayOfMonth or CalendarField.DayOfYear or CalendarField.DayOfWeek => Value.AddDays(amount),
-            CalendarField.HourOfDay or CalendarField.Hour => Value.AddHours(amount),
-            CalendarField.Minute => Value.AddMinutes(amount),
-            CalendarField.Second => Value.AddSeconds(amount),
-            _ => Value
-        };
-        public int GetActualMaximum(CalendarField field) => field == CalendarField.DayOfMonth ? DateTime.DaysInMonth(Value.Year, Value.Month) : Get(field);
     }
 
     public partial class GregorianCalendar : Calendar
     {
         public GregorianCalendar() { }
         public GregorianCalendar(int year, int month, int dayOfMonth) => Set(year, month, dayOfMonth, 0, 0);
-        public GregorianCalendar(int year, int month, int dayOfMonth, int hourOfDay, int minute) => Set(year, month, dayOfMonth, hourOfDay, minute);
     }
 
     public sealed partial class Locale : Java.Lang.Object
     {
         internal readonly CultureInfo Culture;
-        public Locale(string language) : this(language, "") { }
         public Locale(string language, string country) { Culture = CultureInfo.GetCultureInfo(country == "" ? language : language + "-" + country); }
         public static Locale Default => new Locale("en", "US");
-        public static Locale Us => new Locale("en", "US");
-        public static Locale English => new Locale("en");
-        public string Language => Culture.TwoLetterISOLanguageName;
         public override string ToString() => Culture.Name.Replace('-', '_');
-    }
-
-    public partial class TimeZone : Java.Lang.Object
-    {
-        public static TimeZone Default => new TimeZone { ID = TimeZoneInfo.Local.Id };
-        public static TimeZone GetTimeZone(string id) => new TimeZone { ID = id };
-        public string ID { get; set; }
     }
 }
 
@@ -217,8 +134,6 @@ namespace Java.Text
             culture = locale?.Culture ?? CultureInfo.InvariantCulture;
             net = Translate(pattern);
         }
-        public Java.Util.TimeZone TimeZone { get; set; }
-        public bool Lenient { get; set; } = true;
 
         /// <summary>A Java date pattern as a .NET custom format.</summary>
         static string Translate(string p)
@@ -251,8 +166,6 @@ namespace Java.Text
                 return new Java.Util.Date(d);
             throw new ParseException("Unparseable date: \"" + source + "\"", 0);
         }
-        public string Format(Java.Util.Date date) => date.Value.ToString(net, culture);
-        public string ToPattern() => pattern;
     }
 }
 
@@ -273,26 +186,17 @@ namespace Java.Lang
     public sealed partial class Integer : Object
     {
         readonly int value;
-        public Integer(int value) { this.value = value; }
-        public int IntValue() => value;
-        public static Integer ValueOf(int i) => new Integer(i);
-        public static int ParseInt(string s) => int.Parse(s, CultureInfo.InvariantCulture);
         public override string ToString() => value.ToString(CultureInfo.InvariantCulture);
     }
 
     public sealed partial class Long : Object
     {
         readonly long value;
-        public Long(long value) { this.value = value; }
-        public long LongValue() => value;
-        public static Long ValueOf(long l) => new Long(l);
-        public static long ParseLong(string s) => long.Parse(s, CultureInfo.InvariantCulture);
         public override string ToString() => value.ToString(CultureInfo.InvariantCulture);
     }
 
     public sealed partial class JavaSystem : Object
     {
         public static long CurrentTimeMillis() => DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
-        public static long NanoTime() => System.Diagnostics.Stopwatch.GetTimestamp() * (1_000_000_000L / System.Diagnostics.Stopwatch.Frequency);
     }
 }

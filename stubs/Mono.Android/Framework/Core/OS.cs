@@ -13,8 +13,6 @@ namespace Android.OS
     public sealed partial class Looper : Java.Lang.Object
     {
         internal static Looper Main { get; private set; } = new Looper();
-        public static Looper MainLooper => Main;
-        public static Looper MyLooper() => Main.IsCurrent ? Main : null;
         public Thread Thread { get; private set; }
 
         readonly object gate = new object();
@@ -70,11 +68,6 @@ namespace Android.OS
         internal void RunOnUi(Action action)
         {
             if (IsCurrent) action(); else Post(action);
-        }
-
-        internal void Remove(Action action)
-        {
-            lock (gate) items.RemoveAll(i => i.action == action);
         }
 
         /// <summary>Starts a fresh main looper on its own thread.</summary>
@@ -150,13 +143,7 @@ namespace Android.OS
     public partial class Handler : Java.Lang.Object
     {
         public Handler() { }
-        public Handler(Looper looper) { }
-        public bool Post(Action action) { Looper.Main.Post(action); return true; }
-        public bool Post(Java.Lang.IRunnable r) => Post(r.Run);
         public bool PostDelayed(Action action, long delayMillis) { Looper.Main.Post(action, delayMillis); return true; }
-        public bool PostDelayed(Java.Lang.IRunnable r, long delayMillis) => PostDelayed(r.Run, delayMillis);
-        public void RemoveCallbacks(Action action) => Looper.Main.Remove(action);
-        public void RemoveCallbacksAndMessages(Java.Lang.Object token) { }
     }
 
     public sealed partial class Bundle : Java.Lang.Object
@@ -165,61 +152,32 @@ namespace Android.OS
         public Bundle() { }
         public Bundle(Bundle b) { if (b != null) PutAll(b); }
         T Get<T>(string key, T def) => Map.TryGetValue(key ?? "", out var v) && v is T t ? t : def;
-        public bool ContainsKey(string key) => Map.ContainsKey(key ?? "");
         public bool IsEmpty => Map.Count == 0;
-        public int Size() => Map.Count;
-        public ICollection<string> KeySet() => Map.Keys;
-        public void Remove(string key) => Map.Remove(key ?? "");
-        public void Clear() => Map.Clear();
         public void PutAll(Bundle b) { foreach (var kv in b.Map) Map[kv.Key] = kv.Value; }
         internal void Put(string key, object value) => Map[key ?? ""] = value;
-        public Java.Lang.Object Get(string key) => Get<Java.Lang.Object>(key, null);
         public void PutString(string key, string value) => Put(key, value);
         public void PutInt(string key, int value) => Put(key, value);
-        public void PutLong(string key, long value) => Put(key, value);
         public void PutBoolean(string key, bool value) => Put(key, value);
-        public void PutDouble(string key, double value) => Put(key, value);
-        public void PutFloat(string key, float value) => Put(key, value);
-        public void PutBundle(string key, Bundle value) => Put(key, value);
-        public void PutStringArrayList(string key, IList<string> value) => Put(key, value);
-        public void PutIntArray(string key, int[] value) => Put(key, value);
-        public void PutSerializable(string key, Java.IO.ISerializable value) => Put(key, value);
-        public void PutParcelable(string key, IParcelable value) => Put(key, value);
         public string GetString(string key) => Get<string>(key, null);
-        public string GetString(string key, string defaultValue) => Get(key, defaultValue);
         public int GetInt(string key) => Get(key, 0);
         public int GetInt(string key, int defaultValue) => Get(key, defaultValue);
-        public long GetLong(string key) => Get(key, 0L);
-        public long GetLong(string key, long defaultValue) => Get(key, defaultValue);
         public bool GetBoolean(string key) => Get(key, false);
         public bool GetBoolean(string key, bool defaultValue) => Get(key, defaultValue);
-        public double GetDouble(string key) => Get(key, 0d);
-        public float GetFloat(string key) => Get(key, 0f);
-        public Bundle GetBundle(string key) => Get<Bundle>(key, null);
-        public IList<string> GetStringArrayList(string key) => Get<IList<string>>(key, null);
-        public int[] GetIntArray(string key) => Get<int[]>(key, null);
-        public Java.IO.ISerializable GetSerializable(string key) => Get<Java.IO.ISerializable>(key, null);
-        public Java.Lang.Object GetParcelable(string key) => Get<object>(key, null) as Java.Lang.Object;
     }
 
-    public enum BuildVersionCodes { Base = 1, IceCreamSandwich = 14, JellyBean = 16, Kitkat = 19, Lollipop = 21, M = 23, N = 24, O = 26, P = 28 }
+    public enum BuildVersionCodes { P = 28 }
 
     public static partial class Build
     {
-        public static string Manufacturer => "unknown";
-        public static string Model => "console";
         public static partial class VERSION
         {
             public static BuildVersionCodes SdkInt => BuildVersionCodes.P;
-            public static string Release => "9";
         }
     }
 
     public partial class Environment : Java.Lang.Object
     {
         public static string DirectoryDownloads => "Download";
-        public static string DirectoryPictures => "Pictures";
-        public static string DirectoryDocuments => "Documents";
         public static Java.IO.File ExternalStorageDirectory => new Java.IO.File(Android.App.Host.StorageDir);
         public static Java.IO.File GetExternalStoragePublicDirectory(string type) => new Java.IO.File(ExternalStorageDirectory, type);
     }

@@ -17,25 +17,11 @@ namespace Android.Content.Res
     {
         internal static readonly Resources System = new Resources();
         public Android.Util.DisplayMetrics DisplayMetrics { get; } = new Android.Util.DisplayMetrics();
-        public Configuration Configuration { get; } = new Configuration();
         public string GetString(int id) => ResourceTable.String(id);
-        public string GetString(int id, params Java.Lang.Object[] args) => ResourceTable.Format(ResourceTable.String(id), args);
         public int GetColor(int id) => ResourceTable.Color(id);
-        public int GetColor(int id, Theme theme) => ResourceTable.Color(id);
         public float GetDimension(int id) => ResourceTable.Dimension(id);
-        public int GetDimensionPixelSize(int id) => (int)ResourceTable.Dimension(id);
         public Android.Graphics.Drawables.Drawable GetDrawable(int id) => new Android.Graphics.Drawables.Drawable();
-        public string[] GetStringArray(int id) => new string[0];
-        public string GetResourceEntryName(int id) => ResourceTable.Name(id);
-        public partial class Theme : Java.Lang.Object { }
     }
-
-    public partial class Configuration : Java.Lang.Object
-    {
-        public Android.Content.Res.Orientation Orientation { get; set; } = Android.Content.Res.Orientation.Portrait;
-    }
-
-    public enum Orientation { Undefined = 0, Portrait = 1, Landscape = 2 }
 
     /// <summary>Ids and names of the app's Resource class, and the res/ files they name.</summary>
     internal static class ResourceTable
@@ -70,7 +56,6 @@ namespace Android.Content.Res
         internal static int Framework(string name, int id) { names.TryAdd(id, ("Id", name)); ids.TryAdd("Id/" + name, id); return id; }
 
         internal static string Name(int id) => names.TryGetValue(id, out var n) ? n.name : null;
-        internal static string Kind(int id) => names.TryGetValue(id, out var n) ? n.kind : null;
         internal static int Id(string kind, string name) => ids.TryGetValue(kind + "/" + name, out var id) ? id
             : ids.FirstOrDefault(kv => string.Equals(kv.Key, kind + "/" + name, StringComparison.OrdinalIgnoreCase)).Value;
 
@@ -105,18 +90,6 @@ namespace Android.Content.Res
             if (s.Length > 1 && s[0] == '"' && s[s.Length - 1] == '"') s = s.Substring(1, s.Length - 2);
             return Regex.Replace(s, @"\\(u[0-9a-fA-F]{4}|.)", m => m.Value[1] == 'n' ? "\n" : m.Value[1] == 't' ? "\t"
                 : m.Value[1] == 'u' ? ((char)Convert.ToInt32(m.Value.Substring(2), 16)).ToString() : m.Value.Substring(1));
-        }
-
-        /// <summary>Java's String.format as Android's getString(id, args) uses it.</summary>
-        internal static string Format(string format, object[] args)
-        {
-            int next = 0;
-            return Regex.Replace(format, @"%(?:(\d+)\$)?[-#+ 0,(]*\d*(?:\.\d+)?([sdfxc%])", m =>
-            {
-                if (m.Groups[2].Value == "%") return "%";
-                int i = m.Groups[1].Success ? int.Parse(m.Groups[1].Value) - 1 : next++;
-                return i < args.Length ? Convert.ToString(args[i], CultureInfo.InvariantCulture) : m.Value;
-            });
         }
 
         internal static int Color(int id) => ParseColor(Value("color", Name(id) ?? "")) ?? unchecked((int)0xFF000000);

@@ -33,32 +33,19 @@ namespace Android.Support.V4.App
         public Bundle Arguments { get; set; }
         public Android.Views.View View { get; internal set; }
         public string Tag { get; internal set; }
-        public int Id => ContainerId;
         public bool IsAdded => Added && activity != null;
         public bool IsDetached { get; internal set; }
         public bool IsHidden { get; internal set; }
-        public bool IsVisible => IsAdded && !IsHidden && View != null;
-        public bool IsResumed => Resumed;
-        public bool IsRemoving => !Added;
         public bool UserVisibleHint { get; set; } = true;
-        public bool RetainInstance { get; set; }
         public bool HasOptionsMenu { get => hasMenu; set { hasMenu = value; if (IsAdded) activity.InvalidateOptionsMenu(); } }
-        public void SetHasOptionsMenu(bool hasMenu) => HasOptionsMenu = hasMenu;
         public void SetMenuVisibility(bool menuVisible) { MenuVisible = menuVisible; if (IsAdded && hasMenu) activity.InvalidateOptionsMenu(); }
         public FragmentManager FragmentManager => Manager;
-        public FragmentManager ChildFragmentManager => child ??= new FragmentManager(activity);
         internal FragmentManager ChildManager => child;
-        public Fragment ParentFragment => null;
-        public Fragment TargetFragment { get; private set; }
-        public void SetTargetFragment(Fragment fragment, int requestCode) => TargetFragment = fragment;
         public Android.Content.Res.Resources Resources => activity?.Resources ?? Android.Content.Res.Resources.System;
         public LayoutInflater LayoutInflater => LayoutInflater.From(activity);
         public string GetString(int resId) => Resources.GetString(resId);
-        public string GetString(int resId, params Java.Lang.Object[] formatArgs) => Resources.GetString(resId, formatArgs);
         public void StartActivity(Intent intent) => activity.StartActivity(intent);
         public void StartActivityForResult(Intent intent, int requestCode) => Android.App.Host.StartActivity(intent, activity, requestCode, this);
-        public void RequestPermissions(string[] permissions, int requestCode) =>
-            Looper.Main.Post(() => OnRequestPermissionsResult(requestCode, permissions, permissions.Select(p => Android.Content.PM.Permission.Granted).ToArray()));
 
         public virtual void OnAttach(Context context) => OnAttach(context as Android.App.Activity);
         public virtual void OnAttach(Android.App.Activity activity) { }
@@ -74,9 +61,7 @@ namespace Android.Support.V4.App
         public virtual void OnDestroy() { }
         public virtual void OnDetach() { }
         public virtual void OnHiddenChanged(bool hidden) { }
-        public virtual void OnSaveInstanceState(Bundle outState) { }
         public virtual void OnActivityResult(int requestCode, int resultCode, Intent data) { }
-        public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Android.Content.PM.Permission[] grantResults) { }
         public virtual void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater) { }
         public virtual void OnPrepareOptionsMenu(IMenu menu) { }
         public virtual bool OnOptionsItemSelected(IMenuItem item) => false;
@@ -90,10 +75,7 @@ namespace Android.Support.V4.App
         public Dialog Dialog { get; private set; }
         public bool ShowsDialog { get; set; } = true;
         public bool Cancelable { get; set; } = true;
-        public void SetStyle(int style, int theme) { }
         public virtual Dialog OnCreateDialog(Bundle savedInstanceState) => new Dialog(Activity);
-        public virtual void Show(FragmentManager manager, string tag) => manager.BeginTransaction().Add(this, tag).Commit();
-        public virtual void Dismiss() { Dialog?.Dismiss(); Manager?.BeginTransaction().Remove(this).Commit(); }
         internal override void OnViewReady()
         {
             if (!ShowsDialog) return;
@@ -112,7 +94,6 @@ namespace Android.Support.V4.App
         public FragmentManager SupportFragmentManager => fragments ??= new FragmentManager(this);
         internal IEnumerable<Fragment> AllFragments => fragments == null ? Enumerable.Empty<Fragment>() : fragments.Tree();
         IEnumerable<Fragment> MenuFragments => AllFragments.Where(f => f.IsAdded && !f.IsDetached && !f.IsHidden && f.HasOptionsMenu && f.MenuVisible).ToList();
-        public void SupportInvalidateOptionsMenu() => InvalidateOptionsMenu();
         public override void OnBackPressed()
         {
             if (!SupportFragmentManager.PopBackStackImmediate()) base.OnBackPressed();
@@ -171,13 +152,9 @@ namespace Android.Support.V4.App
         internal FragmentManager(FragmentActivity activity) { Activity = activity; }
 
         public IList<Fragment> Fragments => added.ToList();
-        public int BackStackEntryCount => backStack.Count;
         internal IEnumerable<Fragment> Tree() => added.ToList().SelectMany(f => new[] { f }.Concat(f.ChildManager?.Tree() ?? Enumerable.Empty<Fragment>()));
         public FragmentTransaction BeginTransaction() => new FragmentTransaction(this);
         public Fragment FindFragmentByTag(string tag) => added.LastOrDefault(f => f.Tag == tag);
-        public Fragment FindFragmentById(int id) => added.LastOrDefault(f => f.ContainerId == id);
-        public bool ExecutePendingTransactions() => true;
-        public void PopBackStack() => Looper.Main.Post(() => PopBackStackImmediate());
         public bool PopBackStackImmediate()
         {
             if (backStack.Count == 0) return false;
@@ -262,31 +239,19 @@ namespace Android.Support.V4.App
         internal FragmentTransaction(FragmentManager manager) { this.manager = manager; }
 
         FragmentTransaction Do(Op op, Fragment f, int container = 0, string tag = null) { ops.Add((op, f, container, tag)); return this; }
-        public FragmentTransaction Add(int containerViewId, Fragment fragment) => Do(Op.Add, fragment, containerViewId);
         public FragmentTransaction Add(int containerViewId, Fragment fragment, string tag) => Do(Op.Add, fragment, containerViewId, tag);
-        public FragmentTransaction Add(Fragment fragment, string tag) => Do(Op.Add, fragment, 0, tag);
         public FragmentTransaction Replace(int containerViewId, Fragment fragment) => Replace(containerViewId, fragment, null);
         public FragmentTransaction Replace(int containerViewId, Fragment fragment, string tag)
         {
             ops.Add((Op.Remove, null, containerViewId, null));
             return Do(Op.Add, fragment, containerViewId, tag);
         }
-        public FragmentTransaction Remove(Fragment fragment) => Do(Op.Remove, fragment);
         public FragmentTransaction Attach(Fragment fragment) => Do(Op.Attach, fragment);
         public FragmentTransaction Detach(Fragment fragment) => Do(Op.Detach, fragment);
-        public FragmentTransaction Show(Fragment fragment) => Do(Op.Show, fragment);
-        public FragmentTransaction Hide(Fragment fragment) => Do(Op.Hide, fragment);
         public FragmentTransaction AddToBackStack(string name) { toBackStack = true; return this; }
-        public FragmentTransaction SetTransition(int transit) => this;
-        public FragmentTransaction SetCustomAnimations(int enter, int exit) => this;
-        public FragmentTransaction SetCustomAnimations(int enter, int exit, int popEnter, int popExit) => this;
-        public FragmentTransaction SetReorderingAllowed(bool reorderingAllowed) => this;
-        public bool IsEmpty => ops.Count == 0;
 
         public int Commit() { committed = true; Looper.Main.Post(Run); return 0; }
-        public int CommitAllowingStateLoss() => Commit();
         public void CommitNow() { committed = true; Looper.Main.Invoke(Run); }
-        public void CommitNowAllowingStateLoss() => CommitNow();
 
         void Run()
         {
@@ -368,9 +333,6 @@ namespace Android.Support.V4.Content
     {
         public static int GetColor(Context context, int id) => context.Resources.GetColor(id);
         public static Drawable GetDrawable(Context context, int id) => context.Resources.GetDrawable(id);
-        public static Android.Content.Res.ColorStateList GetColorStateList(Context context, int id) => new Android.Content.Res.ColorStateList(null, null);
-        public static Android.Content.PM.Permission CheckSelfPermission(Context context, string permission) => Android.Content.PM.Permission.Granted;
-        public static void StartActivity(Context context, Intent intent, Bundle options) => context.StartActivity(intent);
     }
 
     public partial class LocalBroadcastManager : Java.Lang.Object
@@ -380,7 +342,6 @@ namespace Android.Support.V4.Content
         public void RegisterReceiver(BroadcastReceiver receiver, IntentFilter filter) => Android.App.Host.Register(receiver, filter, true);
         public void UnregisterReceiver(BroadcastReceiver receiver) => Android.App.Host.Unregister(receiver, true);
         public bool SendBroadcast(Intent intent) { Android.App.Host.Broadcast(intent, true); return true; }
-        public void SendBroadcastSync(Intent intent) => SendBroadcast(intent);
     }
 
     public partial class FileProvider : ContentProvider
@@ -403,7 +364,6 @@ namespace Android.Support.V4.View
 {
     public abstract partial class PagerAdapter : Java.Lang.Object
     {
-        public const int PositionUnchanged = -1, PositionNone = -2;
         internal event Action Changed;
         public abstract int Count { get; }
         public virtual Java.Lang.Object InstantiateItem(ViewGroup container, int position) => null;
@@ -414,28 +374,18 @@ namespace Android.Support.V4.View
         public virtual void FinishUpdate(ViewGroup container) { }
         public virtual Java.Lang.ICharSequence GetPageTitleFormatted(int position) => null;
         public string GetPageTitle(int position) => GetPageTitleFormatted(position)?.ToString();
-        public virtual int GetItemPosition(Java.Lang.Object obj) => PositionUnchanged;
-        public virtual float GetPageWidth(int position) => 1;
-        public virtual void NotifyDataSetChanged() => Changed?.Invoke();
     }
 
     public partial class ViewPager : ViewGroup
     {
-        public ViewPager(Context context) : base(context) { }
         public ViewPager(Context context, IAttributeSet attrs) : base(context, attrs) { }
         PagerAdapter adapter;
         int current;
         bool queued;
         readonly Dictionary<int, Java.Lang.Object> items = new Dictionary<int, Java.Lang.Object>();
         public event EventHandler<PageSelectedEventArgs> PageSelected;
-        public event EventHandler<PageScrollStateChangedEventArgs> PageScrollStateChanged;
-        public event EventHandler<PageScrolledEventArgs> PageScrolled;
         readonly List<IOnPageChangeListener> listeners = new List<IOnPageChangeListener>();
         public int OffscreenPageLimit { get; set; } = 1;
-        public bool PagingEnabled { get; set; } = true;
-        public void AddOnPageChangeListener(IOnPageChangeListener l) => listeners.Add(l);
-        public void RemoveOnPageChangeListener(IOnPageChangeListener l) => listeners.Remove(l);
-        public void ClearOnPageChangeListeners() => listeners.Clear();
 
         public PagerAdapter Adapter
         {
@@ -496,8 +446,6 @@ namespace Android.Support.V4.View
 
         public partial interface IOnPageChangeListener : IJavaObject
         {
-            void OnPageScrollStateChanged(int state);
-            void OnPageScrolled(int position, float positionOffset, int positionOffsetPixels);
             void OnPageSelected(int position);
         }
         public class PageSelectedEventArgs : EventArgs
@@ -505,24 +453,11 @@ namespace Android.Support.V4.View
             public PageSelectedEventArgs(int position) { Position = position; }
             public int Position { get; }
         }
-        public class PageScrollStateChangedEventArgs : EventArgs
-        {
-            public PageScrollStateChangedEventArgs(int state) { State = state; }
-            public int State { get; }
-        }
-        public class PageScrolledEventArgs : EventArgs
-        {
-            public PageScrolledEventArgs(int position, float positionOffset, int positionOffsetPixels) { Position = position; PositionOffset = positionOffset; PositionOffsetPixels = positionOffsetPixels; }
-            public int Position { get; }
-            public float PositionOffset { get; }
-            public int PositionOffsetPixels { get; }
-        }
     }
 
     public partial class ViewCompat : Java.Lang.Object
     {
         public static void SetNestedScrollingEnabled(Android.Views.View view, bool enabled) { }
-        public static void SetElevation(Android.Views.View view, float elevation) => view.Elevation = elevation;
     }
 }
 
@@ -530,14 +465,10 @@ namespace Android.Support.V4.Widget
 {
     public partial class SwipeRefreshLayout : ViewGroup
     {
-        public SwipeRefreshLayout(Context context) : base(context) { }
         public SwipeRefreshLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
         public bool Refreshing { get; set; }
         public event EventHandler Refresh;
-        public void SetOnRefreshListener(IOnRefreshListener listener) { if (listener != null) Refresh += (s, e) => listener.OnRefresh(); }
         public void SetColorSchemeResources(params int[] colorResIds) { }
-        public void SetColorSchemeColors(params int[] colors) { }
-        public void SetProgressBackgroundColorSchemeResource(int colorRes) { }
         /// <summary>A finger's pull-down.</summary>
         internal void Pull()
         {
@@ -545,42 +476,28 @@ namespace Android.Support.V4.Widget
             Refreshing = true;
             Refresh?.Invoke(this, EventArgs.Empty);
         }
-        public partial interface IOnRefreshListener : IJavaObject { void OnRefresh(); }
     }
 
     public partial class NestedScrollView : FrameLayout
     {
-        public NestedScrollView(Context context) : base(context) { }
         public NestedScrollView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public bool NestedScrollingEnabled { get; set; } = true;
-        public void ScrollTo(int x, int y) { }
-        public void SmoothScrollTo(int x, int y) { }
-        public bool FullScroll(FocusSearchDirection direction) => true;
     }
 
     public partial class DrawerLayout : ViewGroup
     {
-        public DrawerLayout(Context context) : base(context) { }
         public DrawerLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
         bool open;
         public event EventHandler<DrawerOpenedEventArgs> DrawerOpened;
         public event EventHandler<DrawerClosedEventArgs> DrawerClosed;
         public bool IsDrawerOpen(int gravity) => open;
-        public bool IsDrawerOpen(Android.Views.View drawer) => open;
         public void OpenDrawer(int gravity) => SetOpen(true);
-        public void OpenDrawer(Android.Views.View drawer) => SetOpen(true);
-        public void CloseDrawer(int gravity) => SetOpen(false);
-        public void CloseDrawer(Android.Views.View drawer) => SetOpen(false);
         public void CloseDrawers() => SetOpen(false);
-        public void AddDrawerListener(IDrawerListener listener) { }
-        public void SetDrawerLockMode(int lockMode) { }
         void SetOpen(bool value)
         {
             if (open == value) return;
             open = value;
             if (open) DrawerOpened?.Invoke(this, new DrawerOpenedEventArgs(null)); else DrawerClosed?.Invoke(this, new DrawerClosedEventArgs(null));
         }
-        public partial interface IDrawerListener : IJavaObject { }
         public class DrawerOpenedEventArgs : EventArgs
         {
             public DrawerOpenedEventArgs(Android.Views.View drawerView) { DrawerView = drawerView; }
@@ -608,7 +525,6 @@ namespace Android.Support.V7.App
         }
         internal override void OnTitleChanged(string value) { if (SupportActionBar != null) SupportActionBar.Title = value; }
         internal override string ScreenTitle => SupportActionBar?.Title ?? Title;
-        public override bool OnSupportNavigateUp() { OnBackPressed(); return true; }
     }
 
     public partial class ActionBar : Java.Lang.Object
@@ -616,47 +532,28 @@ namespace Android.Support.V7.App
         internal readonly Android.Support.V7.Widget.Toolbar Toolbar;
         internal ActionBar(Android.Support.V7.Widget.Toolbar toolbar) { Toolbar = toolbar; }
         public string Title { get => Toolbar.Title; set => Toolbar.Title = value; }
-        public Java.Lang.ICharSequence TitleFormatted { get => new Java.Lang.String(Title); set => Title = value?.ToString(); }
-        public string Subtitle { get; set; }
-        public bool IsShowing { get; private set; } = true;
-        public float Elevation { get; set; }
-        public void SetTitle(int resId) => Title = Toolbar.Context.GetString(resId);
-        public void SetDisplayHomeAsUpEnabled(bool showHomeAsUp) { }
-        public void SetDisplayShowHomeEnabled(bool showHome) { }
-        public void SetDisplayShowTitleEnabled(bool showTitle) { }
-        public void SetHomeButtonEnabled(bool enabled) { }
-        public void SetHomeAsUpIndicator(int resId) { }
-        public void SetHomeAsUpIndicator(Drawable indicator) { }
-        public void Show() => IsShowing = true;
-        public void Hide() => IsShowing = false;
     }
 
     public partial class ActionBarDrawerToggle : Java.Lang.Object
     {
         readonly Android.Support.V4.Widget.DrawerLayout drawer;
-        public ActionBarDrawerToggle(Android.App.Activity activity, Android.Support.V4.Widget.DrawerLayout drawerLayout, int openDrawerContentDescRes, int closeDrawerContentDescRes) { drawer = drawerLayout; }
         public ActionBarDrawerToggle(Android.App.Activity activity, Android.Support.V4.Widget.DrawerLayout drawerLayout, Android.Support.V7.Widget.Toolbar toolbar, int openDrawerContentDescRes, int closeDrawerContentDescRes)
         {
             drawer = drawerLayout;
             toolbar?.NavigationClickInternal(() => { if (drawer.IsDrawerOpen(0)) drawer.CloseDrawers(); else drawer.OpenDrawer(0); });
         }
-        public bool DrawerIndicatorEnabled { get; set; } = true;
         public void SyncState() { }
-        public bool OnOptionsItemSelected(IMenuItem item) => false;
     }
 
     public partial class AppCompatDialog : Dialog
     {
         public AppCompatDialog(Context context) : base(context) { }
-        public AppCompatDialog(Context context, int theme) : base(context) { }
     }
 
     public partial class AlertDialog : AppCompatDialog
     {
         protected internal AlertDialog(Context context) : base(context) { Alert = new AlertParams(); }
         public Button GetButton(int whichButton) => AlertButton(whichButton);
-        public void SetMessage(string message) => Alert.Message = message;
-        public void SetView(Android.Views.View view) => Alert.View = view;
 
         public partial class Builder : AlertBuilder<Builder, AlertDialog>
         {
@@ -671,23 +568,12 @@ namespace Android.Support.V7.Widget
 {
     public partial class Toolbar : ViewGroup
     {
-        public Toolbar(Context context) : base(context) { }
         public Toolbar(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public Toolbar(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         Action navigation;
         public string Title { get; set; }
-        public Java.Lang.ICharSequence TitleFormatted { get => Title == null ? null : new Java.Lang.String(Title); set => Title = value?.ToString(); }
-        public string Subtitle { get; set; }
         public override string ScreenText => Title;
-        public Drawable NavigationIcon { get; set; }
-        public Drawable OverflowIcon { get; set; }
         public event EventHandler<NavigationClickEventArgs> NavigationClick;
         public void SetNavigationIcon(int resId) { }
-        public void SetNavigationIcon(Drawable icon) => NavigationIcon = icon;
-        public void SetTitleTextColor(Color color) { }
-        public void SetTitleTextColor(int color) { }
-        public void SetSubtitleTextColor(Color color) { }
-        public void SetContentInsetsAbsolute(int left, int right) { }
         internal void NavigationClickInternal(Action action) => navigation = action;
         /// <summary>A finger on the navigation (up or drawer) button.</summary>
         internal bool Navigate()
@@ -716,17 +602,11 @@ namespace Android.Support.V7.Widget
         public SearchView(Context context, IAttributeSet attrs) : base(context, attrs) { Build(); }
         IOnQueryTextListener listener;
         string query = "";
-        public string Query => query;
         public string QueryHint { get; set; }
-        public Java.Lang.ICharSequence QueryHintFormatted { get => QueryHint == null ? null : new Java.Lang.String(QueryHint); set => QueryHint = value?.ToString(); }
         public bool Iconified { get; set; } = true;
-        public bool IconifiedByDefault { get; set; } = true;
-        public bool SubmitButtonEnabled { get; set; }
-        public int MaxWidth { get; set; }
         public override string ScreenText => query.Length > 0 ? query : QueryHint == null ? null : "(" + QueryHint + ")";
         public event EventHandler<QueryTextChangeEventArgs> QueryTextChange;
         public event EventHandler<QueryTextSubmitEventArgs> QueryTextSubmit;
-        public event EventHandler<CloseEventArgs> Close;
 
         // AppCompat's own parts, which the app looks up by their ids.
         void Build()
@@ -737,8 +617,6 @@ namespace Android.Support.V7.Widget
         internal override IEnumerable<Android.Views.View> VisibleChildren => Enumerable.Empty<Android.Views.View>();
 
         public void SetOnQueryTextListener(IOnQueryTextListener listener) => this.listener = listener;
-        public void SetIconified(bool iconify) => Iconified = iconify;
-        public void SetIconifiedByDefault(bool iconified) => IconifiedByDefault = iconified;
         public void SetQuery(string query, bool submit)
         {
             this.query = query ?? "";
@@ -750,7 +628,6 @@ namespace Android.Support.V7.Widget
             QueryTextSubmit?.Invoke(this, e);
             if (!e.Handled) listener?.OnQueryTextSubmit(this.query);
         }
-        public void SetQuery(Java.Lang.ICharSequence query, bool submit) => SetQuery(query?.ToString(), submit);
         public virtual void OnActionViewExpanded() => Iconified = false;
         public virtual void OnActionViewCollapsed() { query = ""; Iconified = true; }
 
@@ -771,11 +648,6 @@ namespace Android.Support.V7.Widget
             public bool Handled { get; set; }
             public string Query { get; }
         }
-        public class CloseEventArgs : EventArgs
-        {
-            public CloseEventArgs(bool handled) { Handled = handled; }
-            public bool Handled { get; set; }
-        }
     }
 
     public partial class LinearLayoutCompat : ViewGroup
@@ -786,24 +658,15 @@ namespace Android.Support.V7.Widget
 
     public partial class RecyclerView : ViewGroup
     {
-        public const int ScrollStateIdle = 0, ScrollStateDragging = 1, ScrollStateSettling = 2, NoPosition = -1;
-        public RecyclerView(Context context) : base(context) { }
+        public const int ScrollStateIdle = 0, ScrollStateDragging = 1, NoPosition = -1;
         public RecyclerView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public RecyclerView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         Adapter adapter;
         LayoutManager layout;
         bool queued;
         readonly List<OnScrollListener> scrollListeners = new List<OnScrollListener>();
         readonly List<ItemDecoration> decorations = new List<ItemDecoration>();
         public int ScrollState { get; private set; }
-        public bool NestedScrollingEnabled { get; set; } = true;
-        public bool HasFixedSize { get; private set; }
-        public ItemAnimator GetItemAnimator() => null;
-        public void SetItemAnimator(ItemAnimator animator) { }
-        public void SetHasFixedSize(bool hasFixedSize) => HasFixedSize = hasFixedSize;
         public event EventHandler<ScrollEventArgs> ScrollChange;
-
-        public Adapter GetAdapter() => adapter;
         public virtual void SetAdapter(Adapter value)
         {
             adapter?.Attached.Remove(this);
@@ -812,16 +675,9 @@ namespace Android.Support.V7.Widget
             if (layout != null) layout.First = 0;
             Queue();
         }
-        public LayoutManager GetLayoutManager() => layout;
         public void SetLayoutManager(LayoutManager value) { layout = value; if (value != null) value.Recycler = this; }
         public void AddItemDecoration(ItemDecoration decor) => decorations.Add(decor);
-        public void RemoveItemDecoration(ItemDecoration decor) => decorations.Remove(decor);
         public void AddOnScrollListener(OnScrollListener listener) => scrollListeners.Add(listener);
-        public void RemoveOnScrollListener(OnScrollListener listener) => scrollListeners.Remove(listener);
-        public void ClearOnScrollListeners() => scrollListeners.Clear();
-        public void ScrollToPosition(int position) { }
-        public void SmoothScrollToPosition(int position) { }
-        public ViewHolder FindViewHolderForAdapterPosition(int position) => Children.Select(v => v.Holder).FirstOrDefault(h => h?.AdapterPosition == position);
         public int GetChildAdapterPosition(Android.Views.View child) => child.Holder?.AdapterPosition ?? NoPosition;
 
         internal void Queue()
@@ -874,20 +730,11 @@ namespace Android.Support.V7.Widget
             public abstract ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType);
             public abstract void OnBindViewHolder(ViewHolder holder, int position);
             public virtual int GetItemViewType(int position) => 0;
-            public virtual long GetItemId(int position) => -1;
-            public bool HasStableIds { get; set; }
-            public virtual void OnViewRecycled(Java.Lang.Object holder) { }
-            public virtual void OnAttachedToRecyclerView(RecyclerView recyclerView) { }
             void Changed() { foreach (var r in Attached.ToList()) r.Queue(); }
             public void NotifyDataSetChanged() => Changed();
             public void NotifyItemChanged(int position) => Changed();
-            public void NotifyItemChanged(int position, Java.Lang.Object payload) => Changed();
             public void NotifyItemInserted(int position) => Changed();
             public void NotifyItemRemoved(int position) => Changed();
-            public void NotifyItemMoved(int fromPosition, int toPosition) => Changed();
-            public void NotifyItemRangeChanged(int positionStart, int itemCount) => Changed();
-            public void NotifyItemRangeInserted(int positionStart, int itemCount) => Changed();
-            public void NotifyItemRangeRemoved(int positionStart, int itemCount) => Changed();
         }
 
         public abstract partial class ViewHolder : Java.Lang.Object
@@ -898,11 +745,7 @@ namespace Android.Support.V7.Widget
             public Android.Views.View ItemView { get; }
             public int LayoutPosition => Position;
             public int AdapterPosition => Position;
-            public int OldPosition => -1;
             public int ItemViewType { get; internal set; }
-            public long ItemId => -1;
-            public bool IsRecyclable { get; private set; } = true;
-            public void SetIsRecyclable(bool recyclable) => IsRecyclable = recyclable;
         }
 
         public abstract partial class LayoutManager : Java.Lang.Object
@@ -913,16 +756,11 @@ namespace Android.Support.V7.Widget
             internal int First { get => Math.Min(first, ItemCount - ChildCount); set => first = value; }
             public int ItemCount => Recycler?.adapter?.ItemCount ?? 0;
             public int ChildCount => Math.Min(10, ItemCount);
-            public Android.Views.View GetChildAt(int index) => Recycler?.GetChildAt(First + index);
-            public virtual bool CanScrollVertically() => true;
-            public virtual void ScrollToPosition(int position) { }
         }
 
         public abstract partial class ItemDecoration : Java.Lang.Object
         {
-            public virtual void OnDraw(Canvas c, RecyclerView parent, State state) { }
             public virtual void OnDrawOver(Canvas c, RecyclerView parent, State state) { }
-            public virtual void GetItemOffsets(Rect outRect, Android.Views.View view, RecyclerView parent, State state) { }
         }
 
         public abstract partial class OnScrollListener : Java.Lang.Object
@@ -931,33 +769,15 @@ namespace Android.Support.V7.Widget
             public virtual void OnScrollStateChanged(RecyclerView recyclerView, int newState) { }
         }
 
-        public abstract partial class ItemAnimator : Java.Lang.Object { }
-
         public partial class State : Java.Lang.Object
         {
-            public int ItemCount { get; internal set; }
-        }
-
-        public new partial class LayoutParams : ViewGroup.MarginLayoutParams
-        {
-            public LayoutParams(int width, int height) : base(width, height) { }
-            public LayoutParams(ViewGroup.LayoutParams source) : base(source) { }
         }
     }
 
     public partial class LinearLayoutManager : RecyclerView.LayoutManager
     {
-        public const int Horizontal = 0, Vertical = 1;
         public LinearLayoutManager(Context context) { }
-        public LinearLayoutManager(Context context, int orientation, bool reverseLayout) { Orientation = orientation; ReverseLayout = reverseLayout; }
-        public int Orientation { get; set; } = Vertical;
-        public bool ReverseLayout { get; set; }
-        public bool StackFromEnd { get; set; }
         public int FindFirstVisibleItemPosition() => ItemCount == 0 ? RecyclerView.NoPosition : First;
-        public int FindFirstCompletelyVisibleItemPosition() => FindFirstVisibleItemPosition();
-        public int FindLastVisibleItemPosition() => ItemCount == 0 ? RecyclerView.NoPosition : First + ChildCount - 1;
-        public int FindLastCompletelyVisibleItemPosition() => FindLastVisibleItemPosition();
-        public void ScrollToPositionWithOffset(int position, int offset) { }
     }
 }
 
@@ -970,76 +790,43 @@ namespace Android.Support.Design.Widget
 {
     public partial class FloatingActionButton : ImageButton
     {
-        public FloatingActionButton(Context context) : base(context) { }
         public FloatingActionButton(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public FloatingActionButton(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
-        public Android.Content.Res.ColorStateList BackgroundTintList { get; set; }
-        public int Size { get; set; }
-        public void Show() => Visibility = ViewStates.Visible;
-        public void Hide() => Visibility = ViewStates.Gone;
     }
 
     public partial class CoordinatorLayout : ViewGroup
     {
-        public CoordinatorLayout(Context context) : base(context) { }
         public CoordinatorLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
     }
 
     public partial class AppBarLayout : LinearLayout
     {
-        public AppBarLayout(Context context) : base(context) { }
         public AppBarLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
         public int TotalScrollRange => 0;
         public event EventHandler<OffsetChangedEventArgs> OffsetChanged;
-        public void SetExpanded(bool expanded) => OffsetChanged?.Invoke(this, new OffsetChangedEventArgs(this, 0));
-        public void AddOnOffsetChangedListener(IOnOffsetChangedListener listener) { }
-        public partial interface IOnOffsetChangedListener : IJavaObject { }
         public class OffsetChangedEventArgs : EventArgs
         {
-            public OffsetChangedEventArgs(AppBarLayout appBarLayout, int verticalOffset) { AppBarLayout = appBarLayout; VerticalOffset = verticalOffset; }
-            public AppBarLayout AppBarLayout { get; }
             public int VerticalOffset { get; }
         }
     }
 
     public partial class CollapsingToolbarLayout : FrameLayout
     {
-        public CollapsingToolbarLayout(Context context) : base(context) { }
         public CollapsingToolbarLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
         public string Title { get; set; }
         public override string ScreenText => Title;
-        public bool TitleEnabled { get; set; } = true;
-        public void SetExpandedTitleColor(int color) { }
-        public void SetCollapsedTitleTextColor(int color) { }
     }
 
     public partial class TabLayout : HorizontalScrollView
     {
-        public TabLayout(Context context) : base(context) { }
         public TabLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
         readonly List<Tab> tabs = new List<Tab>();
         Android.Support.V4.View.ViewPager pager;
         Tab selected;
-        public int TabCount => tabs.Count;
         public int SelectedTabPosition => selected?.Position ?? -1;
-        public int TabMode { get; set; }
-        public int TabGravity { get; set; }
         public event EventHandler<TabSelectedEventArgs> TabSelected;
         public event EventHandler<TabUnselectedEventArgs> TabUnselected;
         public event EventHandler<TabReselectedEventArgs> TabReselected;
         public Tab GetTabAt(int index) => index >= 0 && index < tabs.Count ? tabs[index] : null;
-        public Tab NewTab() => new Tab(this);
-        public void AddTab(Tab tab) => AddTab(tab, tabs.Count == 0);
-        public void AddTab(Tab tab, bool setSelected)
-        {
-            tabs.Add(tab);
-            Show();
-            if (setSelected) tab.Select();
-        }
-        public void RemoveAllTabs() { tabs.Clear(); selected = null; Show(); }
-        public void SetTabTextColors(int normalColor, int selectedColor) { }
-        public void SetSelectedTabIndicatorColor(int color) { }
-        public void AddOnTabSelectedListener(IOnTabSelectedListener listener) { }
 
         public void SetupWithViewPager(Android.Support.V4.View.ViewPager viewPager)
         {
@@ -1077,24 +864,12 @@ namespace Android.Support.Design.Widget
             if (pager != null) pager.CurrentItem = tab.Position;
         }
 
-        public partial interface IOnTabSelectedListener : IJavaObject { }
-
         public sealed partial class Tab : Java.Lang.Object
         {
             readonly TabLayout parent;
             internal Tab(TabLayout parent) { this.parent = parent; }
             public string Text { get; set; }
-            public Java.Lang.ICharSequence TextFormatted { get => Text == null ? null : new Java.Lang.String(Text); set => Text = value?.ToString(); }
-            public Java.Lang.Object Tag { get; set; }
-            public Android.Views.View CustomView { get; set; }
             public int Position => parent.tabs.IndexOf(this);
-            public bool IsSelected => parent.selected == this;
-            public Tab SetText(string text) { Text = text; parent.Show(); return this; }
-            public Tab SetText(int resId) => SetText(parent.Context.GetString(resId));
-            public Tab SetIcon(int resId) => this;
-            public Tab SetIcon(Drawable icon) => this;
-            public Tab SetCustomView(Android.Views.View view) { CustomView = view; return this; }
-            public Tab SetTag(Java.Lang.Object tag) { Tag = tag; return this; }
             public void Select() => parent.Select(this);
         }
         public class TabSelectedEventArgs : EventArgs
@@ -1117,6 +892,5 @@ namespace Android.Support.Design.Widget
     public partial class BottomSheetDialog : Android.Support.V7.App.AppCompatDialog
     {
         public BottomSheetDialog(Context context) : base(context) { }
-        public BottomSheetDialog(Context context, int theme) : base(context) { }
     }
 }

@@ -13,20 +13,18 @@ using Android.Views;
 namespace Android.Widget
 {
     public enum Orientation { Horizontal = 0, Vertical = 1 }
-    public enum ToastLength { Short = 0, Long = 1 }
-    public enum ChoiceMode { None = 0, Single = 1, Multiple = 2 }
+    public enum ToastLength { Short = 0 }
+    public enum ChoiceMode { Single = 1 }
 
     public partial interface ICheckable : IJavaObject
     {
         bool Checked { get; set; }
-        void Toggle();
     }
 
     public partial class TextView : View
     {
         public TextView(Context context) : base(context) { }
         public TextView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public TextView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         protected TextView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         string text = "";
@@ -48,58 +46,35 @@ namespace Android.Widget
         }
         public Java.Lang.ICharSequence TextFormatted { get => new Java.Lang.String(Text); set => Text = value?.ToString(); }
         public string Hint { get; set; }
-        public Java.Lang.ICharSequence HintFormatted { get => Hint == null ? null : new Java.Lang.String(Hint); set => Hint = value?.ToString(); }
         public void SetText(string value, BufferType type) => Text = value;
         public void SetText(Java.Lang.ICharSequence value, BufferType type) => TextFormatted = value;
-        public void SetText(int resid) => Text = Android.Content.Res.ResourceTable.String(resid);
-        public void SetHint(int resid) => Hint = Android.Content.Res.ResourceTable.String(resid);
-        public void Append(string value) => Text += value;
-        public int Length() => Text.Length;
         public int LineCount => Text.Split('\n').Length;
         public GravityFlags Gravity { get; set; }
         public Android.Text.TextUtils.TruncateAt Ellipsize { get; set; }
         public Android.Text.Method.IMovementMethod MovementMethod { get; set; }
         public float TextSize { get; set; } = 14;
         public int MaxLines { get; private set; } = int.MaxValue;
-        public int CompoundDrawablePadding { get; set; }
-        public bool LinksClickable { get; set; }
         public void SetTextColor(Color color) { }
-        public void SetTextColor(Android.Content.Res.ColorStateList colors) { }
-        public void SetHintTextColor(Color color) { }
-        public void SetLinkTextColor(Color color) { }
         public void SetTextSize(ComplexUnitType unit, float size) => TextSize = size;
         public void SetMaxLines(int maxLines) => MaxLines = maxLines;
-        public void SetLines(int lines) { }
         public void SetMaxEms(int maxEms) { }
         public void SetSingleLine(bool singleLine) { }
-        public void SetAllCaps(bool allCaps) { }
-        public void SetTextIsSelectable(bool selectable) { }
         public void SetCompoundDrawables(Drawable left, Drawable top, Drawable right, Drawable bottom) { }
-        public void SetCompoundDrawablesWithIntrinsicBounds(Drawable left, Drawable top, Drawable right, Drawable bottom) { }
         public void SetCompoundDrawablesWithIntrinsicBounds(int left, int top, int right, int bottom) { }
-        public void SetCompoundDrawablesRelativeWithIntrinsicBounds(Drawable start, Drawable top, Drawable end, Drawable bottom) { }
-        public void SetTextAppearance(int resId) { }
-        public void SetError(string error, Drawable icon) => Error = error;
-        public string Error { get; set; }
 
-        public enum BufferType { Normal = 0, Spannable = 1, Editable = 2 }
+        public enum BufferType { Spannable = 1 }
     }
 
     public partial class EditText : TextView
     {
-        public EditText(Context context) : base(context) { }
         public EditText(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public EditText(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         public int SelectionStart { get; private set; }
         public void SetSelection(int index) => SelectionStart = index;
-        public void SelectAll() { }
     }
 
     public partial class AutoCompleteTextView : EditText
     {
-        public AutoCompleteTextView(Context context) : base(context) { }
         public AutoCompleteTextView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public AutoCompleteTextView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         public IListAdapter Adapter { get; set; }
         public int Threshold { get; set; } = 2;
         /// <summary>Once Threshold characters are typed, the adapter's filter keeps only the rows that begin with them.</summary>
@@ -111,7 +86,6 @@ namespace Android.Widget
         public bool IsPopupShowing { get; private set; }
         public event EventHandler<AdapterView.ItemClickEventArgs> ItemClick;
         public void ShowDropDown() => IsPopupShowing = true;
-        public void DismissDropDown() => IsPopupShowing = false;
         internal override IEnumerable<View> Children => IsPopupShowing && Adapter != null
             ? Enumerable.Range(0, Adapter.Count).Select(i => (View)new TextView(Context) { Text = Adapter.GetItem(i)?.ToString() }) : base.Children;
 
@@ -128,37 +102,25 @@ namespace Android.Widget
     {
         public Button(Context context) : base(context) { Clickable = true; }
         public Button(Context context, IAttributeSet attrs) : base(context, attrs) { Clickable = true; }
-        public Button(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { Clickable = true; }
     }
 
     public partial class ImageView
     {
-        public ScaleType GetScaleType() => ScaleType.FitCenter;
-        public void SetScaleType(ScaleType scaleType) { }
         public void SetImageBitmap(Bitmap bm) { }
         public void SetImageDrawable(Drawable drawable) { }
         public void SetImageResource(int resId) { }
-        public void SetImageURI(Android.Net.Uri uri) { }
-        public void SetColorFilter(Color color) { }
-        public Drawable Drawable => null;
-        public bool AdjustViewBounds { get; set; }
-
-        public enum ScaleType { Center, CenterCrop, CenterInside, FitCenter, FitEnd, FitStart, FitXy, Matrix }
     }
 
     public partial class ImageButton : ImageView
     {
         public ImageButton(Context context) : base(context) { }
         public ImageButton(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public ImageButton(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         protected ImageButton(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
     public partial class CompoundButton : Button, ICheckable
     {
-        public CompoundButton(Context context) : base(context) { }
         public CompoundButton(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public CompoundButton(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         bool isChecked;
         public event EventHandler<CheckedChangeEventArgs> CheckedChange;
         public virtual bool Checked
@@ -180,8 +142,6 @@ namespace Android.Widget
             base.PerformClick();
             return true;
         }
-        public void SetButtonDrawable(Drawable d) { }
-        public Android.Content.Res.ColorStateList ButtonTintList { get; set; }
 
         public class CheckedChangeEventArgs : EventArgs
         {
@@ -192,51 +152,36 @@ namespace Android.Widget
 
     public partial class CheckBox : CompoundButton
     {
-        public CheckBox(Context context) : base(context) { }
         public CheckBox(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public CheckBox(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
     }
 
     public partial class Switch : CompoundButton
     {
-        public Switch(Context context) : base(context) { }
         public Switch(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public Switch(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
     }
 
     public partial class RadioButton : CompoundButton
     {
-        public RadioButton(Context context) : base(context) { }
         public RadioButton(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public RadioButton(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         public override void Toggle() { if (!Checked) Checked = true; }
     }
 
     public partial class LinearLayout
     {
         public Orientation Orientation { get; set; }
-        public GravityFlags Gravity { get; set; }
-        public float WeightSum { get; set; }
-        public void SetGravity(GravityFlags gravity) => Gravity = gravity;
 
         public new partial class LayoutParams : ViewGroup.MarginLayoutParams
         {
             public LayoutParams(int width, int height) : base(width, height) { }
-            public LayoutParams(int width, int height, float weight) : base(width, height) { Weight = weight; }
-            public LayoutParams(ViewGroup.LayoutParams source) : base(source) { }
-            public float Weight { get; set; }
-            public GravityFlags Gravity { get; set; }
         }
     }
 
     public partial class RadioGroup : LinearLayout
     {
-        public RadioGroup(Context context) : base(context) { }
         public RadioGroup(Context context, IAttributeSet attrs) : base(context, attrs) { }
         public event EventHandler<CheckedChangeEventArgs> CheckedChange;
         public int CheckedRadioButtonId => Children.OfType<RadioButton>().FirstOrDefault(b => b.Checked)?.Id ?? -1;
         public void Check(int id) { if (FindViewById(id) is RadioButton b) b.Checked = true; }
-        public void ClearCheck() { foreach (var b in Children.OfType<RadioButton>()) b.Checked = false; }
         internal void OnChildChecked(CompoundButton button)
         {
             if (!button.Checked) return;
@@ -253,70 +198,33 @@ namespace Android.Widget
 
     public partial class RelativeLayout : ViewGroup
     {
-        public RelativeLayout(Context context) : base(context) { }
         public RelativeLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public RelativeLayout(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
-        public void SetGravity(GravityFlags gravity) { }
-
-        public new partial class LayoutParams : ViewGroup.MarginLayoutParams
-        {
-            public LayoutParams(int width, int height) : base(width, height) { }
-            public LayoutParams(ViewGroup.LayoutParams source) : base(source) { }
-            public void AddRule(LayoutRules verb) { }
-            public void AddRule(LayoutRules verb, int subject) { }
-        }
     }
-
-    public enum LayoutRules { AlignParentBottom = 12, AlignParentTop = 10, CenterInParent = 13, Below = 3, Above = 2 }
 
     public partial class FrameLayout
     {
-        public new partial class LayoutParams : ViewGroup.MarginLayoutParams
-        {
-            public LayoutParams(int width, int height) : base(width, height) { }
-            public LayoutParams(int width, int height, GravityFlags gravity) : base(width, height) { Gravity = gravity; }
-            public LayoutParams(ViewGroup.LayoutParams source) : base(source) { }
-            public GravityFlags Gravity { get; set; }
-        }
     }
 
     public partial class ScrollView : FrameLayout
     {
-        public ScrollView(Context context) : base(context) { }
         public ScrollView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public void ScrollTo(int x, int y) { }
-        public void SmoothScrollTo(int x, int y) { }
-        public bool FullScroll(FocusSearchDirection direction) => true;
     }
-
-    public enum FocusSearchDirection { Up = 33, Down = 130 }
 
     public partial class HorizontalScrollView : FrameLayout
     {
-        public HorizontalScrollView(Context context) : base(context) { }
         public HorizontalScrollView(Context context, IAttributeSet attrs) : base(context, attrs) { }
     }
 
     public partial class ProgressBar : View
     {
-        public ProgressBar(Context context) : base(context) { }
         public ProgressBar(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public ProgressBar(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
-        public int Progress { get; set; }
-        public int Max { get; set; } = 100;
-        public bool Indeterminate { get; set; }
-        public Drawable IndeterminateDrawable { get; set; }
     }
 
     public partial class RatingBar : ProgressBar
     {
-        public RatingBar(Context context) : base(context) { }
         public RatingBar(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public RatingBar(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         public float Rating { get; set; }
         public int NumStars { get; set; } = 5;
-        public float StepSize { get; set; } = 0.5f;
-        public bool IsIndicator { get; set; }
         public override string ScreenText => $"{Rating:0.#}/{NumStars}";
     }
 
@@ -326,7 +234,6 @@ namespace Android.Widget
     {
         int Count { get; }
         Java.Lang.Object GetItem(int position);
-        long GetItemId(int position);
         View GetView(int position, View convertView, ViewGroup parent);
     }
 
@@ -338,14 +245,8 @@ namespace Android.Widget
         internal event Action Changed;
         public abstract int Count { get; }
         public abstract Java.Lang.Object GetItem(int position);
-        public abstract long GetItemId(int position);
         public abstract View GetView(int position, View convertView, ViewGroup parent);
-        public virtual bool HasStableIds => false;
-        public virtual bool IsEmpty => Count == 0;
-        public virtual int ViewTypeCount => 1;
-        public virtual int GetItemViewType(int position) => 0;
         public virtual void NotifyDataSetChanged() => Changed?.Invoke();
-        public virtual void NotifyDataSetInvalidated() => Changed?.Invoke();
         internal virtual void Filter(string prefix) { }
     }
 
@@ -361,22 +262,13 @@ namespace Android.Widget
         readonly int resource;
         readonly List<T> all;
         List<T> items;
-        public ArrayAdapter(Context context, int textViewResourceId) : this(context, textViewResourceId, new List<T>()) { }
-        public ArrayAdapter(Context context, int textViewResourceId, T[] objects) : this(context, textViewResourceId, objects.ToList()) { }
         public ArrayAdapter(Context context, int textViewResourceId, IList<T> objects)
         {
             this.context = context; resource = textViewResourceId; items = all = objects as List<T> ?? objects.ToList();
         }
-        public Context Context => context;
         public override int Count => items.Count;
         public override T this[int position] => items[position];
         public new T GetItem(int position) => items[position];
-        public int GetPosition(T item) => items.IndexOf(item);
-        public override long GetItemId(int position) => position;
-        public void Add(T item) { all.Add(item); NotifyDataSetChanged(); }
-        public void AddAll(ICollection<T> collection) { all.AddRange(collection); NotifyDataSetChanged(); }
-        public void Clear() { all.Clear(); NotifyDataSetChanged(); }
-        public void Remove(T item) { all.Remove(item); NotifyDataSetChanged(); }
         /// <summary>ArrayAdapter's filter: the rows whose text, or a word of it, starts with the prefix.</summary>
         internal override void Filter(string prefix)
         {
@@ -384,7 +276,6 @@ namespace Android.Widget
             items = all.Where(i => (i?.ToString() ?? "").ToLowerInvariant() is var s && (s.StartsWith(p) || s.Split(' ').Any(w => w.StartsWith(p)))).ToList();
             NotifyDataSetChanged();
         }
-        public void SetDropDownViewResource(int resource) { }
         public override View GetView(int position, View convertView, ViewGroup parent)
         {
             var view = convertView ?? (Android.Content.Res.ResourceTable.Name(resource) != null ? LayoutInflater.From(context).Inflate(resource, parent, false) : new TextView(context));
@@ -422,7 +313,6 @@ namespace Android.Widget
                 ItemSelected?.Invoke(this, new ItemSelectedEventArgs(this, row, position, position));
             }
         }
-        public void SetSelection(int position) => SelectedItemPosition = position;
 
         public class ItemClickEventArgs : EventArgs
         {
@@ -478,7 +368,6 @@ namespace Android.Widget
         protected AbsListView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         public ChoiceMode ChoiceMode { get; set; }
         public void SetItemChecked(int position, bool value) { }
-        public void SmoothScrollToPosition(int position) { }
     }
 
     public partial class ListView : AbsListView
@@ -486,10 +375,6 @@ namespace Android.Widget
         public ListView(Context context) : base(context) { }
         public ListView(Context context, IAttributeSet attrs) : base(context, attrs) { }
         public ListView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
-        public Drawable Divider { get; set; }
-        public int DividerHeight { get; set; }
-        public void AddHeaderView(View v) { }
-        public void AddFooterView(View v) { }
     }
 
     public partial interface IExpandableListAdapter : IJavaObject
@@ -513,8 +398,6 @@ namespace Android.Widget
         public abstract View GetGroupView(int groupPosition, bool isExpanded, View convertView, ViewGroup parent);
         public abstract View GetChildView(int groupPosition, int childPosition, bool isLastChild, View convertView, ViewGroup parent);
         public abstract bool IsChildSelectable(int groupPosition, int childPosition);
-        public virtual void NotifyDataSetChanged() => Changed?.Invoke();
-        public virtual void NotifyDataSetInvalidated() => Changed?.Invoke();
     }
 
     public partial class ExpandableListView : ListView
@@ -530,9 +413,6 @@ namespace Android.Widget
         public event EventHandler<GroupClickEventArgs> GroupClick;
         public event EventHandler<GroupExpandEventArgs> GroupExpand;
         public event EventHandler<GroupCollapseEventArgs> GroupCollapse;
-        public IExpandableListAdapter ExpandableListAdapter => adapter;
-        public void SetGroupIndicator(Drawable d) { }
-        public void SetChildDivider(Drawable d) { }
 
         public void SetAdapter(IExpandableListAdapter value)
         {
@@ -560,8 +440,6 @@ namespace Android.Widget
                 }
             }
         }
-
-        public bool IsGroupExpanded(int groupPosition) => expanded.Contains(groupPosition);
         public bool ExpandGroup(int groupPosition)
         {
             if (!expanded.Add(groupPosition)) return false;
@@ -630,7 +508,6 @@ namespace Android.Widget
 
     public partial class DatePicker : FrameLayout
     {
-        public DatePicker(Context context) : base(context) { }
         public DatePicker(Context context, IAttributeSet attrs) : base(context, attrs) { }
         DateTime date = DateTime.Today;
         IOnDateChangedListener listener;
@@ -640,7 +517,6 @@ namespace Android.Widget
         long minDate = new DateTimeOffset(new DateTime(1900, 1, 1)).ToUnixTimeMilliseconds(), maxDate = new DateTimeOffset(new DateTime(2100, 12, 31)).ToUnixTimeMilliseconds();
         /// <summary>The first and last day that can be set (Java millis, 1900 to 2100 unless set); the date is kept within them.</summary>
         public long MinDate { get => minDate; set { minDate = value; date = Clamp(date); } }
-        public long MaxDate { get => maxDate; set { maxDate = value; date = Clamp(date); } }
         DateTime Clamp(DateTime d) => d < Day(minDate) ? Day(minDate) : d > Day(maxDate) ? Day(maxDate) : d;
         static DateTime Day(long millis) => DateTimeOffset.FromUnixTimeMilliseconds(millis).LocalDateTime.Date;
         public DateTime DateTime { get => date; set => UpdateDate(value.Year, value.Month - 1, value.Day); }
@@ -660,14 +536,10 @@ namespace Android.Widget
 
     public partial class TimePicker : FrameLayout
     {
-        public TimePicker(Context context) : base(context) { }
         public TimePicker(Context context, IAttributeSet attrs) : base(context, attrs) { }
         int hour, minute;
         public int Hour { get => hour; set { hour = value; TimeChanged?.Invoke(this, new TimeChangedEventArgs(hour, minute)); } }
         public int Minute { get => minute; set { minute = value; TimeChanged?.Invoke(this, new TimeChangedEventArgs(hour, minute)); } }
-        public Java.Lang.Integer CurrentHour { get => new Java.Lang.Integer(Hour); set => Hour = value.IntValue(); }
-        public Java.Lang.Integer CurrentMinute { get => new Java.Lang.Integer(Minute); set => Minute = value.IntValue(); }
-        public void SetIs24HourView(Java.Lang.Boolean is24) { }
         public event EventHandler<TimeChangedEventArgs> TimeChanged;
         public override string ScreenText => $"{Hour:00}:{Minute:00}";
         public class TimeChangedEventArgs : EventArgs
@@ -680,7 +552,6 @@ namespace Android.Widget
 
     public partial class VideoView : View
     {
-        public VideoView(Context context) : base(context) { }
         public VideoView(Context context, IAttributeSet attrs) : base(context, attrs) { }
         MediaController controller;
         public event EventHandler Completion;
@@ -697,17 +568,11 @@ namespace Android.Widget
             Uri = uri;
             Post(() => { Prepared?.Invoke(this, EventArgs.Empty); if (IsPlaying) controller?.Show(); });
         }
-        public void SetVideoPath(string path) => SetVideoURI(Android.Net.Uri.Parse(path));
         public void Start()
         {
             IsPlaying = true;
             Post(() => { if (IsPlaying) { IsPlaying = false; Completion?.Invoke(this, EventArgs.Empty); } });
         }
-        public void Pause() => IsPlaying = false;
-        public void StopPlayback() => IsPlaying = false;
-        public void SeekTo(int msec) { }
-        public int CurrentPosition => 0;
-        public int Duration => 0;
     }
 
     public partial class MediaController : FrameLayout
@@ -732,13 +597,8 @@ namespace Android.Widget
             root.AddView(buttons);
             AddView(root);
         }
-        public void SetMediaPlayer(IMediaPlayerControl player) { }
         /// <summary>Shows the controls in the anchor's window until Hide.</summary>
         public virtual void Show() { if (Parent == null) (anchor?.RootView as ViewGroup)?.AddView(this); }
-        public virtual void Show(int timeout) => Show();
-        public virtual void Hide() => (Parent as ViewGroup)?.RemoveView(this);
-        public void SetPrevNextListeners(View.IOnClickListener next, View.IOnClickListener prev) { }
-        public partial interface IMediaPlayerControl : IJavaObject { }
     }
 
     public partial class Toast : Java.Lang.Object
@@ -748,13 +608,6 @@ namespace Android.Widget
         public ToastLength Duration { get; set; }
         string text;
         public static Toast MakeText(Context context, string text, ToastLength duration) => new Toast(context) { text = text, Duration = duration };
-        public static Toast MakeText(Context context, Java.Lang.ICharSequence text, ToastLength duration) => MakeText(context, text?.ToString(), duration);
-        public static Toast MakeText(Context context, int resId, ToastLength duration) => MakeText(context, Android.Content.Res.ResourceTable.String(resId), duration);
-        public void SetText(string s) => text = s;
-        public void SetText(int resId) => text = Android.Content.Res.ResourceTable.String(resId);
-        public void SetGravity(GravityFlags gravity, int xOffset, int yOffset) { }
-        public void SetMargin(float h, float v) { }
-        public void Cancel() { }
         public virtual void Show() => Android.App.Host.Toast(text ?? string.Join(" ", View?.Descendants().Select(v => v.ScreenText).Where(t => !string.IsNullOrEmpty(t)) ?? new string[0]));
     }
 

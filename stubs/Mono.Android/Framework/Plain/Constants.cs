@@ -5,7 +5,6 @@ namespace Android
     public static partial class Resource
     {
         public static partial class Color { public const int Transparent = 0x0106000d; }
-        public static partial class Id { public const int Home = 0x0102002c; }
         public static partial class Layout { public const int SimpleDropDownItem1Line = 0x0109000a; }
     }
 

@@ -12,21 +12,15 @@ namespace Android.Graphics
     {
         readonly int argb;
         public Color(int argb) { this.argb = argb; }
-        public Color(int r, int g, int b) : this(r, g, b, 255) { }
         public Color(int r, int g, int b, int a) { argb = (a & 0xFF) << 24 | (r & 0xFF) << 16 | (g & 0xFF) << 8 | (b & 0xFF); }
         public byte A => (byte)(argb >> 24);
         public byte R => (byte)(argb >> 16);
         public byte G => (byte)(argb >> 8);
         public byte B => (byte)argb;
-        public int ToArgb() => argb;
         public static implicit operator int(Color c) => c.argb;
-        public static bool operator ==(Color a, Color b) => a.argb == b.argb;
-        public static bool operator !=(Color a, Color b) => a.argb != b.argb;
         public override bool Equals(object o) => o is Color c && c.argb == argb;
         public override int GetHashCode() => argb;
         public override string ToString() => $"Color [A={A}, R={R}, G={G}, B={B}]";
-        public static Color Rgb(int r, int g, int b) => new Color(r, g, b);
-        public static Color Argb(int a, int r, int g, int b) => new Color(r, g, b, a);
 
         static readonly Dictionary<string, int> Names = new Dictionary<string, int>
         {
@@ -68,7 +62,6 @@ namespace Android.Graphics
         {
             internal SKEncodedImageFormat Format;
             public static CompressFormat Jpeg { get; } = new CompressFormat { Format = SKEncodedImageFormat.Jpeg };
-            public static CompressFormat Png { get; } = new CompressFormat { Format = SKEncodedImageFormat.Png };
         }
     }
 
@@ -99,7 +92,6 @@ namespace Android.Graphics
 
     public partial class Paint : Java.Lang.Object
     {
-        public Paint() { }
         public Paint(PaintFlags flags) { }
         public Color Color { get; set; }
         public float TextSize { get; set; } = 12;
@@ -118,7 +110,7 @@ namespace Android.Graphics
 
     public partial class ColorFilter : Java.Lang.Object { }
 
-    public enum Format { Unknown = 0, Translucent = -3, Transparent = -2, Opaque = -1 }
+    public enum Format { Translucent = -3 }
 }
 
 namespace Android.Graphics.Drawables
@@ -141,7 +133,7 @@ namespace Android.Graphics.Drawables
         public Color Color { get; set; }
     }
 
-    public enum ShapeType { Rectangle = 0, Oval = 1, Line = 2, Ring = 3 }
+    public enum ShapeType { Rectangle = 0 }
 
     public partial class GradientDrawable : Drawable
     {

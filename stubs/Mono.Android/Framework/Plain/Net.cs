@@ -10,7 +10,6 @@ namespace Android.Net
         public static Uri Parse(string uriString) => new Uri(uriString);
         public static Uri FromFile(Java.IO.File file) => new Uri(new System.Uri(file.AbsolutePath).AbsoluteUri);
         System.Uri Absolute => System.Uri.TryCreate(uri, UriKind.Absolute, out var u) ? u : null;
-        public string Scheme => Absolute?.Scheme;
         public string Path => Absolute is System.Uri u ? System.Uri.UnescapeDataString(u.AbsolutePath) : uri;
         public override string ToString() => uri;
     }

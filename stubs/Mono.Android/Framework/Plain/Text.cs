@@ -10,9 +10,9 @@ namespace Android.Text
 {
     public partial interface ISpannable : ISpanned { }
 
-    public enum FromHtmlOptions { ModeLegacy = 0, ModeCompact = 63 }
+    public enum FromHtmlOptions { ModeLegacy = 0 }
 
-    public enum SpanTypes { InclusiveExclusive = 17, InclusiveInclusive = 18, ExclusiveExclusive = 33, ExclusiveInclusive = 34 }
+    public enum SpanTypes { ExclusiveExclusive = 33 }
 
     public partial class SpannableString : Java.Lang.Object, ISpannable
     {

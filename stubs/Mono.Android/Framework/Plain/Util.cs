@@ -4,7 +4,7 @@ using System;
 
 namespace Android.Util
 {
-    public enum ComplexUnitType { Px = 0, Dip = 1, Sp = 2, Pt = 3, In = 4, Mm = 5 }
+    public enum ComplexUnitType { Dip = 1, Sp = 2 }
 
     public partial class DisplayMetrics : Java.Lang.Object
     {
@@ -25,10 +25,7 @@ namespace Android.Util
     public static partial class Log
     {
         static int Write(char level, string tag, string msg) { Console.Error.WriteLine($"{level}/{tag}: {msg}"); return 0; }
-        public static int Verbose(string tag, string msg) => Write('V', tag, msg);
         public static int Debug(string tag, string msg) => Write('D', tag, msg);
-        public static int Info(string tag, string msg) => Write('I', tag, msg);
-        public static int Warn(string tag, string msg) => Write('W', tag, msg);
         public static int Error(string tag, string msg) => Write('E', tag, msg);
     }
 }
