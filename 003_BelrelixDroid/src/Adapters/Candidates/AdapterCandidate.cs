@@ -14,14 +14,11 @@ namespace Belrelix.Droid.Adapters.Candidates
     /// Candidate rows (name, primary job, its stage and the location), with a trailing loading row
     /// while more pages remain. A tap on a row is passed to the listener.
     /// </summary>
-    public class AdapterCandidate : RecyclerView.Adapter
+    public class AdapterCandidate : PagedAdapter<CandidateListItem>
     {
         #region Variables
-        const int VIEW_TYPE_LOADING = 100;
         static Context context;
-        List<CandidateListItem> lstCandidates = new List<CandidateListItem>();
         OnItemClickListener listener;
-        bool isLoading;
 
         public interface OnItemClickListener
         {
@@ -39,59 +36,21 @@ namespace Belrelix.Droid.Adapters.Candidates
             context = _context;
         }
 
-        #region Paging
-        public void addAll(List<CandidateListItem> candidates)
-        {
-            lstCandidates.AddRange(candidates);
-            NotifyDataSetChanged();
-        }
-
-        public void ClearAll()
-        {
-            isLoading = false;
-            lstCandidates.Clear();
-            NotifyDataSetChanged();
-        }
-
-        public void addLoadingFooter()
-        {
-            isLoading = true;
-            lstCandidates.Add(null);
-            NotifyItemInserted(lstCandidates.Count - 1);
-        }
-
-        public void removeLoadingFooter()
-        {
-            if (!isLoading) return;
-            isLoading = false;
-            int position = lstCandidates.Count - 1;
-            if (position >= 0 && lstCandidates[position] == null)
-            {
-                lstCandidates.RemoveAt(position);
-                NotifyItemRemoved(position);
-            }
-        }
-        #endregion
-
         #region Override Methods
-        public override int ItemCount => lstCandidates.Count;
-
-        public override int GetItemViewType(int position) => lstCandidates[position] == null ? VIEW_TYPE_LOADING : 0;
-
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
             var inflater = LayoutInflater.From(parent.Context);
-            if (viewType == VIEW_TYPE_LOADING)
-                return new ViewHolderLoading(inflater.Inflate(Resource.Layout.row_loading, parent, false));
+            if (viewType == ViewHolderLoading.VIEW_TYPE_LOADING)
+                return new ViewHolderLoading(parent);
             var vh = new ViewHolder(inflater.Inflate(Resource.Layout.row_candidate, parent, false));
-            vh.linCandidateItem.Click += (s, e) => listener?.onItemClick(vh.linCandidateItem, lstCandidates[vh.AdapterPosition], vh.AdapterPosition);
+            vh.linCandidateItem.Click += (s, e) => listener?.onItemClick(vh.linCandidateItem, items[vh.AdapterPosition], vh.AdapterPosition);
             return vh;
         }
 
         public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
         {
             if (!(holder is ViewHolder vh)) return;
-            var item = lstCandidates[position];
+            var item = items[position];
             vh.tvCandidateName.Text = item.FullName;
             if (item.IsLike)
                 FontIcons.SetDrawableRightIcon(context, vh.tvCandidateName, Resource.String.iconic_star, Resource.Color.candidate_star, BelrelixEntity.IconSizes.ICON_16);
@@ -120,13 +79,6 @@ namespace Belrelix.Droid.Adapters.Candidates
                 tvCandidateStage = itemView.FindViewById<TextView>(Resource.Id.tvCandidateStage);
                 tvCandidateLocation = itemView.FindViewById<TextView>(Resource.Id.tvCandidateLocation);
                 tvCandidateArchived = itemView.FindViewById<TextView>(Resource.Id.tvCandidateArchived);
-            }
-        }
-
-        public class ViewHolderLoading : RecyclerView.ViewHolder
-        {
-            public ViewHolderLoading(View itemView) : base(itemView)
-            {
             }
         }
         #endregion

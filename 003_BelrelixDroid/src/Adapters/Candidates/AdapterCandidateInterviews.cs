@@ -13,13 +13,10 @@ namespace Belrelix.Droid.Adapters.Candidates
     /// A candidate's interviews (name and type, slot time, venue, the candidate's slot status),
     /// with a trailing loading row while more pages remain.
     /// </summary>
-    public class AdapterCandidateInterviews : RecyclerView.Adapter
+    public class AdapterCandidateInterviews : PagedAdapter<InterviewData>
     {
         #region Variables
-        const int VIEW_TYPE_LOADING = 100;
-        List<InterviewData> lstInterviews = new List<InterviewData>();
         OnItemClickListener listener;
-        bool isLoading;
 
         public interface OnItemClickListener
         {
@@ -36,59 +33,21 @@ namespace Belrelix.Droid.Adapters.Candidates
         {
         }
 
-        #region Paging
-        public void AddAll(List<InterviewData> interviews)
-        {
-            lstInterviews.AddRange(interviews);
-            NotifyDataSetChanged();
-        }
-
-        public void ClearAll()
-        {
-            isLoading = false;
-            lstInterviews.Clear();
-            NotifyDataSetChanged();
-        }
-
-        public void AddLoadingFooter()
-        {
-            isLoading = true;
-            lstInterviews.Add(null);
-            NotifyItemInserted(lstInterviews.Count - 1);
-        }
-
-        public void RemoveLoadingFooter()
-        {
-            if (!isLoading) return;
-            isLoading = false;
-            int position = lstInterviews.Count - 1;
-            if (position >= 0 && lstInterviews[position] == null)
-            {
-                lstInterviews.RemoveAt(position);
-                NotifyItemRemoved(position);
-            }
-        }
-        #endregion
-
         #region Override Methods
-        public override int ItemCount => lstInterviews.Count;
-
-        public override int GetItemViewType(int position) => lstInterviews[position] == null ? VIEW_TYPE_LOADING : 0;
-
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
             var inflater = LayoutInflater.From(parent.Context);
-            if (viewType == VIEW_TYPE_LOADING)
-                return new ViewHolderLoading(inflater.Inflate(Resource.Layout.row_loading, parent, false));
+            if (viewType == ViewHolderLoading.VIEW_TYPE_LOADING)
+                return new ViewHolderLoading(parent);
             var vh = new ViewHolder(inflater.Inflate(Resource.Layout.row_candidate_interview, parent, false));
-            vh.linInterviewItem.Click += (s, e) => listener?.onItemClick(vh.linInterviewItem, lstInterviews[vh.AdapterPosition]);
+            vh.linInterviewItem.Click += (s, e) => listener?.onItemClick(vh.linInterviewItem, items[vh.AdapterPosition]);
             return vh;
         }
 
         public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
         {
             if (!(holder is ViewHolder vh)) return;
-            var item = lstInterviews[position];
+            var item = items[position];
             vh.tvInterviewName.Text = string.Join(" - ", new[] { item.Name, item.InterviewType }.Where(t => !string.IsNullOrWhiteSpace(t)));
             vh.tvInterviewDate.Text = DateTimeFormater.FormatDate(item.SlotStartTime ?? item.Date) + " " + DateTimeFormater.Time_With_am_pm(item.SlotStartTime ?? item.Date);
             vh.tvInterviewVenue.Text = string.Join(", ", new[] { item.Venue, item.Address }.Where(t => !string.IsNullOrWhiteSpace(t)));
@@ -111,13 +70,6 @@ namespace Belrelix.Droid.Adapters.Candidates
                 tvInterviewVenue = itemView.FindViewById<TextView>(Resource.Id.tvInterviewVenue);
                 tvSlotStatus = itemView.FindViewById<TextView>(Resource.Id.tvSlotStatus);
                 tvInterviewArchived = itemView.FindViewById<TextView>(Resource.Id.tvInterviewArchived);
-            }
-        }
-
-        public class ViewHolderLoading : RecyclerView.ViewHolder
-        {
-            public ViewHolderLoading(View itemView) : base(itemView)
-            {
             }
         }
         #endregion

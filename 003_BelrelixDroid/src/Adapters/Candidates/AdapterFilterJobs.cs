@@ -13,77 +13,37 @@ namespace Belrelix.Droid.Adapters.Candidates
     /// The jobs of the candidate filter, each with a check box, and a trailing loading row while
     /// more jobs remain. Checking a job shows the screen's "clear all" item.
     /// </summary>
-    public class AdapterFilterJobs : RecyclerView.Adapter
+    public class AdapterFilterJobs : PagedAdapter<LookupVM>
     {
-        const int VIEW_TYPE_LOADING = 100;
-        List<LookupVM> lstJobs = new List<LookupVM>();
-        public bool isLoading { get; private set; }
-
         public AdapterFilterJobs(Context _context)
         {
         }
 
         #region Paging
-        public void addAll(List<LookupVM> jobs)
-        {
-            lstJobs.AddRange(jobs);
-            NotifyDataSetChanged();
-        }
-
         public void Add(LookupVM job)
         {
-            lstJobs.Add(job);
-            NotifyItemInserted(lstJobs.Count - 1);
-        }
-
-        public void ClearAll()
-        {
-            isLoading = false;
-            lstJobs.Clear();
-            NotifyDataSetChanged();
-        }
-
-        public void addLoadingFooter()
-        {
-            isLoading = true;
-            lstJobs.Add(null);
-            NotifyItemInserted(lstJobs.Count - 1);
-        }
-
-        public void removeLoadingFooter()
-        {
-            if (!isLoading) return;
-            isLoading = false;
-            int position = lstJobs.Count - 1;
-            if (position >= 0 && lstJobs[position] == null)
-            {
-                lstJobs.RemoveAt(position);
-                NotifyItemRemoved(position);
-            }
+            items.Add(job);
+            NotifyItemInserted(items.Count - 1);
         }
         #endregion
 
         /// <summary>
         /// Every job row, checked or not; the caller reads or clears isChecked on them.
         /// </summary>
-        public List<LookupVM> GetCheckedItems() => lstJobs.Where(j => j != null).ToList();
+        public List<LookupVM> GetCheckedItems() => items.Where(j => j != null).ToList();
 
-        public List<LookupVM> GetSelectedItems() => lstJobs.Where(j => j != null && j.isChecked).ToList();
+        public List<LookupVM> GetSelectedItems() => items.Where(j => j != null && j.isChecked).ToList();
 
         #region Override Methods
-        public override int ItemCount => lstJobs.Count;
-
-        public override int GetItemViewType(int position) => lstJobs[position] == null ? VIEW_TYPE_LOADING : 0;
-
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
             var inflater = LayoutInflater.From(parent.Context);
-            if (viewType == VIEW_TYPE_LOADING)
-                return new ViewHolderLoading(inflater.Inflate(Resource.Layout.row_loading, parent, false));
+            if (viewType == ViewHolderLoading.VIEW_TYPE_LOADING)
+                return new ViewHolderLoading(parent);
             var vh = new ViewHolder(inflater.Inflate(Resource.Layout.row_check_item, parent, false));
             vh.ckItem.Click += (s, e) =>
             {
-                lstJobs[vh.AdapterPosition].isChecked = vh.ckItem.Checked;
+                items[vh.AdapterPosition].isChecked = vh.ckItem.Checked;
                 FilterJobActivity.menuClearAll?.SetVisible(GetSelectedItems().Count > 0);
             };
             return vh;
@@ -92,8 +52,8 @@ namespace Belrelix.Droid.Adapters.Candidates
         public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
         {
             if (!(holder is ViewHolder vh)) return;
-            vh.ckItem.Text = lstJobs[position].Text;
-            vh.ckItem.Checked = lstJobs[position].isChecked;
+            vh.ckItem.Text = items[position].Text;
+            vh.ckItem.Checked = items[position].isChecked;
         }
         #endregion
 
@@ -105,13 +65,6 @@ namespace Belrelix.Droid.Adapters.Candidates
             public ViewHolder(View itemView) : base(itemView)
             {
                 ckItem = itemView.FindViewById<CheckBox>(Resource.Id.ckItem);
-            }
-        }
-
-        public class ViewHolderLoading : RecyclerView.ViewHolder
-        {
-            public ViewHolderLoading(View itemView) : base(itemView)
-            {
             }
         }
         #endregion

@@ -15,14 +15,11 @@ namespace Belrelix.Droid.Adapters.Candidates
     /// status area or on the details, and a long press on the details, go to the listener, which
     /// tells them apart by the view's id (linStatus, linDetails).
     /// </summary>
-    public class AdapterTasks : RecyclerView.Adapter
+    public class AdapterTasks : PagedAdapter<DataResponseVM>
     {
         #region Variables
-        const int VIEW_TYPE_LOADING = 100;
         static Context context;
-        List<DataResponseVM> lstTasks = new List<DataResponseVM>();
         OnItemClickListener listener;
-        bool isLoading;
 
         public interface OnItemClickListener
         {
@@ -42,61 +39,23 @@ namespace Belrelix.Droid.Adapters.Candidates
             context = _context;
         }
 
-        #region Paging
-        public void addAll(List<DataResponseVM> tasks)
-        {
-            lstTasks.AddRange(tasks);
-            NotifyDataSetChanged();
-        }
-
-        public void ClearAll()
-        {
-            isLoading = false;
-            lstTasks.Clear();
-            NotifyDataSetChanged();
-        }
-
-        public void addLoadingFooter()
-        {
-            isLoading = true;
-            lstTasks.Add(null);
-            NotifyItemInserted(lstTasks.Count - 1);
-        }
-
-        public void removeLoadingFooter()
-        {
-            if (!isLoading) return;
-            isLoading = false;
-            int position = lstTasks.Count - 1;
-            if (position >= 0 && lstTasks[position] == null)
-            {
-                lstTasks.RemoveAt(position);
-                NotifyItemRemoved(position);
-            }
-        }
-        #endregion
-
         #region Override Methods
-        public override int ItemCount => lstTasks.Count;
-
-        public override int GetItemViewType(int position) => lstTasks[position] == null ? VIEW_TYPE_LOADING : 0;
-
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
             var inflater = LayoutInflater.From(parent.Context);
-            if (viewType == VIEW_TYPE_LOADING)
-                return new ViewHolderLoading(inflater.Inflate(Resource.Layout.row_loading, parent, false));
+            if (viewType == ViewHolderLoading.VIEW_TYPE_LOADING)
+                return new ViewHolderLoading(parent);
             var vh = new ViewHolder(inflater.Inflate(Resource.Layout.row_candidate_task, parent, false));
-            vh.linStatus.Click += (s, e) => listener?.onItemClickAsync(vh.linStatus, lstTasks[vh.AdapterPosition]);
-            vh.linDetails.Click += (s, e) => listener?.onItemClickAsync(vh.linDetails, lstTasks[vh.AdapterPosition]);
-            vh.linDetails.LongClick += (s, e) => listener?.onItemLongClickAsync(vh.linDetails, lstTasks[vh.AdapterPosition]);
+            vh.linStatus.Click += (s, e) => listener?.onItemClickAsync(vh.linStatus, items[vh.AdapterPosition]);
+            vh.linDetails.Click += (s, e) => listener?.onItemClickAsync(vh.linDetails, items[vh.AdapterPosition]);
+            vh.linDetails.LongClick += (s, e) => listener?.onItemLongClickAsync(vh.linDetails, items[vh.AdapterPosition]);
             return vh;
         }
 
         public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
         {
             if (!(holder is ViewHolder vh)) return;
-            var item = lstTasks[position];
+            var item = items[position];
             FontIcons.SetIconForImageView(context, vh.ivTaskStatus, item.Complete ? Resource.String.check_circle : Resource.String.icon_dot_circled,
                 item.Complete ? Resource.Color.green : Resource.Color.font_gray, BelrelixEntity.IconSizes.ICON_24);
             vh.tvTaskTitle.Text = item.Title;
@@ -123,13 +82,6 @@ namespace Belrelix.Droid.Adapters.Candidates
                 tvTaskDue = itemView.FindViewById<TextView>(Resource.Id.tvTaskDue);
                 tvTaskPriority = itemView.FindViewById<TextView>(Resource.Id.tvTaskPriority);
                 tvTaskOwner = itemView.FindViewById<TextView>(Resource.Id.tvTaskOwner);
-            }
-        }
-
-        public class ViewHolderLoading : RecyclerView.ViewHolder
-        {
-            public ViewHolderLoading(View itemView) : base(itemView)
-            {
             }
         }
         #endregion

@@ -17,13 +17,11 @@ namespace Belrelix.Droid.Adapters.Crm_Contact
     /// attachments, each of which reports its click. A loading footer row is kept last while more
     /// pages exist.
     /// </summary>
-    public class AdapterActivityFeed : RecyclerView.Adapter
+    public class AdapterActivityFeed : PagedAdapter<ActFeed>
     {
         Context context;
         string contactId;
-        List<ActFeed> lstActivityFeed = new List<ActFeed>();
         OnItemClickListener listener;
-        bool isLoadingAdded;
 
         public interface OnItemClickListener
         {
@@ -57,10 +55,6 @@ namespace Belrelix.Droid.Adapters.Crm_Contact
             }
         }
 
-        public override int ItemCount => lstActivityFeed.Count;
-
-        public override int GetItemViewType(int position) => isLoadingAdded && position == lstActivityFeed.Count - 1 ? ViewHolderLoading.VIEW_TYPE_LOADING : 0;
-
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
             if (viewType == ViewHolderLoading.VIEW_TYPE_LOADING)
@@ -72,7 +66,7 @@ namespace Belrelix.Droid.Adapters.Crm_Contact
         {
             if (!(holder is ViewHolder vh))
                 return;
-            var item = lstActivityFeed[position];
+            var item = items[position];
             string action;
             int icon;
             switch (item.activityViewType)
@@ -109,35 +103,6 @@ namespace Belrelix.Droid.Adapters.Crm_Contact
                     vh.linFeedAttachments.AddView(tvAttachment);
                 }
             }
-        }
-
-        public void addAll(List<ActFeed> items)
-        {
-            lstActivityFeed.AddRange(items);
-            NotifyDataSetChanged();
-        }
-
-        public void ClearAll()
-        {
-            isLoadingAdded = false;
-            lstActivityFeed.Clear();
-            NotifyDataSetChanged();
-        }
-
-        public void addLoadingFooter()
-        {
-            isLoadingAdded = true;
-            lstActivityFeed.Add(new ActFeed());
-            NotifyItemInserted(lstActivityFeed.Count - 1);
-        }
-
-        public void removeLoadingFooter()
-        {
-            if (!isLoadingAdded)
-                return;
-            isLoadingAdded = false;
-            lstActivityFeed.RemoveAt(lstActivityFeed.Count - 1);
-            NotifyItemRemoved(lstActivityFeed.Count);
         }
     }
 }

@@ -17,12 +17,10 @@ namespace Belrelix.Droid.Adapters.Crm_Contact
     /// Contact list rows: picture, name (or organisation), organisation, first email and first
     /// phone. A loading footer row is kept last while more pages exist.
     /// </summary>
-    public class AdapterContacts : RecyclerView.Adapter
+    public class AdapterContacts : PagedAdapter<CrmContacts>
     {
         Context context;
-        List<CrmContacts> lstContacts = new List<CrmContacts>();
         OnItemClickListener listener;
-        bool isLoadingAdded;
 
         public interface OnItemClickListener
         {
@@ -56,10 +54,6 @@ namespace Belrelix.Droid.Adapters.Crm_Contact
             }
         }
 
-        public override int ItemCount => lstContacts.Count;
-
-        public override int GetItemViewType(int position) => isLoadingAdded && position == lstContacts.Count - 1 ? ViewHolderLoading.VIEW_TYPE_LOADING : 0;
-
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
             if (viewType == ViewHolderLoading.VIEW_TYPE_LOADING)
@@ -71,7 +65,7 @@ namespace Belrelix.Droid.Adapters.Crm_Contact
         {
             if (!(holder is ViewHolder vh))
                 return;
-            var item = lstContacts[position];
+            var item = items[position];
             string org = StringFormatters.GetContactOrg(item.Organisation);
             vh.tvContactName.Text = item.IsContact ? StringFormatters.FullName(item.FirstName, item.LastName) : org;
             // An organisation's own name is already the title, so the organisation line is for people.
@@ -87,7 +81,7 @@ namespace Belrelix.Droid.Adapters.Crm_Contact
                 AppHelper.LoadDefaultContactImage(vh.cvContact, item.IsContact);
 
             if (!vh.linContact.HasOnClickListeners)
-                vh.linContact.Click += delegate { listener?.OnItemClick(vh.linContact, lstContacts[vh.AdapterPosition]); };
+                vh.linContact.Click += delegate { listener?.OnItemClick(vh.linContact, items[vh.AdapterPosition]); };
         }
 
         /// <summary>
@@ -97,35 +91,6 @@ namespace Belrelix.Droid.Adapters.Crm_Contact
         {
             tv.Text = text;
             tv.Visibility = string.IsNullOrWhiteSpace(text) ? ViewStates.Gone : ViewStates.Visible;
-        }
-
-        public void addAll(List<CrmContacts> items)
-        {
-            lstContacts.AddRange(items);
-            NotifyDataSetChanged();
-        }
-
-        public void ClearAll()
-        {
-            isLoadingAdded = false;
-            lstContacts.Clear();
-            NotifyDataSetChanged();
-        }
-
-        public void addLoadingFooter()
-        {
-            isLoadingAdded = true;
-            lstContacts.Add(new CrmContacts());
-            NotifyItemInserted(lstContacts.Count - 1);
-        }
-
-        public void removeLoadingFooter()
-        {
-            if (!isLoadingAdded)
-                return;
-            isLoadingAdded = false;
-            lstContacts.RemoveAt(lstContacts.Count - 1);
-            NotifyItemRemoved(lstContacts.Count);
         }
     }
 }

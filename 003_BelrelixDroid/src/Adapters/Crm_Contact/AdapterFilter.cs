@@ -13,11 +13,9 @@ namespace Belrelix.Droid.Adapters.Crm_Contact
     /// The values of one contact filter (tags, or one attribute's values) with a checkbox and the
     /// number of contacts each matches. A loading footer row is kept last while more exist.
     /// </summary>
-    public class AdapterFilter : RecyclerView.Adapter
+    public class AdapterFilter : PagedAdapter<Bucket>
     {
         string type;
-        List<Bucket> lstBuckets = new List<Bucket>();
-        public bool isLoading { get; private set; }
 
         /// <summary>
         /// type is "Tags", whose buckets are named by Name, or an attribute's name, whose buckets
@@ -40,10 +38,6 @@ namespace Belrelix.Droid.Adapters.Crm_Contact
             }
         }
 
-        public override int ItemCount => lstBuckets.Count;
-
-        public override int GetItemViewType(int position) => isLoading && position == lstBuckets.Count - 1 ? ViewHolderLoading.VIEW_TYPE_LOADING : 0;
-
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
             if (viewType == ViewHolderLoading.VIEW_TYPE_LOADING)
@@ -51,7 +45,7 @@ namespace Belrelix.Droid.Adapters.Crm_Contact
             var vh = new ViewHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.row_filter_item, parent, false));
             vh.ckFilter.Click += delegate
             {
-                lstBuckets[vh.AdapterPosition].Selected = vh.ckFilter.Checked;
+                items[vh.AdapterPosition].Selected = vh.ckFilter.Checked;
                 ContactListFilterTypeActivity.menuClearAll?.SetVisible(GetCheckedItems().Count > 0);
             };
             return vh;
@@ -61,43 +55,14 @@ namespace Belrelix.Droid.Adapters.Crm_Contact
         {
             if (!(holder is ViewHolder vh))
                 return;
-            var item = lstBuckets[position];
+            var item = items[position];
             vh.ckFilter.Text = type == "Tags" ? item.Name : item.DisplayName;
             vh.ckFilter.Checked = item.Selected;
             vh.tvFilterCount.Text = item.Count.ToString();
         }
 
-        public List<Bucket> GetSelectedItems() => lstBuckets.Where(b => b.Selected).ToList();
+        public List<Bucket> GetSelectedItems() => items.Where(b => b != null && b.Selected).ToList();
 
         public List<Bucket> GetCheckedItems() => GetSelectedItems();
-
-        public void addAll(List<Bucket> items)
-        {
-            lstBuckets.AddRange(items);
-            NotifyDataSetChanged();
-        }
-
-        public void ClearAll()
-        {
-            isLoading = false;
-            lstBuckets.Clear();
-            NotifyDataSetChanged();
-        }
-
-        public void addLoadingFooter()
-        {
-            isLoading = true;
-            lstBuckets.Add(new Bucket());
-            NotifyItemInserted(lstBuckets.Count - 1);
-        }
-
-        public void removeLoadingFooter()
-        {
-            if (!isLoading)
-                return;
-            isLoading = false;
-            lstBuckets.RemoveAt(lstBuckets.Count - 1);
-            NotifyItemRemoved(lstBuckets.Count);
-        }
     }
 }

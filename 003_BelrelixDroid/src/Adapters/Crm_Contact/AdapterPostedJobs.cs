@@ -11,11 +11,9 @@ namespace Belrelix.Droid.Adapters.Crm_Contact
     /// Jobs posted by an organisation: name, department and an archived mark. A loading footer row
     /// is kept last while more pages exist.
     /// </summary>
-    public class AdapterPostedJobs : RecyclerView.Adapter
+    public class AdapterPostedJobs : PagedAdapter<ActiveJobListVM>
     {
-        List<ActiveJobListVM> lstJobs = new List<ActiveJobListVM>();
         OnItemClickListener listener;
-        bool isLoadingAdded;
 
         public interface OnItemClickListener
         {
@@ -45,10 +43,6 @@ namespace Belrelix.Droid.Adapters.Crm_Contact
             }
         }
 
-        public override int ItemCount => lstJobs.Count;
-
-        public override int GetItemViewType(int position) => isLoadingAdded && position == lstJobs.Count - 1 ? ViewHolderLoading.VIEW_TYPE_LOADING : 0;
-
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
             if (viewType == ViewHolderLoading.VIEW_TYPE_LOADING)
@@ -60,42 +54,13 @@ namespace Belrelix.Droid.Adapters.Crm_Contact
         {
             if (!(holder is ViewHolder vh))
                 return;
-            var item = lstJobs[position];
+            var item = items[position];
             vh.tvPostedJobName.Text = item.JobName;
             AdapterContacts.SetText(vh.tvPostedJobDept, item.DeptName);
             vh.tvPostedJobArchived.Visibility = item.Archived ? ViewStates.Visible : ViewStates.Gone;
 
             if (!vh.linPostedJob.HasOnClickListeners)
-                vh.linPostedJob.Click += delegate { listener?.OnItemClick(vh.linPostedJob, lstJobs[vh.AdapterPosition]); };
-        }
-
-        public void addAll(List<ActiveJobListVM> items)
-        {
-            lstJobs.AddRange(items);
-            NotifyDataSetChanged();
-        }
-
-        public void ClearAll()
-        {
-            isLoadingAdded = false;
-            lstJobs.Clear();
-            NotifyDataSetChanged();
-        }
-
-        public void addLoadingFooter()
-        {
-            isLoadingAdded = true;
-            lstJobs.Add(new ActiveJobListVM());
-            NotifyItemInserted(lstJobs.Count - 1);
-        }
-
-        public void removeLoadingFooter()
-        {
-            if (!isLoadingAdded)
-                return;
-            isLoadingAdded = false;
-            lstJobs.RemoveAt(lstJobs.Count - 1);
-            NotifyItemRemoved(lstJobs.Count);
+                vh.linPostedJob.Click += delegate { listener?.OnItemClick(vh.linPostedJob, items[vh.AdapterPosition]); };
         }
     }
 }

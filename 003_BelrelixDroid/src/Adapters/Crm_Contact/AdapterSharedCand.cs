@@ -17,12 +17,10 @@ namespace Belrelix.Droid.Adapters.Crm_Contact
     /// Candidates shared with a contact: picture, name, primary job and rating. A loading footer
     /// row is kept last while more pages exist.
     /// </summary>
-    public class AdapterSharedCand : RecyclerView.Adapter
+    public class AdapterSharedCand : PagedAdapter<SharedCandidate>
     {
         Context context;
-        List<SharedCandidate> lstCandidates = new List<SharedCandidate>();
         OnItemClickListener listener;
-        bool isLoadingAdded;
 
         public interface OnItemClickListener
         {
@@ -56,10 +54,6 @@ namespace Belrelix.Droid.Adapters.Crm_Contact
             }
         }
 
-        public override int ItemCount => lstCandidates.Count;
-
-        public override int GetItemViewType(int position) => isLoadingAdded && position == lstCandidates.Count - 1 ? ViewHolderLoading.VIEW_TYPE_LOADING : 0;
-
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
             if (viewType == ViewHolderLoading.VIEW_TYPE_LOADING)
@@ -71,7 +65,7 @@ namespace Belrelix.Droid.Adapters.Crm_Contact
         {
             if (!(holder is ViewHolder vh))
                 return;
-            var item = lstCandidates[position];
+            var item = items[position];
             vh.tvSharedCandName.Text = item.FullName;
             AdapterContacts.SetText(vh.tvSharedCandJob, item.PrimaryJobName);
             vh.rbSharedCand.Rating = StringFormatters.GetRatingScore(item.Rating);
@@ -84,29 +78,7 @@ namespace Belrelix.Droid.Adapters.Crm_Contact
                 AppHelper.LoadDefaultImage(vh.cvSharedCand);
 
             if (!vh.linSharedCandidate.HasOnClickListeners)
-                vh.linSharedCandidate.Click += delegate { listener?.OnItemClick(vh.linSharedCandidate, lstCandidates[vh.AdapterPosition]); };
-        }
-
-        public void addAll(List<SharedCandidate> items)
-        {
-            lstCandidates.AddRange(items);
-            NotifyDataSetChanged();
-        }
-
-        public void addLoadingFooter()
-        {
-            isLoadingAdded = true;
-            lstCandidates.Add(new SharedCandidate());
-            NotifyItemInserted(lstCandidates.Count - 1);
-        }
-
-        public void removeLoadingFooter()
-        {
-            if (!isLoadingAdded)
-                return;
-            isLoadingAdded = false;
-            lstCandidates.RemoveAt(lstCandidates.Count - 1);
-            NotifyItemRemoved(lstCandidates.Count);
+                vh.linSharedCandidate.Click += delegate { listener?.OnItemClick(vh.linSharedCandidate, items[vh.AdapterPosition]); };
         }
     }
 }

@@ -14,12 +14,10 @@ namespace Belrelix.Droid.Adapters.Crm_Contact
     /// A contact's tasks: the checkbox completes a task, the edit icon edits it and a long press on
     /// the edit icon deletes it. A loading footer row is kept last while more pages exist.
     /// </summary>
-    public class AdapterTasks : RecyclerView.Adapter
+    public class AdapterTasks : PagedAdapter<CrmTodo>
     {
         Context context;
-        List<CrmTodo> lstTasks = new List<CrmTodo>();
         OnItemClickListener listener;
-        bool isLoadingAdded;
 
         public interface OnItemClickListener
         {
@@ -52,19 +50,15 @@ namespace Belrelix.Droid.Adapters.Crm_Contact
             }
         }
 
-        public override int ItemCount => lstTasks.Count;
-
-        public override int GetItemViewType(int position) => isLoadingAdded && position == lstTasks.Count - 1 ? ViewHolderLoading.VIEW_TYPE_LOADING : 0;
-
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
             if (viewType == ViewHolderLoading.VIEW_TYPE_LOADING)
                 return new ViewHolderLoading(parent);
             var vh = new ViewHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.row_crm_task, parent, false));
             FontIcons.SetIconForImageView(context, vh.ivEditTask, Resource.String.icon_edit_contained, Resource.Color.icon_color, IconSizes.ICON_20);
-            vh.chkTask.Click += delegate { listener?.onItemClickAsync(vh.chkTask, lstTasks[vh.AdapterPosition]); };
-            vh.ivEditTask.Click += delegate { listener?.onItemClickAsync(vh.ivEditTask, lstTasks[vh.AdapterPosition]); };
-            vh.ivEditTask.LongClick += delegate { listener?.onItemLongClickAsync(vh.ivEditTask, lstTasks[vh.AdapterPosition]); };
+            vh.chkTask.Click += delegate { listener?.onItemClickAsync(vh.chkTask, items[vh.AdapterPosition]); };
+            vh.ivEditTask.Click += delegate { listener?.onItemClickAsync(vh.ivEditTask, items[vh.AdapterPosition]); };
+            vh.ivEditTask.LongClick += delegate { listener?.onItemLongClickAsync(vh.ivEditTask, items[vh.AdapterPosition]); };
             return vh;
         }
 
@@ -72,40 +66,11 @@ namespace Belrelix.Droid.Adapters.Crm_Contact
         {
             if (!(holder is ViewHolder vh))
                 return;
-            var item = lstTasks[position];
+            var item = items[position];
             vh.chkTask.Checked = item.Complete;
             vh.tvTaskName.Text = item.Title;
             AppHelper.DisplayTaskPriority(context, item.Priority, vh.tvTaskName);
             AdapterContacts.SetText(vh.tvTaskDue, DateTime.TryParse(item.Due, out var due) ? due.ToString("dd MMM yyyy hh:mm tt") : item.Due);
-        }
-
-        public void AddAll(List<CrmTodo> items)
-        {
-            lstTasks.AddRange(items);
-            NotifyDataSetChanged();
-        }
-
-        public void ClearAll()
-        {
-            isLoadingAdded = false;
-            lstTasks.Clear();
-            NotifyDataSetChanged();
-        }
-
-        public void AddLoadingFooter()
-        {
-            isLoadingAdded = true;
-            lstTasks.Add(new CrmTodo());
-            NotifyItemInserted(lstTasks.Count - 1);
-        }
-
-        public void RemoveLoadingFooter()
-        {
-            if (!isLoadingAdded)
-                return;
-            isLoadingAdded = false;
-            lstTasks.RemoveAt(lstTasks.Count - 1);
-            NotifyItemRemoved(lstTasks.Count);
         }
     }
 }

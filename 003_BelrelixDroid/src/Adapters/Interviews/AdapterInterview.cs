@@ -11,14 +11,11 @@ namespace Belrelix.Droid.Adapters.Interviews
     /// The paged interview list. Its rows are the dashboard's interview rows (bound by
     /// AdapterDashboardInterviews over the same list), plus the Archived tag and a loading footer.
     /// </summary>
-    public class AdapterInterview : RecyclerView.Adapter, AdapterDashboardInterviews.OnItemClickListener
+    public class AdapterInterview : PagedAdapter<InterviewList>, AdapterDashboardInterviews.OnItemClickListener
     {
         #region Variables
-        const int LOADING = 100;
-        readonly List<InterviewList> interviewList = new List<InterviewList>();
         readonly AdapterDashboardInterviews rowAdapter;
         OnItemClickListener listener;
-        bool isLoadingAdded;
 
         public void setItemClickListner(OnItemClickListener clicklisterner)
         {
@@ -28,19 +25,15 @@ namespace Belrelix.Droid.Adapters.Interviews
 
         public AdapterInterview(Context context)
         {
-            rowAdapter = new AdapterDashboardInterviews(context, interviewList);
+            rowAdapter = new AdapterDashboardInterviews(context, items);
             rowAdapter.setItemClickListner(this);
         }
 
         #region Override Methods
-        public override int ItemCount => interviewList.Count;
-
-        public override int GetItemViewType(int position) => position == interviewList.Count - 1 && isLoadingAdded ? LOADING : 0;
-
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
-            if (viewType == LOADING)
-                return new ViewHolderLoading(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.row_loading, parent, false));
+            if (viewType == ViewHolderLoading.VIEW_TYPE_LOADING)
+                return new ViewHolderLoading(parent);
             return rowAdapter.OnCreateViewHolder(parent, viewType);
         }
 
@@ -49,40 +42,10 @@ namespace Belrelix.Droid.Adapters.Interviews
             if (holder is AdapterDashboardInterviews.ViewHolder vh)
             {
                 rowAdapter.OnBindViewHolder(holder, position);
-                vh.tvArchived.Visibility = interviewList[position].Archived ? ViewStates.Visible : ViewStates.Gone;
+                vh.tvArchived.Visibility = items[position].Archived ? ViewStates.Visible : ViewStates.Gone;
             }
         }
         #endregion Override Methods
-
-        #region Paging
-        public void AddAll(List<InterviewList> interviews)
-        {
-            interviewList.AddRange(interviews);
-            NotifyDataSetChanged();
-        }
-
-        public void ClearAll()
-        {
-            isLoadingAdded = false;
-            interviewList.Clear();
-            NotifyDataSetChanged();
-        }
-
-        public void AddLoadingFooter()
-        {
-            isLoadingAdded = true;
-            interviewList.Add(new InterviewList());
-            NotifyItemInserted(interviewList.Count - 1);
-        }
-
-        public void RemoveLoadingFooter()
-        {
-            if (!isLoadingAdded) return;
-            isLoadingAdded = false;
-            interviewList.RemoveAt(interviewList.Count - 1);
-            NotifyItemRemoved(interviewList.Count);
-        }
-        #endregion Paging
 
         public void onItemClick(View v, InterviewList item, int position)
         {
@@ -92,11 +55,6 @@ namespace Belrelix.Droid.Adapters.Interviews
         public interface OnItemClickListener
         {
             void onItemClick(View v, InterviewList item, int position);
-        }
-
-        public class ViewHolderLoading : RecyclerView.ViewHolder
-        {
-            public ViewHolderLoading(View itemView) : base(itemView) { }
         }
     }
 }

@@ -19,15 +19,12 @@ namespace Belrelix.Droid.Adapters.Jobs
     /// The job list rows, with a trailing loading row while more pages remain. Like, archive or
     /// restore and delete run from the row's own icons.
     /// </summary>
-    public class AdapterJobs : RecyclerView.Adapter
+    public class AdapterJobs : PagedAdapter<JobList>
     {
         #region Variables
-        const int VIEW_TYPE_LOADING = 100;
         static Activity context;
-        List<JobList> lstJobs = new List<JobList>();
         JobService _jobService = JobService.Instance;
         OnItemClickListener listener;
-        public bool isLoading;
 
         public interface OnItemClickListener
         {
@@ -45,62 +42,24 @@ namespace Belrelix.Droid.Adapters.Jobs
             context = _context;
         }
 
-        #region Paging
-        public void AddAll(List<JobList> jobs)
-        {
-            lstJobs.AddRange(jobs);
-            NotifyDataSetChanged();
-        }
-
-        public void ClearAll()
-        {
-            isLoading = false;
-            lstJobs.Clear();
-            NotifyDataSetChanged();
-        }
-
-        public void AddLoadingFooter()
-        {
-            isLoading = true;
-            lstJobs.Add(null);
-            NotifyItemInserted(lstJobs.Count - 1);
-        }
-
-        public void RemoveLoadingFooter()
-        {
-            if (!isLoading) return;
-            isLoading = false;
-            int position = lstJobs.Count - 1;
-            if (position >= 0 && lstJobs[position] == null)
-            {
-                lstJobs.RemoveAt(position);
-                NotifyItemRemoved(position);
-            }
-        }
-        #endregion
-
         #region Override Methods
-        public override int ItemCount => lstJobs.Count;
-
-        public override int GetItemViewType(int position) => lstJobs[position] == null ? VIEW_TYPE_LOADING : 0;
-
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
             var inflater = LayoutInflater.From(parent.Context);
-            if (viewType == VIEW_TYPE_LOADING)
-                return new ViewHolderLoading(inflater.Inflate(Resource.Layout.row_loading, parent, false));
+            if (viewType == ViewHolderLoading.VIEW_TYPE_LOADING)
+                return new ViewHolderLoading(parent);
             var vh = new ViewHolder(inflater.Inflate(Resource.Layout.row_job_list, parent, false));
-            vh.linJobItem.Click += (s, e) => listener?.onItemClick(vh.linJobItem, lstJobs[vh.AdapterPosition], vh.AdapterPosition);
-            vh.ivJobLike.Click += (s, e) => LikeOnClick(lstJobs[vh.AdapterPosition]);
-            vh.ivJobArchive.Click += (s, e) => ArchiveOnClick(lstJobs[vh.AdapterPosition]);
-            vh.ivJobDelete.Click += (s, e) => DeleteOnClick(lstJobs[vh.AdapterPosition]);
+            vh.linJobItem.Click += (s, e) => listener?.onItemClick(vh.linJobItem, items[vh.AdapterPosition], vh.AdapterPosition);
+            vh.ivJobLike.Click += (s, e) => LikeOnClick(items[vh.AdapterPosition]);
+            vh.ivJobArchive.Click += (s, e) => ArchiveOnClick(items[vh.AdapterPosition]);
+            vh.ivJobDelete.Click += (s, e) => DeleteOnClick(items[vh.AdapterPosition]);
             return vh;
         }
 
         public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
         {
             if (!(holder is ViewHolder vh)) return;
-            var item = lstJobs[position];
+            var item = items[position];
             vh.tvJobName.Text = item.Name;
             vh.tvJobLocation.Text = string.Join(Constants.BulletPoint, new[] { item.DepartmentName, item.Location }.Where(t => !string.IsNullOrEmpty(t)));
             vh.tvJobCandidates.Text = (item.CandidateCount ?? 0) + " candidates";
@@ -122,7 +81,7 @@ namespace Belrelix.Droid.Adapters.Jobs
                 {
                     if (!result) return;
                     item.IsLike = !item.IsLike;
-                    NotifyItemChanged(lstJobs.IndexOf(item));
+                    NotifyItemChanged(items.IndexOf(item));
                 });
             });
         }
@@ -142,7 +101,7 @@ namespace Belrelix.Droid.Adapters.Jobs
                 {
                     if (result == null || !result.Success) return;
                     item.Archived = !item.Archived;
-                    NotifyItemChanged(lstJobs.IndexOf(item));
+                    NotifyItemChanged(items.IndexOf(item));
                     MyToast.CustomToastShort(context, result.Message, Resource.Drawable.ic_tick_mark);
                 });
             }));
@@ -161,8 +120,8 @@ namespace Belrelix.Droid.Adapters.Jobs
                 context.RunOnUiThread(() =>
                 {
                     if (result == null || !result.Success) return;
-                    int position = lstJobs.IndexOf(item);
-                    lstJobs.RemoveAt(position);
+                    int position = items.IndexOf(item);
+                    items.RemoveAt(position);
                     NotifyItemRemoved(position);
                     MyToast.CustomToastShort(context, result.Message, Resource.Drawable.ic_tick_mark);
                 });
@@ -226,13 +185,6 @@ namespace Belrelix.Droid.Adapters.Jobs
                 ivJobLike = itemView.FindViewById<ImageView>(Resource.Id.ivJobLike);
                 ivJobArchive = itemView.FindViewById<ImageView>(Resource.Id.ivJobArchive);
                 ivJobDelete = itemView.FindViewById<ImageView>(Resource.Id.ivJobDelete);
-            }
-        }
-
-        public class ViewHolderLoading : RecyclerView.ViewHolder
-        {
-            public ViewHolderLoading(View itemView) : base(itemView)
-            {
             }
         }
         #endregion

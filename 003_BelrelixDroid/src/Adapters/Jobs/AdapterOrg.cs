@@ -13,14 +13,11 @@ namespace Belrelix.Droid.Adapters.Jobs
     /// The organisation buckets of the job filter (Name holds the company id, DisplayName its
     /// name), with a trailing loading row while more buckets remain.
     /// </summary>
-    public class AdapterOrg : RecyclerView.Adapter
+    public class AdapterOrg : PagedAdapter<Bucket>
     {
         #region Variables
-        const int VIEW_TYPE_LOADING = 100;
         string selectedOrganizationId;
-        List<Bucket> lstOrganization = new List<Bucket>();
         OnItemClickListener listener;
-        bool isLoading;
 
         public interface OnItemClickListener
         {
@@ -39,49 +36,28 @@ namespace Belrelix.Droid.Adapters.Jobs
         }
 
         #region Paging
-        public void addAll(List<Bucket> buckets) => lstOrganization.AddRange(buckets);
-
         public void Add(Bucket bucket)
         {
-            lstOrganization.Add(bucket);
-            NotifyItemInserted(lstOrganization.Count - 1);
-        }
-
-        public void AddLoadingFooter()
-        {
-            isLoading = true;
-            Add(null);
-        }
-
-        public void RemoveLoadingFooter()
-        {
-            if (!isLoading) return;
-            isLoading = false;
-            int position = lstOrganization.Count - 1;
-            lstOrganization.RemoveAt(position);
-            NotifyItemRemoved(position);
+            items.Add(bucket);
+            NotifyItemInserted(items.Count - 1);
         }
         #endregion
 
         #region Override Methods
-        public override int ItemCount => lstOrganization.Count;
-
-        public override int GetItemViewType(int position) => lstOrganization[position] == null ? VIEW_TYPE_LOADING : 0;
-
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
             var inflater = LayoutInflater.From(parent.Context);
-            if (viewType == VIEW_TYPE_LOADING)
-                return new AdapterJobs.ViewHolderLoading(inflater.Inflate(Resource.Layout.row_loading, parent, false));
+            if (viewType == ViewHolderLoading.VIEW_TYPE_LOADING)
+                return new ViewHolderLoading(parent);
             var vh = new ViewHolder(inflater.Inflate(Resource.Layout.row_organization, parent, false));
-            vh.linOrganization.Click += (s, e) => listener?.onItemClick(vh.linOrganization, lstOrganization[vh.AdapterPosition]);
+            vh.linOrganization.Click += (s, e) => listener?.onItemClick(vh.linOrganization, items[vh.AdapterPosition]);
             return vh;
         }
 
         public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
         {
             if (!(holder is ViewHolder vh)) return;
-            var item = lstOrganization[position];
+            var item = items[position];
             vh.tvOrganizationName.Text = (string.IsNullOrEmpty(item.DisplayName) ? item.Name : item.DisplayName) + " (" + item.Count + ")";
             vh.Select(item.Name == selectedOrganizationId);
         }

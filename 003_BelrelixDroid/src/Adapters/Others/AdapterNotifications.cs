@@ -13,14 +13,11 @@ namespace Belrelix.Droid.Adapters.Others
     /// The paged notification list: title, message and age of each alert, unread ones on a shaded
     /// row, plus a loading footer.
     /// </summary>
-    public class AdapterNotifications : RecyclerView.Adapter
+    public class AdapterNotifications : PagedAdapter<NotificationsData>
     {
         #region Variables
-        const int LOADING = 100;
         readonly Context context;
-        readonly List<NotificationsData> notifications = new List<NotificationsData>();
         OnItemClickListener listener;
-        bool isLoadingAdded;
 
         public void setItemClickListner(OnItemClickListener clicklisterner)
         {
@@ -34,17 +31,13 @@ namespace Belrelix.Droid.Adapters.Others
         }
 
         #region Override Methods
-        public override int ItemCount => notifications.Count;
-
-        public override int GetItemViewType(int position) => position == notifications.Count - 1 && isLoadingAdded ? LOADING : 0;
-
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
             var inflater = LayoutInflater.From(parent.Context);
-            if (viewType == LOADING)
-                return new ViewHolderLoading(inflater.Inflate(Resource.Layout.row_loading, parent, false));
+            if (viewType == ViewHolderLoading.VIEW_TYPE_LOADING)
+                return new ViewHolderLoading(parent);
             var vh = new ViewHolder(inflater.Inflate(Resource.Layout.row_notification, parent, false));
-            vh.linNotification.Click += (sender, e) => listener?.onItemClick(vh.linNotification, notifications[vh.LayoutPosition], vh.LayoutPosition);
+            vh.linNotification.Click += (sender, e) => listener?.onItemClick(vh.linNotification, items[vh.LayoutPosition], vh.LayoutPosition);
             return vh;
         }
 
@@ -52,7 +45,7 @@ namespace Belrelix.Droid.Adapters.Others
         {
             if (holder is ViewHolder vh)
             {
-                var item = notifications[position];
+                var item = items[position];
                 vh.tvNotificationTitle.Text = item.Title;
                 vh.tvNotificationMessage.Text = item.Message;
                 vh.tvNotificationTime.Text = item.CreatedDate.HasValue ? DateTimeFormater.TimeAgo(item.CreatedDate.Value) : string.Empty;
@@ -60,36 +53,6 @@ namespace Belrelix.Droid.Adapters.Others
             }
         }
         #endregion Override Methods
-
-        #region Paging
-        public void addAll(List<NotificationsData> lstNotifications)
-        {
-            notifications.AddRange(lstNotifications);
-            NotifyDataSetChanged();
-        }
-
-        public void ClearAll()
-        {
-            isLoadingAdded = false;
-            notifications.Clear();
-            NotifyDataSetChanged();
-        }
-
-        public void addLoadingFooter()
-        {
-            isLoadingAdded = true;
-            notifications.Add(new NotificationsData());
-            NotifyItemInserted(notifications.Count - 1);
-        }
-
-        public void removeLoadingFooter()
-        {
-            if (!isLoadingAdded) return;
-            isLoadingAdded = false;
-            notifications.RemoveAt(notifications.Count - 1);
-            NotifyItemRemoved(notifications.Count);
-        }
-        #endregion Paging
 
         public interface OnItemClickListener
         {
@@ -108,11 +71,6 @@ namespace Belrelix.Droid.Adapters.Others
                 tvNotificationMessage = itemView.FindViewById<TextView>(Resource.Id.tvNotificationMessage);
                 tvNotificationTime = itemView.FindViewById<TextView>(Resource.Id.tvNotificationTime);
             }
-        }
-
-        public class ViewHolderLoading : RecyclerView.ViewHolder
-        {
-            public ViewHolderLoading(View itemView) : base(itemView) { }
         }
     }
 }

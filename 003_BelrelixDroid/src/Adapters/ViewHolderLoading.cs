@@ -1,11 +1,10 @@
 using Android.Support.V7.Widget;
 using Android.Views;
 
-namespace Belrelix.Droid.Adapters.Crm_Contact
+namespace Belrelix.Droid.Adapters
 {
     /// <summary>
-    /// The row_loading footer that the paged contact adapters add while another page can be
-    /// fetched.
+    /// The row_loading footer that the paged adapters add while another page can be fetched.
     /// </summary>
     public class ViewHolderLoading : RecyclerView.ViewHolder
     {
