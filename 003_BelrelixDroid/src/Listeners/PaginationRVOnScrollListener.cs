@@ -13,7 +13,7 @@ namespace Belrelix.Droid.Listeners
         public event EventHandler LoadMoreEvent;
         readonly LinearLayoutManager layoutManager;
         public bool isLastPage;
-        public bool isLoading;
+        public virtual bool isLoading { get; set; }
         public bool serviceCalled;
         /// <summary>
         /// The total number of items the server reports.
