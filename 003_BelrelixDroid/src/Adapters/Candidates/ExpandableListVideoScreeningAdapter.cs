@@ -13,41 +13,15 @@ namespace Belrelix.Droid.Adapters.Candidates
     /// A candidate's video screenings: each group is a screening, and its one child tells its
     /// status; a completed screening's child opens the recorded answers.
     /// </summary>
-    public class ExpandableListVideoScreeningAdapter : BaseExpandableListAdapter
+    public class ExpandableListVideoScreeningAdapter : ExpandableQsListAdapter
     {
-        FragmentActivity context;
-        List<Questinnaire> lstVideoScreenings;
-
-        public ExpandableListVideoScreeningAdapter(FragmentActivity _context, List<Questinnaire> _lstVideoScreenings)
+        public ExpandableListVideoScreeningAdapter(FragmentActivity _context, List<Questinnaire> _lstVideoScreenings) : base(_context, _lstVideoScreenings)
         {
-            context = _context;
-            lstVideoScreenings = _lstVideoScreenings;
         }
-
-        public override int GroupCount => lstVideoScreenings.Count;
 
         public override int GetChildrenCount(int groupPosition) => 1;
 
-        public override Java.Lang.Object GetGroup(int groupPosition) => null;
-
-        public override Java.Lang.Object GetChild(int groupPosition, int childPosition) => null;
-
-        public override long GetGroupId(int groupPosition) => groupPosition;
-
-        public override long GetChildId(int groupPosition, int childPosition) => childPosition;
-
-        public override bool HasStableIds => false;
-
-        public override bool IsChildSelectable(int groupPosition, int childPosition) => true;
-
-        public override View GetGroupView(int groupPosition, bool isExpanded, View convertView, ViewGroup parent)
-        {
-            var view = convertView ?? context.LayoutInflater.Inflate(Resource.Layout.row_questionnaire_group, parent, false);
-            var item = lstVideoScreenings[groupPosition];
-            view.FindViewById<TextView>(Resource.Id.tvQsTitle).Text = string.IsNullOrWhiteSpace(item.Title) ? item.Name : item.Title;
-            view.FindViewById<TextView>(Resource.Id.tvQsStatus).Text = StringFormatters.SetSentenceCase(item.Status);
-            return view;
-        }
+        protected override string StatusOf(Questinnaire item) => StringFormatters.SetSentenceCase(item.Status);
 
         /// <summary>
         /// The child is built anew each time so its click handler belongs to this screening.
@@ -55,7 +29,7 @@ namespace Belrelix.Droid.Adapters.Candidates
         public override View GetChildView(int groupPosition, int childPosition, bool isLastChild, View convertView, ViewGroup parent)
         {
             var view = context.LayoutInflater.Inflate(Resource.Layout.row_question_answer, parent, false);
-            var item = lstVideoScreenings[groupPosition];
+            var item = lstQuestionnaires[groupPosition];
             string statusTimeStamp = StringFormatters.DisplayStatusAndTimeStamp(item.Status, item.TimeStamp);
             bool completed = item.Status == "Completed";
             view.FindViewById<TextView>(Resource.Id.tvQuestion).Text = statusTimeStamp;

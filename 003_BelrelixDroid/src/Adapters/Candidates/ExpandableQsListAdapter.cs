@@ -13,8 +13,8 @@ namespace Belrelix.Droid.Adapters.Candidates
     /// </summary>
     public class ExpandableQsListAdapter : BaseExpandableListAdapter
     {
-        FragmentActivity context;
-        List<Questinnaire> lstQuestionnaires;
+        protected FragmentActivity context;
+        protected List<Questinnaire> lstQuestionnaires;
 
         public ExpandableQsListAdapter(FragmentActivity _context, List<Questinnaire> _lstQuestionnaires)
         {
@@ -43,9 +43,11 @@ namespace Belrelix.Droid.Adapters.Candidates
             var view = convertView ?? context.LayoutInflater.Inflate(Resource.Layout.row_questionnaire_group, parent, false);
             var item = lstQuestionnaires[groupPosition];
             view.FindViewById<TextView>(Resource.Id.tvQsTitle).Text = string.IsNullOrWhiteSpace(item.Title) ? item.Name : item.Title;
-            view.FindViewById<TextView>(Resource.Id.tvQsStatus).Text = StringFormatters.DisplayStatusAndTimeStamp(item.Status, item.TimeStamp);
+            view.FindViewById<TextView>(Resource.Id.tvQsStatus).Text = StatusOf(item);
             return view;
         }
+
+        protected virtual string StatusOf(Questinnaire item) => StringFormatters.DisplayStatusAndTimeStamp(item.Status, item.TimeStamp);
 
         public override View GetChildView(int groupPosition, int childPosition, bool isLastChild, View convertView, ViewGroup parent)
         {
