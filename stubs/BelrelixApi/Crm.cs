@@ -218,8 +218,8 @@ namespace BelrelixApi
                 s.ContactFeed(r.User, "emailSent", new JObject { ["Type"] = "Email", ["Id"] = null, ["Name"] = r.Body["Subject"] }, c);
                 return true;
             });
-            a.Get("crm/emailtemplates", r => new JArray(s.All("EmailTemplates").Where(t => (int?)t["Type"] == 2).Select(t => Other.Lv(t["Name"], t["Id"]))));
-            a.Get("crm/smstemplates", r => new JArray(s.All("SmsTemplates").Where(t => (int?)t["Type"] == 2).Select(t => Other.Lv(t["Name"], t["Id"]))));
+            a.Get("crm/emailtemplates", r => Other.Templates(s, "EmailTemplates", 2));
+            a.Get("crm/smstemplates", r => Other.Templates(s, "SmsTemplates", 2));
             a.Get("crm/emailtemplates/{id:int}", r => Template(s.Find("EmailTemplates", r.Id())));
             a.Get("crm/smstemplates/{id:int}", r => Template(s.Find("SmsTemplates", r.Id())));
 

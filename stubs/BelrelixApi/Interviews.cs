@@ -111,8 +111,13 @@ namespace BelrelixApi
             });
             a.Get("interviews/categories", r => s.Db["Masterlookups"]["InterviewTypes"]["create"]);
             a.Get("interviews/{id:int}/detail", r => View(s, Interview(r)));
-            a.Get("interviews/{id:int}/interviewcandidatelist", r => Q.Page(Q.Sort(Slots(Interview(r)).Select(x => SlotView(s, Interview(r), x, r.UserId))
-                .Where(v => Q.Match(v, Q.Groups(r.F), Alias)), string.IsNullOrEmpty(r.Q("sort")) ? "Id-asc" : r.Q("sort"), Alias), r));
+            a.Get("interviews/{id:int}/interviewcandidatelist", r =>
+            {
+                var i = Interview(r);
+                var groups = Q.Groups(r.F);
+                return Q.Page(Q.Sort(Slots(i).Select(x => SlotView(s, i, x, r.UserId))
+                    .Where(v => Q.Match(v, groups, Alias)), string.IsNullOrEmpty(r.Q("sort")) ? "Id-asc" : r.Q("sort"), Alias), r);
+            });
             a.Get("interviews/{id:int}/candidatedetail", r =>
             {
                 var slot = s.All("Interviews").SelectMany(Slots).FirstOrDefault(x => (int)x["Id"] == r.Id()) ?? Slots(Interview(r)).FirstOrDefault() ?? throw new NotFound();

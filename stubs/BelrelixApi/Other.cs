@@ -9,6 +9,9 @@ namespace BelrelixApi
     public static class Other
     {
         public static JObject Lv(object text, object value, int count = 0) => new JObject { ["Text"] = JToken.FromObject(text ?? ""), ["Value"] = Store.Str(JToken.FromObject(value)), ["Count"] = count };
+
+        /// <summary>The templates of collection <paramref name="c"/> of one type (1 candidate, 2 contact), as a lookup list.</summary>
+        public static JArray Templates(Store s, string c, int type) => new JArray(s.All(c).Where(t => (int?)t["Type"] == type).Select(t => Lv(t["Name"], t["Id"])));
         public static JObject Status(string message) => new JObject { ["Success"] = true, ["Message"] = message };
         static readonly string[] Priorities = { null, "High", "Medium", "Low" };
         public static string PriorityName(JToken p) => (int?)p is int i && i > 0 && i < 4 ? Priorities[i] : null;
@@ -128,16 +131,19 @@ namespace BelrelixApi
             #region Settings
 
             JObject Template(string c, int id) => s.Find(c, id);
-            JArray Templates(string c, int type) => new JArray(s.All(c).Where(t => (int?)t["Type"] == type).Select(t => Lv(t["Name"], t["Id"])));
-            a.Get("settings/mtodoes", r => Q.Page(Q.Sort(s.All("PredefinedTasks").Where(t => Q.Match(t, Q.Groups(r.F), null)), r.Q("sort")).Select(t =>
+            a.Get("settings/mtodoes", r =>
             {
-                var v = (JObject)t.DeepClone();
-                v["AssignedTo"] = s.UserName(t["AssignedToId"]);
-                v["PriorityName"] = PriorityName(t["Priority"]);
-                return v;
-            }), r));
-            a.Get("settings/emailtemplates/{type}/type", r => Templates("EmailTemplates", r.Id("type")));
-            a.Get("settings/smstemplates/{type}/type", r => Templates("SmsTemplates", r.Id("type")));
+                var groups = Q.Groups(r.F);
+                return Q.Page(Q.Sort(s.All("PredefinedTasks").Where(t => Q.Match(t, groups, null)), r.Q("sort")).Select(t =>
+                {
+                    var v = (JObject)t.DeepClone();
+                    v["AssignedTo"] = s.UserName(t["AssignedToId"]);
+                    v["PriorityName"] = PriorityName(t["Priority"]);
+                    return v;
+                }), r);
+            });
+            a.Get("settings/emailtemplates/{type}/type", r => Templates(s, "EmailTemplates", r.Id("type")));
+            a.Get("settings/smstemplates/{type}/type", r => Templates(s, "SmsTemplates", r.Id("type")));
             a.Get("settings/emailtemplates/{id}", r => Template("EmailTemplates", r.Id()));
             a.Get("settings/smstemplates/{id}", r => Template("SmsTemplates", r.Id()));
             a.Get("settings/workflow/email", r => Template("EmailTemplates", r.QI("templateId")));
