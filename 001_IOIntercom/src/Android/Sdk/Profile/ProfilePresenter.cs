@@ -400,10 +400,10 @@ namespace IO.Intercom.Android.Sdk.Profile
             }
 
             /// <summary>
-            /// The registered signature returns java.lang.Enum, so the result is typed as
-            /// Java.Lang.Enum and callers must cast it to ProfileState.
+            /// The registered signature returns ProfileState, but the result is typed as
+            /// Java.Lang.Enum, so callers must cast it to ProfileState.
             /// </summary>
-            [Register("valueOf", "(Ljava/lang/String;)Ljava/lang/Enum;", "")]
+            [Register("valueOf", "(Ljava/lang/String;)Lio/intercom/android/sdk/profile/ProfilePresenter$ProfileState;", "")]
             public static unsafe Java.Lang.Enum ValueOf(string name)
             {
                 IntPtr nativeName = JNIEnv.NewString(name);
@@ -413,7 +413,7 @@ namespace IO.Intercom.Android.Sdk.Profile
                     args[0] = new JniArgumentValue(nativeName);
                     // The returned local reference is handed to the wrapper below. Only the
                     // argument string is deleted here.
-                    JniObjectReference result = _members.StaticMethods.InvokeObjectMethod("valueOf.(Ljava/lang/String;)Ljava/lang/Enum;", args);
+                    JniObjectReference result = _members.StaticMethods.InvokeObjectMethod("valueOf.(Ljava/lang/String;)Lio/intercom/android/sdk/profile/ProfilePresenter$ProfileState;", args);
                     return GetObject<Java.Lang.Enum>(result.Handle, JniHandleOwnership.TransferLocalRef);
                 }
                 finally
@@ -473,7 +473,7 @@ namespace IO.Intercom.Android.Sdk.Profile
             }
 
             /// <summary>
-            /// Unlike ProfileState.ValueOf, this signature returns the ProfileType class itself, so
+            /// Unlike ProfileState.ValueOf, this method is typed as the ProfileType class itself, so
             /// no cast is needed.
             /// </summary>
             [Register("valueOf", "(Ljava/lang/String;)Lio/intercom/android/sdk/profile/ProfilePresenter$ProfileType;", "")]
