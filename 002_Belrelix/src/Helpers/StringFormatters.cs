@@ -56,7 +56,7 @@ namespace Belrelix.Helpers
             {
                 Regex RM_RE_UPPER_BR = new Regex(@"<(br|BR)\s{0,1}\/{0,1}>", RegexOptions.Multiline);
                 Regex RM_RE_HTML = new Regex(@"<[^>]*(>|$)", RegexOptions.Multiline);
-                Regex hndlbD = new Regex(@"(>|$)(\W|\n|\r)+<", RegexOptions.Multiline);
+                Regex hndlbD = new Regex(@"(>)(\W|\n|\r)+<", RegexOptions.Multiline);
                 string html = content;
 
                 // Decoding first means encoded tags like "&lt;b&gt;" become real tags and are then
