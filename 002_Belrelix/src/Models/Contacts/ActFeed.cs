@@ -30,12 +30,13 @@ namespace Belrelix.Models.Contacts
         public int activityViewType
         {
             get {
-                // A null, empty or whitespace verb falls through to 100, the fallback layout.
-                if (!string.IsNullOrWhiteSpace(Verb))
+                // A null, empty, whitespace or unknown verb falls through to 100, the fallback layout.
+                ActivityFeedEnum.ActivityVerbContact verb;
+                if (!string.IsNullOrWhiteSpace(Verb) && Enum.TryParse(Verb, true, out verb))
                 {
-                    // Enum.Parse is case-sensitive here and throws on any verb the enum does not
-                    // define, so each new verb must be added to the enum.
-                    return (int)Enum.Parse(typeof(ActivityFeedEnum.ActivityVerbContact), Verb);
+                    // Matching ignores letter case; each new verb must be added to the enum
+                    // to get its own layout.
+                    return (int)verb;
                 }
                 else
                     return 100;
