@@ -133,7 +133,7 @@ namespace Belrelix.Services
 
         public async Task<List<ActiveJobListVM>> GetActiveJobs()
         {
-            string _path = _apiUrl + "/activejobs";
+            string _path = _apiUrl + "activejobs";
             return await _apiService.GetAsync<List<ActiveJobListVM>>(_path);
         }
 
