@@ -8,6 +8,7 @@ using Belrelix.Models.Locations;
 using Belrelix.Models.Lookups;
 using Belrelix.Models.Users;
 using System.Collections.Generic;
+using System.Net;
 using System.Threading.Tasks;
 
 namespace Belrelix.Services
@@ -106,8 +107,8 @@ namespace Belrelix.Services
 
         public async Task<List<VenueList>> GetVenueList(bool allowCreated, string searchText)
         {
-            // The bool is concatenated as "True" or "False", and searchText is appended as is.
-            var _path = _apiUrl + "venuelist?allowCreate " + "="+ allowCreated + "&name=" + searchText;
+            // The bool is concatenated as "True" or "False", and searchText is appended URL-encoded.
+            var _path = _apiUrl + "venuelist?allowCreate" + "="+ allowCreated + "&name=" + WebUtility.UrlEncode(searchText);
             return await _apiService.GetAsync<List<VenueList>>(_path);
         }
 
@@ -117,7 +118,7 @@ namespace Belrelix.Services
         /// <returns></returns>
         public async Task<List<LookupVM>> GetUsers(string query, int pageSize)
         {
-            string _path = _apiUrl + "pagedusers?q=" + query + "&size=" + pageSize;
+            string _path = _apiUrl + "pagedusers?q=" + WebUtility.UrlEncode(query) + "&size=" + pageSize;
             return await _apiService.GetAsync<List<LookupVM>>(_path);
         }
 
