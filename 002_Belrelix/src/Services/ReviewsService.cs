@@ -40,7 +40,7 @@ namespace Belrelix.Services
         /// </summary>
         public async Task<ReviewCandidateVM> ReviewCandidate(ReviewCandidateVM review)
         {
-            string url = _apiUrl + "/web";
+            string url = _apiUrl + "web";
             string _params = JsonConvert.SerializeObject(review);
             return await _apiService.PostAsync<ReviewCandidateVM>(url, _params);
         }
