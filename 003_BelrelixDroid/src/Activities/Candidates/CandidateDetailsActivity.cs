@@ -889,6 +889,7 @@ namespace Belrelix.Droid.Activities.Candidates
                 }
 
                 HideShowFavUnFavMenuBtns();
+                linStatusChange.Click -= LayoutStatusChangeClick;
 
                 // Archived Info
                 if (candidateDetails.Archived)
@@ -1496,6 +1497,7 @@ namespace Belrelix.Droid.Activities.Candidates
                         if (statusUpdate.Success)
                         {
                             MyToast.CustomToastShort(this, "Success - " + statusUpdate.Message, Resource.Drawable.ToastSuccess);
+                            linStatusChange.Click -= LayoutStatusChangeClick;
 
                             // The type string decides which UI state is applied. It must match the
                             // strings passed from CustomDialog.
@@ -1559,10 +1561,10 @@ namespace Belrelix.Droid.Activities.Candidates
                                     linStatusChange.LongClickable = true;
                                 }
 
-                                // && binds tighter than ||, so this reads as "has an unarchived
-                                // job" or "has an entry without a Job".
-                                if (CandidateJobList != null && CandidateJobList.Any(j => j.Job != null && !j.Job.Archived)
-                                    || CandidateJobList.Any(j => j.Job == null))
+                                // This reads as "has an unarchived job" or "has an entry without
+                                // a Job".
+                                if (CandidateJobList != null && (CandidateJobList.Any(j => j.Job != null && !j.Job.Archived)
+                                    || CandidateJobList.Any(j => j.Job == null)))
                                 {
                                    
                                     enableAction = true;
@@ -2160,12 +2162,21 @@ namespace Belrelix.Droid.Activities.Candidates
         {
             // The header controls stop responding while the bottom sheet is open, so a stage
             // change cannot start alongside a job removal.
+            bool statusClickable = linStatusChange.Clickable, stagesClickable = tvSelectPipelineStages.Clickable;
+            bool closeClickable = ivClose.Clickable, nextClickable = ivNext.Clickable;
             linStatusChange.Clickable = false;
             tvSelectPipelineStages.Clickable = false;
             ivClose.Clickable = false;
             ivNext.Clickable = false;
 
             mBottomSheetDialog = new BottomSheetDialog(this);
+            mBottomSheetDialog.DismissEvent += (s, args) =>
+            {
+                linStatusChange.Clickable = statusClickable;
+                tvSelectPipelineStages.Clickable = stagesClickable;
+                ivClose.Clickable = closeClickable;
+                ivNext.Clickable = nextClickable;
+            };
             var view = this.LayoutInflater.Inflate(Resource.Layout.custom_menu_job, null);
             mBottomSheetDialog.SetContentView(view);
             mBottomSheetDialog.Show();
