@@ -321,6 +321,7 @@ namespace Belrelix.Droid.Activities.Candidates
 
         private void LoadJobsList(List<LookupVM> lstJobs)
         {
+            int fetchedCount = lstJobs?.Count ?? 0;
             if (lstJobs?.Count > 0)
             {
                 linNoData.Visibility = ViewStates.Gone;
@@ -396,7 +397,7 @@ namespace Belrelix.Droid.Activities.Candidates
                 // the size becomes 20. Next it becomes 30, then 40. At 40 the remainder is -5, so
                 // this is the last page.
                 int nextPaze = TOTAL_JOBS - PazeSize;
-                if (nextPaze > 0)
+                if (nextPaze > 0 && fetchedCount >= PazeSize)
                 {
                     isLastPage = false;
                     adapterFilterJobs.addLoadingFooter();
@@ -429,8 +430,8 @@ namespace Belrelix.Droid.Activities.Candidates
                     if (lstNextJobs != null)
                     {
                         // Each larger request returns the earlier rows again, so only rows whose
-                        // Text is not yet listed are appended.
-                        List<LookupVM> lstItems = lstNextJobs.Where(x => !lstJobs.Any(y => x.Text == y.Text)).ToList();
+                        // Value is not yet listed are appended.
+                        List<LookupVM> lstItems = lstNextJobs.Where(x => !lstJobs.Any(y => x.Value == y.Value)).ToList();
                         if (lstItems != null)
                         {
                             foreach (var itemJob in lstItems)
@@ -457,7 +458,7 @@ namespace Belrelix.Droid.Activities.Candidates
 
                     }
                     int nextPaze = TOTAL_JOBS - PazeSize;
-                    if (nextPaze > 0)
+                    if (nextPaze > 0 && lstNextJobs?.Count >= PazeSize)
                     {
                         isLastPage = false;
                         adapterFilterJobs.addLoadingFooter();
@@ -484,6 +485,7 @@ namespace Belrelix.Droid.Activities.Candidates
             {
                 MyToast.ToastShort(this, Constants.CONNECTION_MESG);
             }
+            isLoading = false;
             onScrollListener.isLastPage = isLastPage;
             onScrollListener.isLoading = isLoading;
             // This is reset on every path, for the same reason as in GetJobList.
