@@ -279,7 +279,7 @@ namespace Belrelix.Droid.Activities.Candidates
 
                     ct.ThrowIfCancellationRequested();
 
-                    // A null download falls through without dismissing the progress dialog.
+                    // A null download dismisses the progress dialog and shows the timeout message.
                     if (task != null)
                     {
                         arrAttachment = task;
@@ -322,6 +322,14 @@ namespace Belrelix.Droid.Activities.Candidates
                                 FileHelper.LoadAttachmentIS(this, outputFile, fileExtension);
                             });
                         }
+                    }
+                    else
+                    {
+                        RunOnUiThread(() =>
+                        {
+                            AppHelper.DismissProgressDialog(progressDialog);
+                            MyToast.ToastShort(this, Constants.TIMEOUT_ERROR);
+                        });
                     }
                 }
                 catch (Exception ex)
