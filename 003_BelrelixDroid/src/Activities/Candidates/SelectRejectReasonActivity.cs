@@ -58,8 +58,8 @@ namespace Belrelix.Droid.Activities.Candidates
             base.OnCreate(savedInstanceState);
             SetContentView(Resource.Layout.recyclerview);
             // The receiver is registered before anything else, so a date picked elsewhere can
-            // finish this screen with a specific-date result. It is unregistered in OnPause, which
-            // means it only listens until the first pause.
+            // finish this screen with a specific-date result. It is unregistered in OnPause and
+            // registered again in OnResume.
             _receiver = new DateTimeBroadcastReceiver(this);
             localBroadcastManager = LocalBroadcastManager.GetInstance(this);
             IntentFilter intentFilter = new IntentFilter(Constants.ACTION_DATE_TIME_RECEIVER);
@@ -302,6 +302,16 @@ namespace Belrelix.Droid.Activities.Candidates
             
         }
 
+
+        protected override void OnResume()
+        {
+            base.OnResume();
+            if (_receiver == null)
+            {
+                _receiver = new DateTimeBroadcastReceiver(this);
+                localBroadcastManager.RegisterReceiver(_receiver, new IntentFilter(Constants.ACTION_DATE_TIME_RECEIVER));
+            }
+        }
 
         protected override void OnPause()
         {
