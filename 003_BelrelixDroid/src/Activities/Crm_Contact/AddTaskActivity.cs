@@ -78,8 +78,8 @@ namespace Belrelix.Droid.Activities.Crm_Contact
                 Title = "Edit Task";
                 progressBar.Visibility = ViewStates.Visible;
               // Edit mode loads managers first and then the task, because the assignee name is
-              // looked up in the managers list. If the list is empty, the assignee label and
-              // assignToId keep their current values.
+              // looked up in the managers list. If the list is empty, the assignee label keeps
+              // its current value.
               await  GetManagers();
             }
             else
@@ -429,6 +429,7 @@ namespace Belrelix.Droid.Activities.Crm_Contact
                         actTaskContent.Text = response.Title;
                         AppHelper.PlaceCursor(actTaskContent, actTaskContent.Text.Length);
                         taskCompete = response.Complete;
+                        assignToId = response.AssignedToId;
                         if (lstManagers?.Count > 0)
                         {
                             // SingleOrDefault throws if two managers share the same Value. That
@@ -569,6 +570,7 @@ namespace Belrelix.Droid.Activities.Crm_Contact
                     }
 
                     MyToast.ToastShort(this, Constants.TIMEOUT_ERROR);
+                    await GetTask_Details(TaskId);
                 }
             }
             else
