@@ -118,7 +118,7 @@ namespace Belrelix.Droid.Activities.Crm_Contact
                 contactId = Intent.GetStringExtra("ContactId");
                 // A missing "Contact" extra gives null here and leaves contact null, so the name
                 // is not shown until details load.
-                contact = JsonConvert.DeserializeObject<CrmContacts>(_contact);
+                contact = _contact != null ? JsonConvert.DeserializeObject<CrmContacts>(_contact) : null;
 
                 if (contact != null)
                 {
