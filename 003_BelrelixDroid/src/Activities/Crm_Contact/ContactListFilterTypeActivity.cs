@@ -123,10 +123,10 @@ namespace Belrelix.Droid.Activities.Crm_Contact
                         currentKey = attributeTypeId;
 
                         lstSelectedItems = new List<FilterPOV_VM>();
-                        // For attributes this picks up groups from every attribute type, not just
-                        // this one, and also keeps the TypeId entry itself, whose value is the
-                        // type id rather than a display name.
-                        lstSelectedItems = aggregateParams.Filters.Select(r => r.Filters).Where(p => p.Any(s => s.Property == "Attributes.TypeId")).SelectMany(p => p).ToList();
+                        // For attributes this picks up only the groups of this attribute type, and
+                        // also keeps the TypeId entry itself, whose value is the type id rather
+                        // than a display name.
+                        lstSelectedItems = aggregateParams.Filters.Select(r => r.Filters).Where(p => p.Any(s => s.Property == "Attributes.TypeId" && s.Value == attributeTypeId)).SelectMany(p => p).ToList();
                     }
                 }
 
@@ -523,7 +523,8 @@ namespace Belrelix.Droid.Activities.Crm_Contact
                         HasMorePages = bData.HasMorePages;
 
                         // Checked items are read before the adapter is replaced, so they can be
-                        // matched by Name onto the new buckets and survive the reload.
+                        // matched by Name (tags) or DisplayName (attributes) onto the new buckets
+                        // and survive the reload.
                         var checkedItems = adapterFilter.GetSelectedItems();
                         if (nextbucketList?.Count > 0)
                         {
@@ -545,7 +546,7 @@ namespace Belrelix.Droid.Activities.Crm_Contact
                                 {
                                     for (int j = 0; j < checkedItems.Count; j++)
                                     {
-                                        if (nextbucketList[i].Name == checkedItems[j].Name)
+                                        if ((!string.IsNullOrWhiteSpace(Type) && Type.Equals("Tags")) ? nextbucketList[i].Name == checkedItems[j].Name : nextbucketList[i].DisplayName == checkedItems[j].DisplayName)
                                         {
                                             nextbucketList[i].Selected = true;
                                         }
