@@ -66,7 +66,7 @@ namespace Belrelix.Droid.Activities.Interviews
                 // Without a "_suggestedTimesParams" extra, or with JSON that yields null, nothing
                 // is fetched and the screen stays blank, with neither the list nor the empty
                 // message shown.
-                timesParams = JsonConvert.DeserializeObject<SuggestedTimesParams>(suggestedTimesParams);
+                timesParams = suggestedTimesParams != null ? JsonConvert.DeserializeObject<SuggestedTimesParams>(suggestedTimesParams) : null;
                 
                 if (timesParams != null)
                 {
