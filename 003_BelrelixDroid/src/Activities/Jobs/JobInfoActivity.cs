@@ -194,20 +194,20 @@ namespace Belrelix.Droid.Activities.Jobs
             }
 
             // Salary with both bounds above zero reads, for example, "<symbol> 1000 - 2000". If
-            // one bound is null and the other positive, only the positive one is shown.
+            // one bound is null or zero and the other positive, only the positive one is shown.
             if (jobDetails.MinSalary != null && jobDetails.MinSalary > 0 && jobDetails.MaxSalary != null && jobDetails.MaxSalary > 0)
             {
                 tvSalary.Visibility = (Android.Views.ViewStates)ViewStates.Visible;
                 var jdSalary = TextColorFormatter.TextBlackBold(GetString(Resource.String.salary)) + "  " + UserData.GetCurrencySymbol() + " " + jobDetails.MinSalary + " - " + jobDetails.MaxSalary;
                 tvSalary.SetText(TextColorFormatter.RemoveHtmlTagFromString(jdSalary), TextView.BufferType.Spannable);
             }
-            else if (jobDetails.MinSalary == null && jobDetails.MaxSalary != null && jobDetails.MaxSalary > 0)
+            else if ((jobDetails.MinSalary == null || jobDetails.MinSalary == 0) && jobDetails.MaxSalary != null && jobDetails.MaxSalary > 0)
             {
                 tvSalary.Visibility = (Android.Views.ViewStates)ViewStates.Visible;
                 var jdSalary = TextColorFormatter.TextBlackBold(GetString(Resource.String.salary)) + "  " + UserData.GetCurrencySymbol() + " " + jobDetails.MaxSalary;
                 tvSalary.SetText(TextColorFormatter.RemoveHtmlTagFromString(jdSalary), TextView.BufferType.Spannable);
             }
-            else if (jobDetails.MaxSalary == null && jobDetails.MinSalary != null && jobDetails.MinSalary > 0)
+            else if ((jobDetails.MaxSalary == null || jobDetails.MaxSalary == 0) && jobDetails.MinSalary != null && jobDetails.MinSalary > 0)
             {
                 tvSalary.Visibility = (Android.Views.ViewStates)ViewStates.Visible;
                 var jdSalary = TextColorFormatter.TextBlackBold(GetString(Resource.String.salary)) + "  " + UserData.GetCurrencySymbol() + " " + jobDetails.MinSalary;
@@ -804,6 +804,13 @@ namespace Belrelix.Droid.Activities.Jobs
                                 FileHelper.LoadAttachmentIS(this, fileName, fileExtension);
                             });
                         }
+                    }
+                    else
+                    {
+                        RunOnUiThread(() =>
+                        {
+                            AppHelper.DismissProgressDialog(progressDialog);
+                        });
                     }
                 }
                 catch (Exception ex)
