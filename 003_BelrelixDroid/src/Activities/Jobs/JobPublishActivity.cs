@@ -260,7 +260,7 @@ namespace Belrelix.Droid.Activities.Jobs
             // rights dialog is shown and no request is sent.
             if (Belrelix.Utility.PermissionServiceJob.CanPublishUnpublish(jobId))
             {
-                List<JobPortalListVM> _lstSelectedItems = adapterJobPortal.GetSelectedItems();
+                List<JobPortalListVM> _lstSelectedItems = adapterJobPortal?.GetSelectedItems();
                 // The ?. operator makes a null selection count as empty, so nothing happens and
                 // the user gets no message.
                 if (_lstSelectedItems?.Count > 0)
@@ -311,10 +311,10 @@ namespace Belrelix.Droid.Activities.Jobs
         {
             if (Belrelix.Utility.PermissionServiceJob.CanPublishUnpublish(jobId))
             {
-                List<JobPortalListVM> _lstSelectedItems = adapterJobPortal.GetSelectedItems();
-                // This handler filters the adapter's selected items with no null check on them,
-                // unlike the publish handler. Only active, non-paid board rows are cleared.
-                List<JobPortalListVM> _jobPortalVMList = _lstSelectedItems.Where(p => p.Type != "paid" && p.layoutType == 2 && p.IsActive == true).ToList();
+                List<JobPortalListVM> _lstSelectedItems = adapterJobPortal?.GetSelectedItems();
+                // This handler filters the adapter's selected items, treating a null selection as
+                // empty like the publish handler. Only active, non-paid board rows are cleared.
+                List<JobPortalListVM> _jobPortalVMList = _lstSelectedItems?.Where(p => p.Type != "paid" && p.layoutType == 2 && p.IsActive == true).ToList();
                 if (_jobPortalVMList?.Count > 0)
                 {
                     foreach (var _jobPortalVM in _jobPortalVMList)
