@@ -353,6 +353,15 @@ namespace Belrelix.Droid.Activities.Jobs
                             onScrollListener.serviceCalled = false;
                         });
                     }
+                    else
+                    {
+                        RunOnUiThread(() =>
+                        {
+                            isLoading = false;
+                            onScrollListener.isLoading = isLoading;
+                            onScrollListener.serviceCalled = false;
+                        });
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -366,8 +375,8 @@ namespace Belrelix.Droid.Activities.Jobs
                             MyToast.ToastShort(this, Constants.TIMEOUT_ERROR);
                         }
                         // On failure the listener flags are reset as well, so scrolling can try
-                        // again; isLoading is still true here because it is only cleared on
-                        // success.
+                        // again.
+                        isLoading = false;
                         onScrollListener.isLastPage = isLastPage;
                         onScrollListener.isLoading = isLoading;
                         onScrollListener.serviceCalled = false;
@@ -379,6 +388,9 @@ namespace Belrelix.Droid.Activities.Jobs
                 RunOnUiThread(() =>
                     {
                         MyToast.ToastShort(this, Constants.CONNECTION_MESG);
+                        isLoading = false;
+                        onScrollListener.isLoading = isLoading;
+                        onScrollListener.serviceCalled = false;
                     });
             }
         }
