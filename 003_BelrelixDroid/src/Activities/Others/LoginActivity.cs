@@ -203,14 +203,21 @@ namespace Belrelix.Droid.Activities.Others
                         if (response.Success)
                         {
                             // The token is stored before the follow-up loads because those service
-                            // calls run after sign-in and need the session; because it is saved
-                            // first, a failed load still leaves a token that OnCreate will treat
-                            // as signed in on the next launch.
+                            // calls run after sign-in and need the session; a failed load clears
+                            // it again so OnCreate does not treat the next launch as signed in.
                             XamEssentialsPreference.BearerToken = response.Token;
                             // The five loads run concurrently and are awaited together; if any one
-                            // throws, the catch below shows the timeout toast and stays on this
-                            // screen even though the bearer token has already been saved.
-                            await Task.WhenAll(GetMasterlookups(), GetPermissions(), GetUserEntities(), GetCurrentUserDetails(), GetContactFilter());
+                            // throws, the saved token is cleared and the catch below shows the
+                            // timeout toast and stays on this screen.
+                            try
+                            {
+                                await Task.WhenAll(GetMasterlookups(), GetPermissions(), GetUserEntities(), GetCurrentUserDetails(), GetContactFilter());
+                            }
+                            catch (Exception)
+                            {
+                                XamEssentialsPreference.BearerToken = string.Empty;
+                                throw;
+                            }
                             // Intercom registration follows the loads, so it runs only once all
                             // five have succeeded, after the current user details have been
                             // stored.
