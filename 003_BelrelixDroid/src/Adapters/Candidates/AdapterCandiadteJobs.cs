@@ -39,6 +39,8 @@ namespace Belrelix.Droid.Adapters.Candidates
             public LinearLayout linCandidateJobs,linPipelineStageChange;
             public ImageView ivClose,ivNext;
             public RelativeLayout linCandidate_Jobs;
+            public EventHandler archivedClick;
+            public EventHandler<View.LongClickEventArgs> jobLongClick;
 
             public ViewHolder(View itemView) : base(itemView)
             {
@@ -134,7 +136,7 @@ namespace Belrelix.Droid.Adapters.Candidates
 
             // Rows in the Archived, Hired or Rejected stage hide the close and next icons. The
             // icons stay Invisible rather than Gone, so the row keeps its layout.
-            var stageType = Belrelix.Utility.SortedPipelineStagesData.StageTypeId(item.Status.Id);
+            var stageType = item.Status != null ? (int?)Belrelix.Utility.SortedPipelineStagesData.StageTypeId(item.Status.Id) : null;
             if (stageType == (int)CandidateEnums.PipelineStage.Archived
                 || stageType == (int)CandidateEnums.PipelineStage.Hired
                 || stageType == (int)CandidateEnums.PipelineStage.Rejected
@@ -163,15 +165,18 @@ namespace Belrelix.Droid.Adapters.Candidates
                 vh.ivNext.Clickable = false;
                 vh.tvPipelineStages.Clickable = false;
 
-                // Handlers are attached only once per view, because this runs on every bind. A
-                // recycled holder keeps whichever handler it got first, so a row that later
-                // becomes active still shows the archived dialog, and the other way round.
-                if (!vh.linCandidate_Jobs.HasOnClickListeners)
+                // Handlers are attached only once per view, because this runs on every bind. The
+                // active branch removes this handler again, and this one removes the active row's
+                // LongClick handler.
+                vh.linCandidate_Jobs.LongClick -= vh.jobLongClick;
+                vh.jobLongClick = null;
+                if (vh.archivedClick == null)
                 {
-                    vh.linCandidate_Jobs.Click += (s, args) =>
+                    vh.archivedClick = (s, args) =>
                     {
                         AndroidHelpers.DialogUserRights.DialogPermissionCustomAlert(context, context.GetString(Resource.String.candidate_is_archived));
                     };
+                    vh.linCandidate_Jobs.Click += vh.archivedClick;
                 }
             }
             else if (item.Job.Archived)
@@ -188,12 +193,15 @@ namespace Belrelix.Droid.Adapters.Candidates
                 vh.ivNext.Clickable = false;
                 vh.tvPipelineStages.Clickable = false;
 
-                if (!vh.linCandidate_Jobs.HasOnClickListeners)
+                vh.linCandidate_Jobs.LongClick -= vh.jobLongClick;
+                vh.jobLongClick = null;
+                if (vh.archivedClick == null)
                 {
-                    vh.linCandidate_Jobs.Click += (s, args) =>
+                    vh.archivedClick = (s, args) =>
                     {
                         AndroidHelpers.DialogUserRights.DialogPermissionCustomAlert(context, context.GetString(Resource.String.candidate_is_archived));
                     };
+                    vh.linCandidate_Jobs.Click += vh.archivedClick;
                 }
 
             }
@@ -213,19 +221,23 @@ namespace Belrelix.Droid.Adapters.Candidates
                 vh.ivNext.Clickable = true;
                 vh.tvPipelineStages.Clickable = true;
 
-                // HasOnClickListeners does not count a LongClick handler. Every bind then adds
-                // another LongClick handler, and one long press fires the callback once for each
-                // handler added. An archived-row Click handler added earlier also stops this one
-                // from being added.
-                if (!vh.linCandidate_Jobs.HasOnClickListeners)
+                // The LongClick handler is kept on the holder, so it is added only once. An
+                // archived-row Click handler added earlier is removed first.
+                if (vh.archivedClick != null)
                 {
-                    vh.linCandidate_Jobs.LongClick += (s, args) =>
+                    vh.linCandidate_Jobs.Click -= vh.archivedClick;
+                    vh.archivedClick = null;
+                }
+                if (vh.jobLongClick == null)
+                {
+                    vh.jobLongClick = (s, args) =>
                     {
                         // LayoutPosition is read when the click happens, not when the row is
                         // bound, so the callback gets the row's current position. listener must be
                         // set with SetItemClickListner before any click.
                         listener.onItemClick(vh.linCandidate_Jobs, lstCandidateJobs[vh.LayoutPosition], vh.LayoutPosition, isGDPRWiped);
                     };
+                    vh.linCandidate_Jobs.LongClick += vh.jobLongClick;
                 }
                 if (!vh.tvPipelineStages.HasOnClickListeners)
                 {
