@@ -22,12 +22,20 @@ namespace Belrelix.Droid.Adapters.Candidates
     public class AdapterProfile : RecyclerView.Adapter
     {
         List<Profile> lstProfile = new List<Profile>();
-        static Context context;
+        Context context;
         OnItemClickListener listener;
         public int LineCount;
         public void SetItemClickListner(OnItemClickListener clicklisterner)
         {
             listener = clicklisterner;
+        }
+        private void OnProfileItemClick(ViewHolder vh)
+        {
+            var item = lstProfile[vh.LayoutPosition];
+            if (item.itemType == 12 && item.Status != null && item.Status.Equals("Completed", StringComparison.CurrentCultureIgnoreCase))
+                listener.OnItemClick(vh.linProfileItem, item, vh.LayoutPosition, 4);
+            else if (item.itemType == 11)
+                listener.OnItemClick(vh.linProfileItem, item, vh.LayoutPosition, 5);
         }
         /// <summary>
         /// The list is kept by reference, not copied. Changes the caller makes to it show up only
@@ -296,7 +304,8 @@ namespace Belrelix.Droid.Adapters.Candidates
                                         // was tapped. This assumes SetItemClickListner has already
                                         // been called, because listener is used without a null
                                         // check.
-                                        listener.OnItemClick(vh.tvNameHeader, lstProfile[vh.LayoutPosition], vh.LayoutPosition, 0);
+                                        if (lstProfile[vh.LayoutPosition].itemType == 4)
+                                            listener.OnItemClick(vh.tvNameHeader, lstProfile[vh.LayoutPosition], vh.LayoutPosition, 0);
                                     };
                                 }
                                 break;
@@ -387,8 +396,8 @@ namespace Belrelix.Droid.Adapters.Candidates
                                 vh.tvName.Visibility = ViewStates.Gone;
                                 vh.tvStartEndYear.Visibility = ViewStates.Gone;
                                 vh.tvVideoQsStatusAndTime.Visibility = ViewStates.Visible;
-                                // The whole row is the tap target. The handler below uses the
-                                // status captured at the bind that attached it, because the
+                                // The whole row is the tap target. The handler below reads the
+                                // status of the row shown at tap time, because the
                                 // handler is attached only once per holder.
                                 if (!vh.linProfileItem.HasOnClickListeners)
                                 {
@@ -396,10 +405,7 @@ namespace Belrelix.Droid.Adapters.Candidates
                                     {
                                         // Only completed questionnaires are passed on, with click
                                         // type 4. Taps on sent or started ones do nothing.
-                                        if (status != null && status.Equals("Completed", StringComparison.CurrentCultureIgnoreCase))
-                                        {
-                                            listener.OnItemClick(vh.linProfileItem, lstProfile[vh.LayoutPosition], vh.LayoutPosition, 4);
-                                        }
+                                        OnProfileItemClick(vh);
                                     };
 
                                 }
@@ -432,7 +438,7 @@ namespace Belrelix.Droid.Adapters.Candidates
                                     {
                                         // Click type 5 is sent for every video-answer row,
                                         // whatever its status.
-                                        listener.OnItemClick(vh.linProfileItem, lstProfile[vh.LayoutPosition], vh.LayoutPosition, 5);
+                                        OnProfileItemClick(vh);
                                     };
 
                                 }
@@ -495,6 +501,7 @@ namespace Belrelix.Droid.Adapters.Candidates
                             }
                         }));
 
+                       if (!vh.tvViewMoreLess.HasOnClickListeners)
                        vh.tvViewMoreLess.Click += delegate 
                         {
                             // This compares the toggle's current label with Constants.VIEW_MORE to
