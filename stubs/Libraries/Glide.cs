@@ -12,6 +12,7 @@ namespace Com.Bumptech.Glide
     public class RequestManager : Java.Lang.Object
     {
         public RequestBuilder Load(string model) => new RequestBuilder();
+        public void Clear(Android.Views.View view) { }
     }
 
     public class RequestBuilder : Java.Lang.Object

@@ -101,12 +101,13 @@ namespace Belrelix.Droid.Adapters.Interviews
             {
                 // Clears any image left on a recycled row before the fallback is shown. Glide
                 // loads into the image itself, while this path sets the background.
+                Glide.With(context).Clear(vh.ivCandidateProfile);
                 vh.ivCandidateProfile.SetImageBitmap(null);
                 vh.ivCandidateProfile.SetBackgroundResource(Resource.Drawable.noProfilePicture);
             }              
 
-            // This runs after the stage block and overrides it. Archived rows hide the stage with
-            // Gone, and other rows force it Visible, even when the stage block chose Invisible.
+            // This runs after the stage block and can override it. Archived rows hide the stage with
+            // Gone, and other rows keep the visibility the stage block chose.
             if (item.Archived)
             {
                 vh.tvLabel.Visibility = ViewStates.Visible;
@@ -118,7 +119,6 @@ namespace Belrelix.Droid.Adapters.Interviews
                 // Padding is set only on this branch, so a recycled row keeps whatever padding it
                 // already had.
                 vh.linItemInterviewCandidateDetails.SetPadding(10, 10, 10, 10);
-                vh.tvPipelineStage.Visibility = ViewStates.Visible;
             }
 
             if (!string.IsNullOrWhiteSpace(item.StartTime))
