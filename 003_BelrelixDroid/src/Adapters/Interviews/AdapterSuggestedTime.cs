@@ -52,8 +52,9 @@ namespace Belrelix.Droid.Adapters.Interviews
             vh.tvSuggestedDate.Text = item.SuggestedDate;
 
             var suggestedTImes = item.SuggestedTimes;
-            // Chips are added without first clearing the flow, so a recycled row keeps earlier
-            // chips and can show them twice. Each chip's click captures its own time value.
+            // The flow is cleared before chips are added, so a recycled row shows only this
+            // position's chips. Each chip's click captures its own time value.
+            vh.flowSuggestedTime.RemoveAllViews();
             foreach (var time in suggestedTImes)
             {
                 FlowLayout.LayoutParams dims = new FlowLayout.LayoutParams(FlowLayout.LayoutParams.WrapContent, FlowLayout.LayoutParams.WrapContent);
