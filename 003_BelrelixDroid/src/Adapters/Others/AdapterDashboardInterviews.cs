@@ -26,11 +26,10 @@ namespace Belrelix.Droid.Adapters.Others
     {
         #region Variables
         /// <summary>
-        /// Static, so every adapter instance shares the context last passed to a constructor.
-        /// ViewHolder.SetIcon reads it, so an adapter must be constructed before any holder is
-        /// created.
+        /// The context passed to this adapter's constructor. ViewHolder.SetIcon uses its row's own
+        /// view context instead.
         /// </summary>
-        static Context context;
+        Context context;
         List<InterviewList> interviewList = new List<InterviewList>();
         OnItemClickListener listener;
         private string URL;
@@ -352,7 +351,7 @@ namespace Belrelix.Droid.Adapters.Others
         /// </summary>
         private void LoadImage(string uRL, CircleImageView circleImageView)
         {
-            // Bound to the shared static context, so the load follows that context's lifecycle
+            // Bound to this adapter's context, so the load follows that context's lifecycle
             // rather than the row's.
             Glide.With(context)
                      .Load(uRL)
@@ -436,10 +435,11 @@ namespace Belrelix.Droid.Adapters.Others
 
             /// <summary>
             /// The icons never depend on the item, so they are set once when the holder is created
-            /// rather than on each bind. Uses the adapter's static context.
+            /// rather than on each bind. Uses the row view's context.
             /// </summary>
             private void SetIcon()
             {
+                var context = ItemView.Context;
                     FontIcons.SetIconForImageView(context, ivCandidate, Resource.String.icon_user, Resource.Color.orange, BelrelixEntity.IconSizes.ICON_16);
                     FontIcons.SetIconForImageView(context, ivInfo, Resource.String.icon_info, Resource.Color.orange, BelrelixEntity.IconSizes.ICON_16);
                     FontIcons.SetIconForImageView(context, ivInterviewer, Resource.String.icon_inbox, Resource.Color.orange, BelrelixEntity.IconSizes.ICON_16);
