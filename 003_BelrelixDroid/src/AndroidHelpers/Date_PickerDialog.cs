@@ -110,7 +110,7 @@ namespace Belrelix.Droid.AndroidHelpers
                 // Java months are zero-based, so .NET's 1–12 month needs minus one; month 3
                 // becomes 2.
                 dateTimeDialogFragment.MinimumDateTime = new GregorianCalendar(DateTime.Now.Year, DateTime.Now.Month - 1, DateTime.Now.Day).Time;
-                dateTimeDialogFragment.MaximumDateTime = new GregorianCalendar(2025, 0, 1).Time;
+                dateTimeDialogFragment.MaximumDateTime = new GregorianCalendar(DateTime.Now.Year + 1, DateTime.Now.Month - 1, DateTime.Now.Day).Time;
                 dateTimeDialogFragment.SetDefaultDateTime(new GregorianCalendar(DateTime.Now.Year, DateTime.Now.Month - 1, DateTime.Now.Day).Time);
 
                 try
