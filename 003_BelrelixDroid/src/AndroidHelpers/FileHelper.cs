@@ -377,12 +377,15 @@ namespace Belrelix.Droid.AndroidHelpers
         public static System.IO.Stream ConvertImageToStream(Context context, Android.Net.Uri data)
         {
             System.IO.Stream stream = context.ContentResolver.OpenInputStream(data);
+            System.IO.MemoryStream copy;
             using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
             {
                 stream.CopyTo(ms);
+                copy = new System.IO.MemoryStream(ms.ToArray());
             }
+            stream.Dispose();
 
-            return stream;
+            return copy;
         }
 
         /// <summary>
@@ -481,12 +484,12 @@ namespace Belrelix.Droid.AndroidHelpers
 			string selection = "_id =? ";
 			using (ICursor c = context.ContentResolver.Query(Android.Provider.MediaStore.Images.Media.ExternalContentUri, null, selection, new string[] { doc_id }, null))
 			{
-				// A null cursor returns null instead of a name.
+				// A null or empty cursor returns null instead of a name.
 				if (c == null) return path;
 
 				int file_ColumnIndex = c.GetColumnIndexOrThrow("_data");
 
-				c.MoveToFirst();
+				if (!c.MoveToFirst()) return path;
 
 				path = c.GetString(file_ColumnIndex);
 			}
