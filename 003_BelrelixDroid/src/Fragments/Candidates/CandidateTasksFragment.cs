@@ -113,9 +113,9 @@ namespace Belrelix.Droid.Fragments.Candidates
                 onScrollListener.LoadMoreEvent += (sender, e) =>
                 {
                     isLoading = true;
-                    // Same page arithmetic as the interview list: the footer is subtracted, so 20
-                    // rows plus footer gives (21-1)/10+1 = 3.
-                    currentPage = (adapterTasks.ItemCount - 1) / Convert.ToInt32(Constants.PAZE_SIZE_10) + 1;
+                    // Integer division drops the footer if present, so 20 rows gives 20/10+1 = 3
+                    // and 20 rows plus footer gives 21/10+1 = 3.
+                    currentPage = adapterTasks.ItemCount / Convert.ToInt32(Constants.PAZE_SIZE_10) + 1;
                     Handler handler = new Handler();
                     handler.PostDelayed(async () =>
                     {
