@@ -130,7 +130,7 @@ namespace Belrelix.Droid.Fragments.Candidates
         public static bool reloadCandidateList = false;
         /// <summary>
         /// The receiver is registered here rather than in OnResume, so it exists for the fragment's
-        /// whole life until OnPause removes it.
+        /// whole life until OnPause or OnDestroy removes it.
         /// </summary>
         public override void OnCreate(Bundle savedInstanceState)
         {
@@ -245,6 +245,7 @@ namespace Belrelix.Droid.Fragments.Candidates
                 vAll.Visibility = ViewStates.Invisible;
 
                 SaveSelectedCandidateTabName("my");
+                selectedCandidateTab = "my";
                 // A first load ignores any keyword and any saved filter JSON and starts from the
                 // default archived-only filter.
                 LoadInitialTabData("my");
@@ -651,13 +652,14 @@ namespace Belrelix.Droid.Fragments.Candidates
             // With no reachable host, no request is made and only a connection message is shown.
             if (Connectivity.IsHostReachable())
             {
+                var token = ct;
                 try
                 {
-                    ct.ThrowIfCancellationRequested();
+                    token.ThrowIfCancellationRequested();
                     DataRequest<CandidateListItem> _lstCandidates = await _candidateService.GetCandidateByFilter(_candidateData);
                     // Checked again after the call, so a result that arrives after cancellation
                     // never changes the fields or the list.
-                    ct.ThrowIfCancellationRequested();
+                    token.ThrowIfCancellationRequested();
                     if (_lstCandidates != null)
                     {
                         AnalyticsHelper.TrackEvent("Candidate.List");
@@ -699,7 +701,7 @@ namespace Belrelix.Droid.Fragments.Candidates
                     }
 
                 }
-                catch (Exception ex)
+                catch (Exception ex) when (!token.IsCancellationRequested)
                 {
                     Activity.RunOnUiThread(() =>
                     {
@@ -941,12 +943,13 @@ namespace Belrelix.Droid.Fragments.Candidates
         {
             if (Connectivity.IsHostReachable())
             {
+                var token = ct;
                 try
                 {
-                    ct.ThrowIfCancellationRequested();
+                    token.ThrowIfCancellationRequested();
 
                     DataRequest<CandidateListItem> _lstCandidates = await _candidateService.GetCandidateByFilter(_candidateData);
-                    ct.ThrowIfCancellationRequested();
+                    token.ThrowIfCancellationRequested();
                     if (_lstCandidates != null)
                     {
                         lstCandidates = new List<CandidateListItem>();
@@ -1001,7 +1004,7 @@ namespace Belrelix.Droid.Fragments.Candidates
                     }
 
                 }
-                catch (Exception ex)
+                catch (Exception ex) when (!token.IsCancellationRequested)
                 {
                     Activity.RunOnUiThread(() =>
                     {
@@ -1009,6 +1012,7 @@ namespace Belrelix.Droid.Fragments.Candidates
                         {
                             adapterCandidate.removeLoadingFooter();
                         }
+                        isLoading = false;
                         if (ex.Message.Equals(Constants.STATUS_CODE_429))
                         {
                             UserLogout.Logout(Activity);
@@ -1090,6 +1094,16 @@ namespace Belrelix.Droid.Fragments.Candidates
                 _receiver = null;
                 Constants.isCandBroadcast = false;
             }
+        }
+
+        public override void OnDestroy()
+        {
+            if (_receiver != null)
+            {
+                localBroadcastManager.UnregisterReceiver(_receiver);
+                _receiver = null;
+            }
+            base.OnDestroy();
         }
 
         /// <summary>
@@ -1219,6 +1233,7 @@ namespace Belrelix.Droid.Fragments.Candidates
                     vMy.Visibility = ViewStates.Visible;
                     vAll.Visibility = ViewStates.Invisible;
                     SaveSelectedCandidateTabName("my");
+                    selectedCandidateTab = "my";
                     LoadInitialTabData("my");
                 }
                 // The keyword is cleared after the reload was started, and LoadSelectedTabData has
@@ -1242,6 +1257,10 @@ namespace Belrelix.Droid.Fragments.Candidates
         /// </summary>
         private void GetCandidatesAsync(Dictionary<string, string> _candidateData)
         {
+            cts.Cancel();
+            cts = new CancellationTokenSource();
+            ct = cts.Token;
+            isLoading = false;
 
             Task.Run(async () =>
             {
