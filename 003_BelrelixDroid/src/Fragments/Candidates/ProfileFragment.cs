@@ -764,10 +764,9 @@ namespace Belrelix.Droid.Fragments.Candidates
             lstRequiredAttributes = new List<CustomAttributeDisplayVM>();
             lstAttributes = candidateDetails.Attributes;
             
-            // This reads .Values on the dictionary without a null test, so a candidate whose
-            // Attributes is null throws here. Because this is called from a RunOnUiThread lambda,
-            // that exception is not caught by the try in GetAttachments.
-            if (lstAttributes.Values?.Count > 0)
+            // A candidate whose Attributes is null adds no section. Because this is called from a
+            // RunOnUiThread lambda, an exception here is not caught by the try in GetAttachments.
+            if (lstAttributes?.Values?.Count > 0)
             {
                 foreach (var p in lstAttributes)
                 {
@@ -1217,10 +1216,10 @@ namespace Belrelix.Droid.Fragments.Candidates
                         Profile p = new Profile();
                         p.viewType = 1;
                         p.Name = GetString(Resource.String.attachments);
-                        // lstProfile is changed here on a background thread while the adapter may
-                        // already be bound to it. The RunOnUiThread call after this tells the
-                        // adapter about the change.
-                        lstProfile.Add(p);
+                        // The rows are gathered here on a background thread and added to
+                        // lstProfile on the UI thread, where the adapter is told about the change.
+                        var attachmentRows = new List<Profile>();
+                        attachmentRows.Add(p);
                         for (int i = 0; i < lstAttachments.Count; i++)
                         {
                             var attachment = lstAttachments[i];
@@ -1233,10 +1232,11 @@ namespace Belrelix.Droid.Fragments.Candidates
                                 IsResume = attachment.IsResume,
                                 itemType = 4
                             };
-                            lstProfile.Add(listItems);
+                            attachmentRows.Add(listItems);
                         }
                         Activity.RunOnUiThread(() =>
                         {
+                            lstProfile.AddRange(attachmentRows);
                             if (lstProfile?.Count > 0 && adapterProfile!=null)
                             {
                                 adapterProfile.NotifyDataSetChanged();
