@@ -77,9 +77,11 @@ namespace Belrelix.Droid.Fragments.Candidates
                 }
                 else
                 {
-                    // This branch runs inside Task.Run and sets visibility off the UI thread.
-                    expListQs.Visibility = ViewStates.Gone;
-                    relNoQs.Visibility = ViewStates.Visible;
+                    // This branch runs inside Task.Run and posts the visibility change to the UI thread.
+                    Activity.RunOnUiThread(() => {
+                        expListQs.Visibility = ViewStates.Gone;
+                        relNoQs.Visibility = ViewStates.Visible;
+                    });
                 }
                 }
                 catch (OperationCanceledException e)
