@@ -98,6 +98,12 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
             }
         }
 
+        public override void OnDestroy()
+        {
+            cts?.Cancel();
+            base.OnDestroy();
+        }
+
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
             View view = inflater.Inflate(Resource.Layout.fragment_recycler_view, container, false);
@@ -364,6 +370,11 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
                             this.isLastPage = true;
                         }
                     }
+                    else
+                    {
+                        adapter.removeLoadingFooter();
+                        isLoading = false;
+                    }
                     // Runs even when result is null, so the listener learns loading is over.
                     onScrollListener.isLastPage = this.isLastPage;
                     onScrollListener.isLoading = this.isLoading;
@@ -468,8 +479,8 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
             {
                 try
                 {
-                    // Checked both before and after the network call; the token is never cancelled
-                    // in the code here, so these checks only matter if something cancels cts.
+                    // Checked both before and after the network call; the token is cancelled when
+                    // the fragment is destroyed.
                     ct.ThrowIfCancellationRequested();
 
                     var strByteArray = await _crmService.DownloadAttachmentViaUrl(docId);
@@ -520,12 +531,16 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
                             });
                         }
                     }
+                    else
+                    {
+                        throw new IOException("Attachment download returned no data");
+                    }
                 }
                 catch (Exception ex)
                 {
                     // The UI work is marshalled onto the main thread, because the code after the
                     // await may not be running there.
-                    Activity.RunOnUiThread(() =>
+                    Activity?.RunOnUiThread(() =>
                     {
                         AppHelper.DismissProgressDialog(progressDialog);
                         // Download errors other than 429 all show the timeout message; there is no
