@@ -593,10 +593,10 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
             {
                 // Clearing serviceCalled and isLoading lets the listener try the next page again
                 // on a later scroll.
+                isLoading = false;
                 onScrollListener.isLastPage = isLastPage;
                 onScrollListener.isLoading = isLoading;
                 onScrollListener.serviceCalled = false;
-                isLoading = false;
 
                 Activity.RunOnUiThread(() =>
                 {
@@ -678,6 +678,7 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
                     }
                     MyToast.ToastShort(Activity, Constants.TIMEOUT_ERROR);
 
+                    isLoading = false;
                     onScrollListener.isLastPage = isLastPage;
                     onScrollListener.isLoading = isLoading;
                     onScrollListener.serviceCalled = false;
