@@ -244,6 +244,7 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
                 }
                 catch (Exception ex)
                 {
+                    progressBar.Visibility = ViewStates.Gone;
                     // The service reports HTTP failures through the exception message. A 429 signs
                     // the user out; a 404 and any other failure only show a toast.
                     if(ex.Message.Equals(Constants.STATUS_CODE_429)) {
@@ -301,6 +302,11 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
                         {
                             isLastPage = true;
                         }
+                    }
+                    else
+                    {
+                        adapter.removeLoadingFooter();
+                        isLoading = false;
                     }
                     // Also runs when the response is null, so the listener's flags always match
                     // the fragment's.
