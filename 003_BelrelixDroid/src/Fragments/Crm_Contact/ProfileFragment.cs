@@ -422,6 +422,13 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
                             });
                         }
                     }
+                    else
+                    {
+                        Activity.RunOnUiThread(() =>
+                        {
+                            AppHelper.DismissProgressDialog(progressDialog);
+                        });
+                    }
                 }
                 catch (Exception ex)
                 {
