@@ -400,6 +400,7 @@ namespace Belrelix.Droid.Fragments.Jobs
                             MyToast.ToastShort(Activity, Constants.TIMEOUT_ERROR);
 
                         MyLog.LogError(ex.Message);
+                        isLoading = false;
                         onScrollListener.isLastPage = isLastPage;
                         onScrollListener.isLoading = isLoading;
                         onScrollListener.serviceCalled = false;
@@ -413,6 +414,9 @@ namespace Belrelix.Droid.Fragments.Jobs
                 Activity.RunOnUiThread(() =>
                 {
                     MyToast.ToastShort(Activity, Constants.CONNECTION_MESG);
+                    isLoading = false;
+                    onScrollListener.isLoading = isLoading;
+                    onScrollListener.serviceCalled = false;
                 });
             }
         }
