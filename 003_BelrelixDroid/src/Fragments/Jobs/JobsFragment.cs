@@ -523,6 +523,8 @@ namespace Belrelix.Droid.Fragments.Jobs
                     // request was cancelled while it ran, its result never reaches the UI.
                     var result = await _jobService.JobsList(jobsData);
                     ct.ThrowIfCancellationRequested();
+                    if (!ReferenceEquals(jobsData, this.jobsData))
+                        return;
                     if (result != null)
                     {
                         AnalyticsHelper.TrackEvent("Job.List");
@@ -532,6 +534,8 @@ namespace Belrelix.Droid.Fragments.Jobs
                         onScrollListener.getTotalPageCount = Convert.ToInt32(TOTAL_ITEMS);
                         Activity.RunOnUiThread(() =>
                         {
+                            if (!ReferenceEquals(jobsData, this.jobsData))
+                                return;
                             progressBar.Visibility = ViewStates.Gone;
                             LoadJobsList(lstJobs);
 
@@ -845,6 +849,16 @@ namespace Belrelix.Droid.Fragments.Jobs
                     ct.ThrowIfCancellationRequested();
                     var result = await _jobService.JobsList(jobsData);
                     ct.ThrowIfCancellationRequested();
+                    if (!ReferenceEquals(jobsData, this.jobsData))
+                    {
+                        Activity.RunOnUiThread(() =>
+                        {
+                            isLoading = false;
+                            onScrollListener.isLoading = isLoading;
+                            onScrollListener.serviceCalled = false;
+                        });
+                        return;
+                    }
                     if (result != null)
                     {
                         lstJobs = new List<JobList>();
@@ -853,6 +867,13 @@ namespace Belrelix.Droid.Fragments.Jobs
                         onScrollListener.getTotalPageCount = Convert.ToInt32(TOTAL_ITEMS);
                         Activity.RunOnUiThread(() =>
                         {
+                            if (!ReferenceEquals(jobsData, this.jobsData))
+                            {
+                                isLoading = false;
+                                onScrollListener.isLoading = isLoading;
+                                onScrollListener.serviceCalled = false;
+                                return;
+                            }
                             // The footer is taken out before the new rows are appended, so it
                             // stays the final row and is not counted as a job by the comparison
                             // below.
@@ -887,6 +908,9 @@ namespace Belrelix.Droid.Fragments.Jobs
                         Activity.RunOnUiThread(() =>
                         {
                             adapterJobs.RemoveLoadingFooter();
+                            isLoading = false;
+                            onScrollListener.isLoading = isLoading;
+                            onScrollListener.serviceCalled = false;
                         });
                     }
                 }
@@ -896,6 +920,7 @@ namespace Belrelix.Droid.Fragments.Jobs
                     Activity.RunOnUiThread(() =>
                     {
                         adapterJobs.RemoveLoadingFooter();
+                        isLoading = false;
                         if (ex.Message.Equals(Constants.STATUS_CODE_429))
                         {
                             Utility.UserLogout.Logout(Activity);
