@@ -722,6 +722,13 @@ namespace Belrelix.Droid.Fragments.Others
                         // 3 pages. TOTAL_ITEMS_Task is a double, so the division is not cut down
                         // to an integer first.
                         TOTAL_PAGES_Task = Math.Ceiling(length);
+                        if ((TaskList == null || TaskList.Count == 0) && currentPageTask > PAGE_START_Task)
+                        {
+                            currentPageTask = Math.Max(PAGE_START_Task, Math.Min(currentPageTask - 1, (int)TOTAL_PAGES_Task));
+                            taskParams = new DatasourceParams("Notification-desc~Priority-asc", currentPageTask, Constants.PAZE_SIZE_5, string.Empty, string.Empty, 1, 0, true);
+                            await GetPendndingTasks(taskParams);
+                            return;
+                        }
                         Activity.RunOnUiThread(() =>
                         {
                             LoadTaskList(TaskList);
@@ -821,8 +828,8 @@ namespace Belrelix.Droid.Fragments.Others
                                 IntercomHelpers.LogEvent("completed-task");
                                 MyToast.CustomToastShort(Activity, "Success - Task Completed", Resource.Drawable.ic_tasks);
                                 // Reloads the current task page after a successful completion. If
-                                // that was the last task on the page, the page may come back empty
-                                // and show the "no pending tasks" view.
+                                // that was the last task on a later page, an earlier page is
+                                // loaded instead.
                                 Task.Run(async () =>
                                 {
                                     //Check Cancllation
