@@ -119,13 +119,13 @@ namespace Belrelix.Droid.Fragments.Candidates
                 onScrollListener.LoadMoreEvent += (sender, e) =>
                 {
                     isLoading = true;
-                    // Derives the next page from how many rows the adapter already holds, minus
-                    // the loading footer row, so a page that was partly loaded or a removed row
-                    // shifts the result. Example: 21 items including the footer gives (21 - 1) /
-                    // 10 + 1 = 3. This assumes the server pages by the same size as
-                    // Constants.PAZE_SIZE_10; if the request size differs, pages are skipped or
-                    // repeated.
-                    currentPage = (adapter.ItemCount - 1) / Constants.PAZE_SIZE_10 + 1;
+                    // Derives the next page from how many rows the adapter already holds; integer
+                    // division drops the loading footer row, if any, but a page that was partly
+                    // loaded or a removed row shifts the result. Example: 20 rows, with or without
+                    // the footer, give 20 / 10 + 1 = 3. This assumes the server pages by the same
+                    // size as Constants.PAZE_SIZE_10; if the request size differs, pages are
+                    // skipped or repeated.
+                    currentPage = adapter.ItemCount / Constants.PAZE_SIZE_10 + 1;
                     Handler handler = new Handler();
                     Action runnable = async () =>
                     {

@@ -98,10 +98,10 @@ namespace Belrelix.Droid.Fragments.Candidates
                 onScrollListener.LoadMoreEvent += (sender, e) =>
                 {
                     isLoading = true;
-                    // The adapter count includes the loading footer, hence the minus one. With
-                    // page size 10 and 10 rows plus footer, ItemCount is 11, (11-1)/10+1 = 2, so
-                    // page 2 is requested next.
-                    currentPage = (adapterInterviews.ItemCount - 1) / Convert.ToInt32(Constants.PAZE_SIZE_10) + 1;
+                    // Integer division drops the loading footer, if present. With page size 10
+                    // and 10 rows, ItemCount is 10 or 11, 10/10+1 = 11/10+1 = 2, so page 2 is
+                    // requested next.
+                    currentPage = adapterInterviews.ItemCount / Convert.ToInt32(Constants.PAZE_SIZE_10) + 1;
                     Handler handler = new Handler();
                     // The load runs after a short delay instead of straight from the scroll
                     // callback, so the footer can show before rows are added.

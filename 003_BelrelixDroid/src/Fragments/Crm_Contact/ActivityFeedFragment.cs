@@ -129,9 +129,9 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
                 // goes out.
                 isLoading = true;
 
-                // Same page maths as the posted jobs list: the single footer row is taken away
-                // before dividing by the page size, so 11 rows gives page 2.
-                currentPage = (adapter.ItemCount - 1) / Constants.PAZE_SIZE_10 + 1;//Adding 1 as from 2 page index starts
+                // Same page maths as the posted jobs list: integer division drops the single
+                // footer row, so 10 or 11 rows give page 2.
+                currentPage = adapter.ItemCount / Constants.PAZE_SIZE_10 + 1;//Adding 1 as from 2 page index starts
 
                 var mHandler = new Android.OS.Handler();
                 Action myAction = async () =>

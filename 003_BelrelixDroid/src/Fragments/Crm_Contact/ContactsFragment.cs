@@ -109,10 +109,10 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
                     // This sets the fragment's own flag. The scroll listener's copy is only
                     // updated after the page arrives, in GetNextContacts.
                     isLoading = true;
-                    // Works out the next page from the rows already shown. ItemCount includes the
-                    // loading footer, so subtracting one leaves only the rows. For example, with a
-                    // page size of 20 and 40 rows plus the footer, (41 - 1) / 20 + 1 = 3.
-                    currentPage = ((adapterContacts.ItemCount - 1) / Convert.ToInt32(Constants.PAZE_SIZE_20)) + 1;
+                    // Works out the next page from the rows already shown. Integer division drops
+                    // the loading footer, if present. For example, with a page size of 20 and 40
+                    // rows, 40 / 20 + 1 = 41 / 20 + 1 = 3.
+                    currentPage = (adapterContacts.ItemCount / Convert.ToInt32(Constants.PAZE_SIZE_20)) + 1;
                     // Passing ct means the task never starts once the source has been cancelled.
                     // Cancellation raised inside the task is logged and not rethrown.
                     Task.Run(async () =>

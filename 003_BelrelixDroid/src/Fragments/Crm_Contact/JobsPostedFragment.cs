@@ -118,10 +118,10 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
                 // Set before the delayed request so the flag is already on when the request runs.
                 isLoading = true;
 
-                // Page is worked out from rows already shown, minus the one loading footer row:
-                // with 11 rows (10 jobs plus footer) this gives (11-1)/10+1 = 2, so the first
-                // scroll asks for page 2.
-                currentPage = (adapter.ItemCount - 1) / Constants.PAZE_SIZE_10 + 1;//Adding 1 as from 2 page index starts
+                // Page is worked out from rows already shown; integer division drops the loading
+                // footer row: with 10 jobs, with or without the footer, this gives 10/10+1 = 2,
+                // so the first scroll asks for page 2.
+                currentPage = adapter.ItemCount / Constants.PAZE_SIZE_10 + 1;//Adding 1 as from 2 page index starts
 
                 var mHandler = new Android.OS.Handler();
                 Action myAction = async () =>

@@ -93,10 +93,10 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
                     // Set before the delayed request so the listener does not raise another load
                     // while this one is pending.
                     isLoading = true;
-                    // The next page is derived from the rows already shown, minus one for the
-                    // loading footer. With 10 contacts plus a footer (11 items) and a page size of
-                    // 10: (11 - 1) / 10 + 1 = 2.
-                    currentPage = ((adapter.ItemCount - 1) / Constants.PAZE_SIZE_10) + 1;
+                    // The next page is derived from the rows already shown; integer division drops
+                    // the loading footer. With 10 contacts, with or without a footer, and a page
+                    // size of 10: 10 / 10 + 1 = 2.
+                    currentPage = (adapter.ItemCount / Constants.PAZE_SIZE_10) + 1;
                     // The request is posted with a delay on a Handler rather than started inside
                     // the scroll callback itself.
                     new Android.OS.Handler().PostDelayed(async delegate

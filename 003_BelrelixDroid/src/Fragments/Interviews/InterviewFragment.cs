@@ -100,11 +100,10 @@ namespace Belrelix.Droid.Fragments.Interviews
                 onScrollListener.LoadMoreEvent += delegate
                 {
                     isLoading = true;
-                    // Works out the next page number from what the adapter already holds. The "-
-                    // 1" drops the loading footer row from the count. Example: with a page size of
-                    // 10, 20 interviews plus the footer give ItemCount 21, so (21 - 1) / 10 + 1 =
-                    // 3.
-                    currentPage = (adapterInterview.ItemCount - 1) / Convert.ToInt32(Constants.PAZE_SIZE) + 1;
+                    // Works out the next page number from what the adapter already holds. Integer
+                    // division drops the loading footer row, if any. Example: with a page size of
+                    // 10, 20 interviews give 20 / 10 + 1 = 3, with or without the footer.
+                    currentPage = adapterInterview.ItemCount / Convert.ToInt32(Constants.PAZE_SIZE) + 1;
 
                     // The request runs on a thread-pool thread. Every view change afterwards has
                     // to go back through Activity.RunOnUiThread.

@@ -149,11 +149,10 @@ namespace Belrelix.Droid.Fragments.Jobs
                 onScrollListener.LoadMoreEvent += delegate
                 {
                     isLoading = true;
-                    // Derives the next page number from what the adapter already holds. ItemCount
-                    // includes the loading footer, so it is subtracted first. With a page size of
-                    // 20 and 40 candidates plus the footer, ItemCount is 41 and this gives (41 -
-                    // 1) / 20 + 1 = 3.
-                    currentPage = (adapterCandidate.ItemCount - 1) / Convert.ToInt32(Constants.PAZE_SIZE) + 1;
+                    // Derives the next page number from what the adapter already holds. Integer
+                    // division drops the loading footer, if present. With a page size of 20 and
+                    // 40 candidates, ItemCount is 40 or 41 and this gives 40 / 20 + 1 = 3.
+                    currentPage = adapterCandidate.ItemCount / Convert.ToInt32(Constants.PAZE_SIZE) + 1;
                     Task.Run(async () =>
                     {
                         try

@@ -125,11 +125,11 @@ namespace Belrelix.Droid.Fragments.Jobs
                 onScrollListener.LoadMoreEvent += (sender, e) =>
                 {
                     isLoading = true;
-                    // Computes the next page number from the rows already in the adapter. The "-
-                    // 1" discounts the loading footer row that is present while more pages remain.
-                    // Example: with a page size of 20 and 20 jobs plus the footer, ItemCount is
-                    // 21, so (21 - 1) / 20 + 1 = 2.
-                    currentPage = (adapterJobs.ItemCount - 1) / Convert.ToInt32(Constants.PAZE_SIZE) + 1;
+                    // Computes the next page number from the rows already in the adapter. Integer
+                    // division discounts the loading footer row that is present while more pages
+                    // remain. Example: with a page size of 20 and 20 jobs, ItemCount is 20 or 21,
+                    // so 20 / 20 + 1 = 2.
+                    currentPage = adapterJobs.ItemCount / Convert.ToInt32(Constants.PAZE_SIZE) + 1;
                     Task.Run(async () =>
                     {
                         try

@@ -86,10 +86,10 @@ namespace Belrelix.Droid.Fragments.Others
                 onScrollListener.LoadMoreEvent += (sender, e) =>
                 {
                     isLoading = true;
-                    // Derives the next page from rows already shown; the minus one drops the
-                    // loading footer from the count. With a page size of 20 and 21 items (20 rows
-                    // plus footer), (21 - 1) / 20 + 1 = 2.
-                    currentPage = ((adapterNotifications.ItemCount - 1) / Constants.PAZE_SIZE_20) + 1;
+                    // Derives the next page from rows already shown; integer division drops the
+                    // loading footer from the count. With a page size of 20 and 20 rows, with or
+                    // without the footer, 20 / 20 + 1 = 2.
+                    currentPage = (adapterNotifications.ItemCount / Constants.PAZE_SIZE_20) + 1;
                     _ = Task.Run(async () =>
                     {
                         try
