@@ -285,19 +285,19 @@ namespace Belrelix.Services
 
 		public async Task<CrmTodo> CompleteTask(string taskId)
 		{
-            string requestUri = _apiUrl + "/contacts/complete/?toDoId=" + taskId;
+            string requestUri = _apiUrl + "contacts/complete/?toDoId=" + taskId;
             return await _apiService.PutAsync<CrmTodo>(requestUri, "{}");
         }
 
         public async Task DeleteTask(string taskId)
 		{
-            string requestUri = _apiUrl + "/contacts/todo/" + taskId;
+            string requestUri = _apiUrl + "contacts/todo/" + taskId;
             await _apiService.DeleteAsync(requestUri);
         }
 
 		public async Task<CrmTodo> GetTaskDetails(string taskId)
 		{
-            string requestUri = _apiUrl + "/contacts/todo/" + taskId;
+            string requestUri = _apiUrl + "contacts/todo/" + taskId;
 			return await _apiService.GetAsync<CrmTodo>(requestUri);
         }
 
