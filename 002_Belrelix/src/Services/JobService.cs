@@ -11,6 +11,7 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
 using System.Threading.Tasks;
 using ListTypeConstants = Belrelix.Entities.BelrelixEntity.BelrelixTabs;
 
@@ -60,7 +61,7 @@ namespace Belrelix.Services
 
             // Example: mode "my", pageSize 20 and search term "dev" give
             // jobs/list/aggregates?mode=my&pageSize=20&searchTerm=dev.
-            string _path = _apiUrl + "list/aggregates?mode=" +  jobListParams.mode + "&pageSize=" + jobListParams.pageSize + "&searchTerm=" + jobListParams.serachTerm;
+            string _path = _apiUrl + "list/aggregates?mode=" +  jobListParams.mode + "&pageSize=" + jobListParams.pageSize + "&searchTerm=" + WebUtility.UrlEncode(jobListParams.serachTerm);
             return await _apiService.GetAsync<List<LookupVM>>(_path);
         }
 
