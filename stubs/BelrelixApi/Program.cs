@@ -60,11 +60,10 @@ namespace BelrelixApi
         /// <summary>The bound base address, e.g. http://127.0.0.1:5080/api/.</summary>
         public static string BaseAddress(WebApplication app) => app.Urls.First().TrimEnd('/') + "/api/";
 
-        // Collapses the app's double slashes, serves the attachment links (".../app/document/...") too, and checks the token.
+        // Serves the attachment links (".../app/document/...") too, and checks the token.
         static Task Gate(HttpContext ctx, Func<Task> next, Store store)
         {
             var p = ctx.Request.Path.Value ?? "";
-            while (p.Contains("//")) p = p.Replace("//", "/");
             if (p.Length > 1) p = p.TrimEnd('/');
             if (p.StartsWith("/app/")) p = "/api/" + p.Substring(5);
             ctx.Request.Path = p;
