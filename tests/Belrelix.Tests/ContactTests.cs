@@ -139,6 +139,11 @@ namespace Belrelix.Tests
                 + "'Target':{'Type':'Contact','Id':'con-1','Name':'Jane Roe'}}");
             feed["CreatedAt"] = BelrelixApi.Store.Now;
             api.Store["ActFeeds"].Add(feed);
+            // A verb the app has no layout for, and HTML with a tag after a line break.
+            var merged = JObject.Parse("{'Id':'af-merged','CreatedBy':'1','TenantId':1,'Actor':{'Type':'User','Id':'1','Name':'Rita Recruiter'},'Verb':'merged',"
+                + "'Object':{'Type':'Contact','Name':'Merged from\\n<b>J. Roe</b>'},'Target':{'Type':'Contact','Id':'con-1','Name':'Jane Roe'}}");
+            merged["CreatedAt"] = BelrelixApi.Store.Now.AddMinutes(-1);
+            api.Store["ActFeeds"].Add(merged);
             try
             {
                 using var device = Contact("Jane Roe");
@@ -152,6 +157,7 @@ namespace Belrelix.Tests
                 Assert.Contains("Rita Recruiter sent an email", device.TextOf("tvFeedTitle"));
                 Assert.Equal("Terms attached", device.TextOf("tvFeedContent"));
                 Assert.Contains("Signed_Terms.pdf", device.Screen());
+                Assert.Equal("Merged from\nJ. Roe", device.TextOf("tvFeedContent", 1));
                 device.Tab(3);
                 Assert.Equal("Alice Johnson", device.TextOf("tvSharedCandName"));
                 device.Back();
@@ -166,7 +172,7 @@ namespace Belrelix.Tests
                 device.Tab(4);
                 Assert.Equal(new[] { "Jane Roe", "John Doe" }, new[] { device.TextOf("tvContactName", 0), device.TextOf("tvContactName", 1) });
             }
-            finally { feed.Remove(); }
+            finally { feed.Remove(); merged.Remove(); }
         }
 
         [Fact]
