@@ -104,6 +104,31 @@ namespace Belrelix.Tests
         }
 
         [Fact]
+        public void TheJobFilterPagesOnThroughJobsOfTheSameName()
+        {
+            var jobs = Enumerable.Range(200, 25).Select(id =>
+            {
+                var j = (JObject)api.Store.Find("Jobs", 1).DeepClone();
+                j["Id"] = id; j["Name"] = "Opening";
+                api.Store["Jobs"].Add(j);
+                return j;
+            }).ToList();
+            try
+            {
+                using var device = List();
+                device.Menu("action_filter");
+                device.Tap("linFilterJobs");
+                int Rows() { int n = 0; while (device.TextOf("ckItem", n) != null) n++; return n; }
+                Assert.Equal(10, Rows());
+                device.Scroll("rvFilterJobs");
+                Assert.Equal(20, Rows());
+                device.Scroll("rvFilterJobs");
+                Assert.Equal(28, Rows());
+            }
+            finally { jobs.ForEach(j => j.Remove()); }
+        }
+
+        [Fact]
         public void ASearchWithNoMatchShowsTheNoDataView()
         {
             using var device = List();
