@@ -166,9 +166,12 @@ namespace Belrelix.Tests
             device.Menu("menu_archive");
             Assert.Contains("toast: Success - Candidate archived", device.Dialog("positive"));
             Assert.Equal("Archived", device.TextOf("tvArchived"));
+            Assert.Contains("status is disabled", device.Tap("linStatusChange"));
+            device.Dialog("positive");
             device.Menu("menu_restore");
             device.Dialog("positive");
             Assert.Null(device.TextOf("tvArchived"));
+            Assert.DoesNotContain("status is disabled", device.Tap("linStatusChange"));
             device.Menu("menu_block");
             Assert.Contains("toast: Success - Candidate blocked", device.Dialog("positive"));
             device.Menu("menu_unblock");
