@@ -62,6 +62,23 @@ namespace Belrelix.Tests
         }
 
         [Fact]
+        public void CompletingTheOnlyTaskOnTheLastPageShowsThePageBefore()
+        {
+            foreach (var id in new[] { 90, 91, 92 })
+            {
+                var task = (JObject)Store.Find("Todoes", 1).DeepClone();
+                task["Id"] = id; task["Title"] = "Extra task " + id;
+                Store["Todoes"].Add(task);
+            }
+            using var device = SignedIn();
+            Assert.Equal(5, Rows(device, "tvTaskTitle"));
+            device.Tap("ivNextTask");
+            Assert.Equal(1, Rows(device, "tvTaskTitle"));
+            device.Tap("cbCompleteTask", 0);
+            Assert.Equal(5, Rows(device, "tvTaskTitle"));
+        }
+
+        [Fact]
         public void NotificationsPageMarkReadAndOpenTheirCandidateOrJob()
         {
             for (int i = 1; i <= 20; i++)
