@@ -259,7 +259,15 @@ namespace Belrelix.Droid.Activities.Candidates
             {
                 try
                 {
-                    lstManagers = await lookupService.GetManagers() ?? new List<Managers>();
+                    try
+                    {
+                        lstManagers = await lookupService.GetManagers() ?? new List<Managers>();
+                    }
+                    catch (Exception ex) when (!ex.Message.Equals(Constants.STATUS_CODE_429))
+                    {
+                        // The task is still loaded, so a save does not overwrite it with an empty form.
+                        MyToast.ToastShort(this, Constants.TIMEOUT_ERROR);
+                    }
                     await GetTask_Details(taskId);
                 }
                 catch (Exception ex)
@@ -289,11 +297,12 @@ namespace Belrelix.Droid.Activities.Candidates
             actTaskContent.Text = response.Title;
             AppHelper.PlaceCursor(actTaskContent, actTaskContent.Text.Length);
             taskCompete = response.Complete;
+            // The task keeps its assignee even when the managers list lacks it.
+            assignToId = response.AssignedToId ?? 0;
             var manager = lstManagers.FirstOrDefault(p => Convert.ToInt32(p.Value) == response.AssignedToId);
             if (manager != null)
             {
                 tvAssignTo.Text = manager.Text;
-                assignToId = response.AssignedToId.Value;
             }
             priority = response.Priority;
             switch (priority)
