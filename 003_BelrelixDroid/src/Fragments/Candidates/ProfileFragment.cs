@@ -1506,6 +1506,13 @@ namespace Belrelix.Droid.Fragments.Candidates
                             });
                         }
                     }
+                    else
+                    {
+                        Activity.RunOnUiThread(() =>
+                        {
+                            AppHelper.DismissProgressDialog(progressDialog);
+                        });
+                    }
                 }
                 catch (Exception exe)
                 {
