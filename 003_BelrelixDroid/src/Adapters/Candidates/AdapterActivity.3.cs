@@ -35,9 +35,9 @@ namespace Belrelix.Droid.Adapters.Candidates
             /// </summary>
             void SetIcons()
             {
-                FontIcons.SetIconForImageView(context, ivATIconMail, Resource.String.fa_envelope, Resource.Color.blue, IconSizes.ICON_24);
-                FontIcons.SetIconForImageView(context, ivExpand, Resource.String.fa_expand, Resource.Color.blue, IconSizes.ICON_24);
-                FontIcons.SetIconForImageView(context, ivCollapse, Resource.String.fa_expand, Resource.Color.blue, IconSizes.ICON_24);
+                FontIcons.SetIconForImageView(ItemView.Context, ivATIconMail, Resource.String.fa_envelope, Resource.Color.blue, IconSizes.ICON_24);
+                FontIcons.SetIconForImageView(ItemView.Context, ivExpand, Resource.String.fa_expand, Resource.Color.blue, IconSizes.ICON_24);
+                FontIcons.SetIconForImageView(ItemView.Context, ivCollapse, Resource.String.fa_expand, Resource.Color.blue, IconSizes.ICON_24);
 
             }
         }
@@ -80,14 +80,14 @@ namespace Belrelix.Droid.Adapters.Candidates
 
 
                 // Layout Manager Setup
-                mLayoutManager = new LinearLayoutManager(context);
+                mLayoutManager = new LinearLayoutManager(ItemView.Context);
                 // A vertical linear layout manager is set once per holder, before the divider
                 // decoration is added, because a RecyclerView lays out no rows without a layout
                 // manager.
                 rvScores.SetLayoutManager(mLayoutManager);
 
                 // ItemDecoration
-                rvScores.AddItemDecoration(new BelrelixAndroid.AndroidHelpers.DividerItemDecorator(ContextCompat.GetDrawable(context, Resource.Drawable.divider)));
+                rvScores.AddItemDecoration(new BelrelixAndroid.AndroidHelpers.DividerItemDecorator(ContextCompat.GetDrawable(ItemView.Context, Resource.Drawable.divider)));
 
                 // The score rows are display-only, so the inner list is made neither clickable nor
                 // focusable; taps and focus then pass to the row and its own views instead of
@@ -111,8 +111,8 @@ namespace Belrelix.Droid.Adapters.Candidates
             /// </summary>
             void SetIcons()
             {
-                FontIcons.SetIconForImageView(context, ivATIconReview, Resource.String.fa_star, Resource.Color.blue, IconSizes.ICON_24);
-                FontIcons.SetIconForImageView(context, ivReviewExpand, Resource.String.fa_expand, Resource.Color.blue, IconSizes.ICON_24);
+                FontIcons.SetIconForImageView(ItemView.Context, ivATIconReview, Resource.String.fa_star, Resource.Color.blue, IconSizes.ICON_24);
+                FontIcons.SetIconForImageView(ItemView.Context, ivReviewExpand, Resource.String.fa_expand, Resource.Color.blue, IconSizes.ICON_24);
             }
         }
 
@@ -142,7 +142,7 @@ namespace Belrelix.Droid.Adapters.Candidates
                 linActivityType = itemView.FindViewById<LinearLayout>(Resource.Id.linActivityType);
                 tvActScheduled = itemView.FindViewById<TextView>(Resource.Id.tvActScheduled);
                 tvActStatus = itemView.FindViewById<TextView>(Resource.Id.tvActStatus);
-                FontIcons.SetIconForImageView(context, ivATIcon, Resource.String.fa_mobile, Resource.Color.blue, IconSizes.ICON_24);
+                FontIcons.SetIconForImageView(ItemView.Context, ivATIcon, Resource.String.fa_mobile, Resource.Color.blue, IconSizes.ICON_24);
             }
         }
 

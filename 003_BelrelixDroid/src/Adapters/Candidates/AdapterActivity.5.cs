@@ -225,7 +225,7 @@ namespace Belrelix.Droid.Adapters.Candidates
                     17 => Resource.String.fa_gdprShield,
                     _ => Resource.String.icon_info
                 };
-                FontIcons.SetIconForImageView(context, ivATIcon, icon, Resource.Color.blue, IconSizes.ICON_24);
+                FontIcons.SetIconForImageView(ItemView.Context, ivATIcon, icon, Resource.Color.blue, IconSizes.ICON_24);
             }
         }
 

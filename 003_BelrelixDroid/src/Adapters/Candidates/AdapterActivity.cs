@@ -30,10 +30,10 @@ namespace Belrelix.Droid.Adapters.Candidates
         /// </summary>
         List<ActivityFeed> lstActivityList;
         /// <summary>
-        /// Static, so the context given to the most recent constructor is the one every instance
-        /// uses.
+        /// The context given to this adapter's constructor. The ViewHolders use their row view's
+        /// own context.
         /// </summary>
-        private static Context context;
+        private Context context;
         DocumentService _documentService;
         private bool isLoading;
 

@@ -25,10 +25,10 @@ namespace Belrelix.Droid.Adapters.Candidates
     {
         List<Models.Candidate.Candidate_Job> lstCandidateJobs;
         /// <summary>
-        /// Static, so the context from the most recently built adapter is the one that every
-        /// ViewHolder uses for icons and dialogs.
+        /// The context given to this adapter's constructor, used for dialogs. The ViewHolder sets
+        /// its icons with its row view's own context.
         /// </summary>
-        private static Context context;
+        private Context context;
 
         private bool isCandidateArchived;
         private bool isGDPRWiped;
@@ -52,16 +52,14 @@ namespace Belrelix.Droid.Adapters.Candidates
                 ivNext = itemView.FindViewById<ImageView>(Droid.Resource.Id.ivNext);
                 tvLabel = itemView.FindViewById<TextView>(Droid.Resource.Id.tvLabel);
                 linPipelineStageChange = itemView.FindViewById<LinearLayout>(Droid.Resource.Id.linPipelineStageChange);
-                // Needs the static context to be set already, so an adapter must be constructed
-                // before any holder is created.
                 SetIcons();
             }
 
             #region local methods
             void SetIcons()
             {
-                FontIcons.SetIconForImageView(context, ivClose, Resource.String.belrelix_icon_cross, Resource.Color.font_gray, BelrelixEntity.IconSizes.ICON_28);
-                FontIcons.SetIconForImageView(context, ivNext, Resource.String.belrelix_icon_arrow_right, Resource.Color.interact_blue, BelrelixEntity.IconSizes.ICON_28);
+                FontIcons.SetIconForImageView(ItemView.Context, ivClose, Resource.String.belrelix_icon_cross, Resource.Color.font_gray, BelrelixEntity.IconSizes.ICON_28);
+                FontIcons.SetIconForImageView(ItemView.Context, ivNext, Resource.String.belrelix_icon_arrow_right, Resource.Color.interact_blue, BelrelixEntity.IconSizes.ICON_28);
             }
             #endregion
         }

@@ -17,7 +17,7 @@ namespace Belrelix.Droid.Adapters.Candidates
     public class AdapterCandidate : PagedAdapter<CandidateListItem>
     {
         #region Variables
-        static Context context;
+        Context context;
         OnItemClickListener listener;
 
         public interface OnItemClickListener

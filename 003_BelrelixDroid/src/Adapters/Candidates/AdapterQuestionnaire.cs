@@ -17,7 +17,7 @@ namespace Belrelix.Droid.Adapters.Candidates
     /// </summary>
     public class AdapterQuestionnaire : RecyclerView.Adapter
     {
-        static Context context;
+        Context context;
         List<CandidateQuestion> lstQuestions;
         OnItemClickListener listener;
 

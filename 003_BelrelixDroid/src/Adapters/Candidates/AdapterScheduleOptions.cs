@@ -15,7 +15,7 @@ namespace Belrelix.Droid.Adapters.Candidates
     public class AdapterScheduleOptions : RecyclerView.Adapter
     {
         List<LookupVM> lstOptions;
-        static Context context;
+        Context context;
 
         #region Item Click Interface
         public interface OnItemClickListener

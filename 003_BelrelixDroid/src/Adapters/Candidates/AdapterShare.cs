@@ -26,9 +26,9 @@ namespace Belrelix.Droid.Adapters.Candidates
     {
         List<Profile> lstJob_Attachments = new List<Profile>();
         /// <summary>
-        /// Static, so the most recently constructed adapter's context is shared by all instances.
+        /// The context given to this adapter's constructor.
         /// </summary>
-        static Context context;
+        Context context;
 
         public AdapterShare(Context _context, List<Profile> _lstJob_Attachments)
         {

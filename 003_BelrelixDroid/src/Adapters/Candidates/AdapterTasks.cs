@@ -18,7 +18,7 @@ namespace Belrelix.Droid.Adapters.Candidates
     public class AdapterTasks : PagedAdapter<DataResponseVM>
     {
         #region Variables
-        static Context context;
+        Context context;
         OnItemClickListener listener;
 
         public interface OnItemClickListener

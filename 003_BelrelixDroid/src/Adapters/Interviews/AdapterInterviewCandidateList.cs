@@ -25,10 +25,10 @@ namespace Belrelix.Droid.Adapters.Interviews
     public class AdapterInterviewCandidateList : RecyclerView.Adapter
     {
         /// <summary>
-        /// Static so the nested ViewHolder can reach it when setting icons. The most recently
-        /// constructed adapter's context replaces it for every instance.
+        /// The context given to this adapter's constructor. The nested ViewHolder sets its icons
+        /// with its row view's own context.
         /// </summary>
-        private static Context context;
+        private Context context;
         private List<InterviewCandidateList> candidateList;
         private OnItemClickListener listener;
 
@@ -238,10 +238,10 @@ namespace Belrelix.Droid.Adapters.Interviews
 
             private void SetIcons()
             {
-                FontIcons.SetDrawableLeftIcon(AdapterInterviewCandidateList.context, tvLikes, Resource.String.thumb_up, Resource.Color.colorAccent, BelrelixEntity.IconSizes.ICON_16);
-                FontIcons.SetDrawableLeftIcon(AdapterInterviewCandidateList.context, tvunLikes, Resource.String.thumb_down, Resource.Color.themeAI, BelrelixEntity.IconSizes.ICON_16);
-                FontIcons.SetIconForImageView(AdapterInterviewCandidateList.context, ivSelected, Resource.String.check_circle, Resource.Color.c_white, BelrelixEntity.IconSizes.ICON_24);
-                FontIcons.SetDrawableLeftIcon(AdapterInterviewCandidateList.context, tvCandInterviewTime, Resource.String.timercircle, Resource.Color.themeAI, BelrelixEntity.IconSizes.ICON_16);
+                FontIcons.SetDrawableLeftIcon(ItemView.Context, tvLikes, Resource.String.thumb_up, Resource.Color.colorAccent, BelrelixEntity.IconSizes.ICON_16);
+                FontIcons.SetDrawableLeftIcon(ItemView.Context, tvunLikes, Resource.String.thumb_down, Resource.Color.themeAI, BelrelixEntity.IconSizes.ICON_16);
+                FontIcons.SetIconForImageView(ItemView.Context, ivSelected, Resource.String.check_circle, Resource.Color.c_white, BelrelixEntity.IconSizes.ICON_24);
+                FontIcons.SetDrawableLeftIcon(ItemView.Context, tvCandInterviewTime, Resource.String.timercircle, Resource.Color.themeAI, BelrelixEntity.IconSizes.ICON_16);
             }
         }
 

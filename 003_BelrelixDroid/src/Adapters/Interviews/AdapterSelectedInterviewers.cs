@@ -26,7 +26,7 @@ namespace Belrelix.Droid.Adapters.Interviews
         /// Static so the ViewHolder constructor can set the remove icon. Each new adapter
         /// overwrites it.
         /// </summary>
-        private static Context context;
+        private Context context;
         private List<Managers> InterviewersList;
         private OnItemClickListener listener;
 
@@ -170,7 +170,7 @@ namespace Belrelix.Droid.Adapters.Interviews
                 ivInterviewerProfile = itemView.FindViewById<CircleImageView>(Resource.Id.civ_InterviewerProfile);
                 ivConnection = itemView.FindViewById<ImageView>(Resource.Id.iv_conn_icon);
                 ivRemove = itemView.FindViewById<ImageView>(Resource.Id.iv_remove);
-                FontIcons.SetIconForImageView(AdapterSelectedInterviewers.context, ivRemove, Resource.String.close, Resource.Color.c_themeCI, BelrelixEntity.IconSizes.ICON_20);
+                FontIcons.SetIconForImageView(ItemView.Context, ivRemove, Resource.String.close, Resource.Color.c_themeCI, BelrelixEntity.IconSizes.ICON_20);
             }
         }
 

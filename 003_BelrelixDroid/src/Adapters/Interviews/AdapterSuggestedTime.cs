@@ -26,7 +26,7 @@ namespace Belrelix.Droid.Adapters.Interviews
         /// Static and overwritten by each new adapter. It must be an Activity, because confirming
         /// casts it to one.
         /// </summary>
-        private static Context context;
+        private Context context;
         private AlertDialog dialog;
 
         public AdapterSuggestedTime(Context _context, List<SuggestedTimesVM> _SuggestedTimesList)

@@ -17,7 +17,7 @@ namespace Belrelix.Droid.Adapters.Jobs
     public class AdapterJobInfo : RecyclerView.Adapter
     {
         #region Variables
-        static Context context;
+        Context context;
         List<JobInfo> lstJobInfo;
         OnItemClickListener listener;
 

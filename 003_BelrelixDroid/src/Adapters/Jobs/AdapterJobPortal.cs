@@ -26,7 +26,7 @@ namespace Belrelix.Droid.Adapters.Jobs
     public class AdapterJobPortal : RecyclerView.Adapter
     {
         #region Variables
-        static Context context;
+        Context context;
         int jobId;
         List<JobPortalListVM> lstPortals;
         JobService _jobService = JobService.Instance;
