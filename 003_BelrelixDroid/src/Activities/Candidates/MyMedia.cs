@@ -40,17 +40,17 @@ namespace Belrelix.Droid.Activities.Candidates
 
                             if (VLChildCount > 0)
                             {
-                                var PreviousButton = childLinearLayout.GetChildAt(1);
+                                var rewindButton = childLinearLayout.GetChildAt(1);
                                 // The type checks make sure only image buttons at those indexes
                                 // are hidden. Any other view there is left visible.
-                                if (PreviousButton.GetType() == typeof(AppCompatImageButton))
+                                if (rewindButton.GetType() == typeof(AppCompatImageButton))
                                 {
-                                    PreviousButton.Visibility = ViewStates.Gone;
+                                    rewindButton.Visibility = ViewStates.Gone;
                                 }
-                                var NextButton = childLinearLayout.GetChildAt(VLChildCount - 2);
-                                if (NextButton.GetType() == typeof(AppCompatImageButton))
+                                var fastForwardButton = childLinearLayout.GetChildAt(VLChildCount - 2);
+                                if (fastForwardButton.GetType() == typeof(AppCompatImageButton))
                                 {
-                                    NextButton.Visibility = ViewStates.Gone;
+                                    fastForwardButton.Visibility = ViewStates.Gone;
                                 }
                             }
                         }

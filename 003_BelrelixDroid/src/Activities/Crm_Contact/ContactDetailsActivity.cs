@@ -471,33 +471,33 @@ namespace Belrelix.Droid.Activities.Crm_Contact
             // id and load their own data.
             ProfileBundle.PutString("ContactDetails", JsonConvert.SerializeObject(contactDetails));
 
-            Android.Support.V4.App.Fragment offerFragment = new Fragments.Crm_Contact.ProfileFragment()
+            Android.Support.V4.App.Fragment profileFragment = new Fragments.Crm_Contact.ProfileFragment()
             {
                 Arguments = ProfileBundle
             };
 
-            adapter.AddFragment(offerFragment, "Profile");
+            adapter.AddFragment(profileFragment, "Profile");
 
             Bundle activitbundle = new Bundle();
             activitbundle.PutString("ContactId", contactId);
 
-            Android.Support.V4.App.Fragment manualFragment = new Fragments.Crm_Contact.ActivityFeedFragment()
+            Android.Support.V4.App.Fragment activityFragment = new Fragments.Crm_Contact.ActivityFeedFragment()
             {
                 Arguments = activitbundle
             };
 
-            adapter.AddFragment(manualFragment, "Activity");
+            adapter.AddFragment(activityFragment, "Activity");
 
 
             Bundle _taskBundle = new Bundle();
             _taskBundle.PutString("ContactId", contactId);
 
-            Android.Support.V4.App.Fragment assesmentFragment = new Fragments.Crm_Contact.TaskFragment()
+            Android.Support.V4.App.Fragment taskFragment = new Fragments.Crm_Contact.TaskFragment()
             {
                 Arguments = _taskBundle
             };
 
-            adapter.AddFragment(assesmentFragment, "Tasks");
+            adapter.AddFragment(taskFragment, "Tasks");
 
             // People get a shared-candidates tab; organisations get jobs-posted and contacts tabs.
             // The first three tabs are common to both.
@@ -506,12 +506,12 @@ namespace Belrelix.Droid.Activities.Crm_Contact
                 Bundle _candidatesBundle = new Bundle();
                 _candidatesBundle.PutString("ContactId", contactId);
 
-                Android.Support.V4.App.Fragment jobFragment = new Fragments.Crm_Contact.SharedCandidateFragment()
+                Android.Support.V4.App.Fragment sharedCandidatesFragment = new Fragments.Crm_Contact.SharedCandidateFragment()
                 {
                     Arguments = _candidatesBundle
                 };
 
-                adapter.AddFragment(jobFragment, "Shared Candidates");
+                adapter.AddFragment(sharedCandidatesFragment, "Shared Candidates");
             }
             else
             {

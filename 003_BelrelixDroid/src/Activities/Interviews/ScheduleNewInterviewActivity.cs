@@ -524,8 +524,8 @@ namespace Belrelix.Droid.Activities.Interviews
                 // time[1] must hold a time and a meridiem separated by a space, or str[1] is out
                 // of range.
                 var str = time[1].Trim().Split(' ');
-                var endTime = str[1];
-                tvInterviewStartTime.Text = time[0].Trim() + " " + endTime;
+                var meridiem = str[1];
+                tvInterviewStartTime.Text = time[0].Trim() + " " + meridiem;
             }
             // The end half is assigned untrimmed, so it keeps its leading space.
             tvInterviewEndTime.Text = time[1];

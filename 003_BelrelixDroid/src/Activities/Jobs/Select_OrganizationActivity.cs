@@ -249,10 +249,10 @@ namespace Belrelix.Droid.Activities.Jobs
                         // nothing loads and the no-data panel is not shown either.
                         if (aggregates.ContainsKey("companyId.keyword"))
                         {
-                            BucketData JobTypeData = aggregates["companyId.keyword"];
+                            BucketData organizationData = aggregates["companyId.keyword"];
                             OrganizationList = new List<Bucket>();
-                            OrganizationList = JobTypeData.Bucket;
-                            HasMorePagesOrganizatn = JobTypeData.HasMorePages;
+                            OrganizationList = organizationData.Bucket;
+                            HasMorePagesOrganizatn = organizationData.HasMorePages;
                             RunOnUiThread(() =>
                             {
                                 LoadOrganization(OrganizationList);
@@ -299,10 +299,10 @@ namespace Belrelix.Droid.Activities.Jobs
                     {
                         if (aggregates.ContainsKey("companyId.keyword"))
                         {
-                            BucketData JobTypeData = aggregates["companyId.keyword"];
+                            BucketData organizationData = aggregates["companyId.keyword"];
                             NextOrganizationList = new List<Bucket>();
-                            NextOrganizationList = JobTypeData.Bucket;
-                            HasMorePagesOrganizatn = JobTypeData.HasMorePages;
+                            NextOrganizationList = organizationData.Bucket;
+                            HasMorePagesOrganizatn = organizationData.HasMorePages;
                         }
                         // This runs even when the key is missing, so a NextOrganizationList left
                         // over from the previous call is merged again; the name filter keeps that
