@@ -683,11 +683,11 @@ namespace Belrelix.Droid.Activities.Crm_Contact
                     .Create();
             dialog.Show();
 
-            (dialog.GetButton((int)DialogButtonType.Negative) as TextView).SetTextColor(CustomColor.GetColor(this, Resource.Color.grey));
+            dialog.GetButton((int)DialogButtonType.Negative).SetTextColor(CustomColor.GetColor(this, Resource.Color.grey));
             if (dialogType == 0)
-            { (dialog.GetButton((int)DialogButtonType.Positive) as TextView).SetTextColor(CustomColor.GetColor(this, Resource.Color.red)); }
+            { dialog.GetButton((int)DialogButtonType.Positive).SetTextColor(CustomColor.GetColor(this, Resource.Color.red)); }
             else
-            { (dialog.GetButton((int)DialogButtonType.Positive) as TextView).SetTextColor(CustomColor.GetColor(this, Resource.Color.main_color_blue)); }
+            { dialog.GetButton((int)DialogButtonType.Positive).SetTextColor(CustomColor.GetColor(this, Resource.Color.main_color_blue)); }
         }
 
         private void EnableDisableActions()

@@ -393,8 +393,8 @@ namespace Belrelix.Droid.Activities.Interviews
             if (item != null)
             {
                 // A venue without coordinates is sent as 0, 0.
-                Longitude = (item.Longitude != null) ? (double)item.Longitude.Value : 0;
-                Latitude = (item.Latitude != null) ? (double)item.Latitude.Value : 0;
+                Longitude = (item.Longitude != null) ? item.Longitude.Value : 0;
+                Latitude = (item.Latitude != null) ? item.Latitude.Value : 0;
 
                 actAddress.Text = item.Address;
             }

@@ -113,7 +113,7 @@ namespace Belrelix.Droid.Activities.Jobs
             // ClosedOn when it returns true, ClosingDate when it returns false.
             if (jobDetails.ClosingDate != null)
             {
-                tvJI_closedOn.Visibility = (Android.Views.ViewStates)ViewStates.Visible;
+                tvJI_closedOn.Visibility = ViewStates.Visible;
                 if (!DateTimeFormater.CompareDate(jobDetails.ClosingDate.Value))
                 {
                     var CloseDate = TextColorFormatter.TextBlackBold(GetString(Resource.String.ClosingDate)) + "  " + closedOn;
@@ -127,21 +127,21 @@ namespace Belrelix.Droid.Activities.Jobs
             }
             else
             {
-                tvJI_closedOn.Visibility = (Android.Views.ViewStates)ViewStates.Gone;
+                tvJI_closedOn.Visibility = ViewStates.Gone;
             }
 
             // The divisions row is shown only for a non-empty list. StringFormatters turns the
             // list into a single line of text.
             if (DivisionsList?.Count > 0)
             {
-                tvJI_Division.Visibility = (Android.Views.ViewStates)ViewStates.Visible;
+                tvJI_Division.Visibility = ViewStates.Visible;
                 string DivisionsText = StringFormatters.GetDivisions(DivisionsList);
                 var JdDivisions = TextColorFormatter.TextBlackBold(GetString(Resource.String.division)) + "  " + DivisionsText;
                 tvJI_Division.SetText(TextColorFormatter.RemoveHtmlTagFromString(JdDivisions), TextView.BufferType.Spannable);
             }
             else
             {
-                tvJI_Division.Visibility = (Android.Views.ViewStates)ViewStates.Gone;
+                tvJI_Division.Visibility = ViewStates.Gone;
             }
 
             ShowHideViews.ShowHideTextView(tvJI_CreatedBy, GetString(Resource.String.createdBy), createdBy);
@@ -153,27 +153,27 @@ namespace Belrelix.Droid.Activities.Jobs
             // Positions appear only when the count is above zero.
             if (jobDetails.Positions != null && jobDetails.Positions > 0)
             {
-                tvPosition.Visibility = (Android.Views.ViewStates)ViewStates.Visible;
+                tvPosition.Visibility = ViewStates.Visible;
                 var jdPosition = TextColorFormatter.TextBlackBold(GetString(Resource.String.positions)) + "  " + jobDetails.Positions;
                 tvPosition.SetText(TextColorFormatter.RemoveHtmlTagFromString(jdPosition), TextView.BufferType.Spannable);
             }
             else
             {
-                tvPosition.Visibility = (Android.Views.ViewStates)ViewStates.Gone;
+                tvPosition.Visibility = ViewStates.Gone;
             }
 
             // Experience is shown as follows. Min 2 and max 5 give "2 - 5 years". Only min 2 gives
             // "2 years". Only max 5 gives "5 years". Null or zero for both hides the row.
             if (jobDetails.MinExperience != null && jobDetails.MinExperience > 0 && jobDetails.MaxExperience != null && jobDetails.MaxExperience > 0)
             {
-                tvExperience.Visibility = (Android.Views.ViewStates)ViewStates.Visible;
+                tvExperience.Visibility = ViewStates.Visible;
                 var jdExperience = TextColorFormatter.TextBlackBold(GetString(Resource.String.experience)) + "  " + jobDetails.MinExperience + " - " + jobDetails.MaxExperience + " years";
                 tvExperience.SetText(TextColorFormatter.RemoveHtmlTagFromString(jdExperience), TextView.BufferType.Spannable);
             }
             else if ((jobDetails.MaxExperience == null || jobDetails.MaxExperience == 0)
                      && jobDetails.MinExperience != null && jobDetails.MinExperience > 0)
             {
-                tvExperience.Visibility = (Android.Views.ViewStates)ViewStates.Visible;
+                tvExperience.Visibility = ViewStates.Visible;
                 var jdExperience = TextColorFormatter.TextBlackBold(GetString(Resource.String.experience)) + "  " + jobDetails.MinExperience + " years";
                 tvExperience.SetText(TextColorFormatter.RemoveHtmlTagFromString(jdExperience), TextView.BufferType.Spannable);
             }
@@ -181,7 +181,7 @@ namespace Belrelix.Droid.Activities.Jobs
             else if ((jobDetails.MinExperience == null || jobDetails.MinExperience == 0)
                      && jobDetails.MaxExperience != null && jobDetails.MaxExperience > 0)
             {
-                tvExperience.Visibility = (Android.Views.ViewStates)ViewStates.Visible;
+                tvExperience.Visibility = ViewStates.Visible;
                 var jdExperience = TextColorFormatter.TextBlackBold(GetString(Resource.String.experience)) + "  " + jobDetails.MaxExperience + " years" ;
                 tvExperience.SetText(TextColorFormatter.RemoveHtmlTagFromString(jdExperience), TextView.BufferType.Spannable);
             }
@@ -190,41 +190,41 @@ namespace Belrelix.Droid.Activities.Jobs
             else if ((jobDetails.MinExperience == null || jobDetails.MinExperience == 0)
                   && (jobDetails.MaxExperience == null || jobDetails.MaxExperience == 0))
             {
-                tvExperience.Visibility = (Android.Views.ViewStates)ViewStates.Gone;
+                tvExperience.Visibility = ViewStates.Gone;
             }
 
             // Salary with both bounds above zero reads, for example, "<symbol> 1000 - 2000". If
             // one bound is null or zero and the other positive, only the positive one is shown.
             if (jobDetails.MinSalary != null && jobDetails.MinSalary > 0 && jobDetails.MaxSalary != null && jobDetails.MaxSalary > 0)
             {
-                tvSalary.Visibility = (Android.Views.ViewStates)ViewStates.Visible;
+                tvSalary.Visibility = ViewStates.Visible;
                 var jdSalary = TextColorFormatter.TextBlackBold(GetString(Resource.String.salary)) + "  " + UserData.GetCurrencySymbol() + " " + jobDetails.MinSalary + " - " + jobDetails.MaxSalary;
                 tvSalary.SetText(TextColorFormatter.RemoveHtmlTagFromString(jdSalary), TextView.BufferType.Spannable);
             }
             else if ((jobDetails.MinSalary == null || jobDetails.MinSalary == 0) && jobDetails.MaxSalary != null && jobDetails.MaxSalary > 0)
             {
-                tvSalary.Visibility = (Android.Views.ViewStates)ViewStates.Visible;
+                tvSalary.Visibility = ViewStates.Visible;
                 var jdSalary = TextColorFormatter.TextBlackBold(GetString(Resource.String.salary)) + "  " + UserData.GetCurrencySymbol() + " " + jobDetails.MaxSalary;
                 tvSalary.SetText(TextColorFormatter.RemoveHtmlTagFromString(jdSalary), TextView.BufferType.Spannable);
             }
             else if ((jobDetails.MaxSalary == null || jobDetails.MaxSalary == 0) && jobDetails.MinSalary != null && jobDetails.MinSalary > 0)
             {
-                tvSalary.Visibility = (Android.Views.ViewStates)ViewStates.Visible;
+                tvSalary.Visibility = ViewStates.Visible;
                 var jdSalary = TextColorFormatter.TextBlackBold(GetString(Resource.String.salary)) + "  " + UserData.GetCurrencySymbol() + " " + jobDetails.MinSalary;
                 tvSalary.SetText(TextColorFormatter.RemoveHtmlTagFromString(jdSalary), TextView.BufferType.Spannable);
             }
             else if (jobDetails.MinSalary == null || (jobDetails.MinSalary == 0 && jobDetails.MaxSalary == null) || jobDetails.MaxSalary == 0)
             {
-                tvSalary.Visibility = (Android.Views.ViewStates)ViewStates.Gone;
+                tvSalary.Visibility = ViewStates.Gone;
             }
 
             // The description is HTML and is loaded into a WebView as UTF-8. The divider and the
             // title are shown or hidden together with it.
             if (!string.IsNullOrEmpty(jobsDescription))
             {
-                webViewDescription.Visibility = (Android.Views.ViewStates)ViewStates.Visible;
-                ivDivider.Visibility = (Android.Views.ViewStates)ViewStates.Visible;
-                tvTitleDescription.Visibility = (Android.Views.ViewStates)ViewStates.Visible;
+                webViewDescription.Visibility = ViewStates.Visible;
+                ivDivider.Visibility = ViewStates.Visible;
+                tvTitleDescription.Visibility = ViewStates.Visible;
                 //WebView
                 webViewDescription.LoadData(jobsDescription, "text/html; charset=UTF-8", null);
                 //setting | background color is transparent
@@ -237,9 +237,9 @@ namespace Belrelix.Droid.Activities.Jobs
             }
             else
             {
-                webViewDescription.Visibility = (Android.Views.ViewStates)ViewStates.Gone;
-                ivDivider.Visibility = (Android.Views.ViewStates)ViewStates.Gone;
-                tvTitleDescription.Visibility = (Android.Views.ViewStates)ViewStates.Gone;
+                webViewDescription.Visibility = ViewStates.Gone;
+                ivDivider.Visibility = ViewStates.Gone;
+                tvTitleDescription.Visibility = ViewStates.Gone;
             }
             // The organisation row needs the tenant type check, CRM enabled and a company id. Its
             // name is loaded in the background. Otherwise the row stays hidden.
@@ -265,12 +265,12 @@ namespace Belrelix.Droid.Activities.Jobs
                 }
                 else
                 {
-                    tvJI_Organisation.Visibility = (Android.Views.ViewStates)ViewStates.Gone;
+                    tvJI_Organisation.Visibility = ViewStates.Gone;
                 }
             }
             else
             {
-                tvJI_Organisation.Visibility = (Android.Views.ViewStates)ViewStates.Gone;
+                tvJI_Organisation.Visibility = ViewStates.Gone;
 
             }
 
@@ -402,30 +402,30 @@ namespace Belrelix.Droid.Activities.Jobs
                 // name nor the applicant questionnaire flag.
                 if (string.IsNullOrEmpty(jobDetails.QuestionnaireName) && !jobDetails.EnableApplicantQuestionnaire)
                 {
-                    linJobQs.Visibility = (Android.Views.ViewStates)ViewStates.Gone;
+                    linJobQs.Visibility = ViewStates.Gone;
                     return;
                 }
 
-                linJobQs.Visibility = (Android.Views.ViewStates)ViewStates.Visible;
+                linJobQs.Visibility = ViewStates.Visible;
                 if (!string.IsNullOrEmpty(jobDetails.QuestionnaireName))
                 {
-                    tvQs1.Visibility = (Android.Views.ViewStates)ViewStates.Visible;
+                    tvQs1.Visibility = ViewStates.Visible;
                     tvQs1.Text = jobDetails.QuestionnaireName;
                 }
                 else
                 {
-                    tvQs1.Visibility = (Android.Views.ViewStates)ViewStates.Gone;
+                    tvQs1.Visibility = ViewStates.Gone;
                 }
                 // The second line also needs the user-level setting. So the block can be visible
                 // with both lines hidden, for example when the job flag is set but the user
                 // setting is off and there is no name.
                 if (jobDetails.EnableApplicantQuestionnaire && UserData.EnableApplicantQuestionnaire())
                 {
-                    tvQs2.Visibility = (Android.Views.ViewStates)ViewStates.Visible;
+                    tvQs2.Visibility = ViewStates.Visible;
                 }
                 else
                 {
-                    tvQs2.Visibility = (Android.Views.ViewStates)ViewStates.Gone;
+                    tvQs2.Visibility = ViewStates.Gone;
                 }
             }
         }
@@ -453,7 +453,7 @@ namespace Belrelix.Droid.Activities.Jobs
             tvJI_Division = (TextView)FindViewById(Resource.Id.tvJI_Division);
             tvTitleDescription = (TextView)FindViewById(Resource.Id.tvTitleDescription);
             webViewDescription = (WebView)FindViewById(Resource.Id.webViewDescription);
-            ivDivider = (View)FindViewById(Resource.Id.ivDivider);
+            ivDivider = FindViewById(Resource.Id.ivDivider);
             rvJobInfo = (RecyclerView)FindViewById(Resource.Id.rvJobInfo);
             linJobQs = (LinearLayout)FindViewById(Resource.Id.linJobQs);
             tvQs1 = (TextView)FindViewById(Resource.Id.tvQs1);
@@ -599,13 +599,13 @@ namespace Belrelix.Droid.Activities.Jobs
             // Both dialog types hide "set as resume". Delete is offered only for job attachments.
             if (type == (int)JobInfoDialogTypes.Resume)
             {
-                lin_bottom_sheet_SetAsResume.Visibility = (Android.Views.ViewStates)ViewStates.Gone;
-                lin_bottom_sheet_Delete.Visibility = (Android.Views.ViewStates)ViewStates.Gone;
+                lin_bottom_sheet_SetAsResume.Visibility = ViewStates.Gone;
+                lin_bottom_sheet_Delete.Visibility = ViewStates.Gone;
             }
             else
             {
-                lin_bottom_sheet_SetAsResume.Visibility = (Android.Views.ViewStates)ViewStates.Gone;
-                lin_bottom_sheet_Delete.Visibility = (Android.Views.ViewStates)ViewStates.Visible;
+                lin_bottom_sheet_SetAsResume.Visibility = ViewStates.Gone;
+                lin_bottom_sheet_Delete.Visibility = ViewStates.Visible;
             }
             // Each handler captures this sheet's docId, docName and dialog, so an action always
             // applies to the attachment that was tapped.
@@ -884,11 +884,11 @@ namespace Belrelix.Droid.Activities.Jobs
                         {
                             var OrganisationName = TextColorFormatter.TextBlackBold(GetString(Resource.String.organisation)) + "  " + response;
                             tvJI_Organisation.SetText(TextColorFormatter.RemoveHtmlTagFromString(OrganisationName), TextView.BufferType.Spannable);
-                            tvJI_Organisation.Visibility = (Android.Views.ViewStates)ViewStates.Visible;
+                            tvJI_Organisation.Visibility = ViewStates.Visible;
                         }
                         else
                         {
-                            tvJI_Organisation.Visibility = (Android.Views.ViewStates)ViewStates.Gone;
+                            tvJI_Organisation.Visibility = ViewStates.Gone;
                         }
 
                     });
