@@ -570,10 +570,9 @@ namespace Belrelix.Droid.Activities.Candidates
                             pipelineStageColor = psList.Color;
                         }
 
-                        var rejectPipeline = new PipelineStageVM();
                         // Reject always targets the stage whose type is Rejected, whatever the
                         // current stage is.
-                        rejectPipeline = GetDetailsByStageTypeID((int)PipelineStageType.Rejected);
+                        var rejectPipeline = GetDetailsByStageTypeID((int)PipelineStageType.Rejected);
 
                         intent = new Intent(this, typeof(ChangeCandidateJobStatusActivity));
                         intent.PutExtra("pipelinestageName", pipelineStageName);

@@ -94,7 +94,6 @@ namespace Belrelix.Droid.Activities.Candidates
             aggregateParams = JsonConvert.DeserializeObject<AggregateParams>(candAggregate);
 
             //Added preselected records
-            lstSelectedJobs = new List<FilterPOV_VM>();
             // This flattens every condition of any filter group that holds a job-id condition, so
             // the screen opens with the previously saved jobs marked as selected.
             lstSelectedJobs = aggregateParams.Filters.Select(r => r.Filters).Where(p => p.Any(s => s.Property == "jobApplications.jobId")).SelectMany(p => p).ToList();
@@ -199,7 +198,6 @@ namespace Belrelix.Droid.Activities.Candidates
 
         private void GetSelectedJobs()
         {
-            listSelectedJobs = new List<LookupVM>();
             listSelectedJobs = adapterFilterJobs.GetCheckedItems();
             // If the adapter returns no checked list, nothing is saved. In that case
             // selectedItemsCount keeps its previous value.
@@ -425,7 +423,6 @@ namespace Belrelix.Droid.Activities.Candidates
             {
                 try
                 {
-                    lstNextJobs = new List<LookupVM>();
                     lstNextJobs = await _jobService.GetJobList(jobListParams);
                     if (lstNextJobs != null)
                     {

@@ -163,7 +163,6 @@ namespace Belrelix.Droid.Activities.Candidates
             if (response?.Count > 0)
             {
                 videoQuestionnaireAnswerList = new List<VideoQuestionnaireAnswers>();
-                dispalyVideoList = new List<VideoQuestionnaireAnswers>();
                 dispalyVideoList = response;
 
                 // viewType 1 marks this entry as the header row for the adapter.

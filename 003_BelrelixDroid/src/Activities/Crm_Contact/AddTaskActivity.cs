@@ -466,8 +466,7 @@ namespace Belrelix.Droid.Activities.Crm_Contact
                             tvTime.Text = DateTimePickerFormater.ConvetDateTimetoTime(response.Due);
                         }
 
-                        var lookups = new List<LookupVM>();
-                        lookups = Belrelix.Utility.LookupsData.TodoAlerts.ToList();
+                        var lookups = Belrelix.Utility.LookupsData.TodoAlerts.ToList();
                         // Same rule applies here: a duplicate alert Value throws, and an alert
                         // value with no match leaves the label and alertTimeValue unchanged.
                         var name1 = lookups.Where(p => Convert.ToInt32(p.Value) == response.Alert).Select(p => p.Text).SingleOrDefault();
@@ -555,7 +554,6 @@ namespace Belrelix.Droid.Activities.Crm_Contact
                     ct.ThrowIfCancellationRequested();
                     var response = await lookupService.GetManagers();
                     ct.ThrowIfCancellationRequested();
-                    lstManagers = new List<Managers>();
                     lstManagers = response;
                     // GetTask_Details handles its own errors, so only manager-loading failures
                     // reach this catch.

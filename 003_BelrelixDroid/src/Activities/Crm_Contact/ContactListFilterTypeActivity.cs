@@ -77,7 +77,6 @@ namespace Belrelix.Droid.Activities.Crm_Contact
             ct = cts.Token;
 
             bucketList = new List<Bucket>();
-            aggregateParams = new AggregateFilter();
 
             aggregateParams = JsonConvert.DeserializeObject<AggregateFilter>(XamEssentialsPreference.ContactsAggregateJson);
 
@@ -107,9 +106,6 @@ namespace Belrelix.Droid.Activities.Crm_Contact
                         Title = Type;
                         currentKey = "$Tags._id";
 
-                        lstSelectedItems = new List<FilterPOV_VM>();
-
-
                         // This keeps every filter in any saved group that holds a Tags.Name entry;
                         // those values are matched against bucket names to restore checkmarks.
                         lstSelectedItems = aggregateParams.Filters.Select(r => r.Filters).Where(p => p.Any(s => s.Property == "Tags.Name")).SelectMany(p => p).ToList();
@@ -122,7 +118,6 @@ namespace Belrelix.Droid.Activities.Crm_Contact
 
                         currentKey = attributeTypeId;
 
-                        lstSelectedItems = new List<FilterPOV_VM>();
                         // For attributes this picks up only the groups of this attribute type, and
                         // also keeps the TypeId entry itself, whose value is the type id rather
                         // than a display name.
@@ -321,8 +316,7 @@ namespace Belrelix.Droid.Activities.Crm_Contact
         /// </summary>
         private void ApplyFilterLogic()
         {
-            List<Bucket> list = new List<Bucket>();
-            list = adapterFilter.GetSelectedItems();
+            List<Bucket> list = adapterFilter.GetSelectedItems();
 
             // Tags are combined with "or", so a contact matches any chosen tag.
             if (!string.IsNullOrWhiteSpace(Type) && Type.Equals("Tags"))
@@ -497,8 +491,6 @@ namespace Belrelix.Droid.Activities.Crm_Contact
             {
                 try
                 {
-                    Dictionary<string, BucketData> bucketData = new Dictionary<string, BucketData>();
-
                     // The loading footer is removed before the request, which keeps a single
                     // footer once a new one is added after the results arrive.
                     if (adapterFilter.isLoading == true)
@@ -510,14 +502,13 @@ namespace Belrelix.Droid.Activities.Crm_Contact
                     // The token is checked on both sides of the await so a cancelled load stops
                     // before it touches views; nothing shown ever cancels cts.
                     ct.ThrowIfCancellationRequested();
-                    bucketData = await _crmService.GetAggregates(_aggregateParams);
+                    Dictionary<string, BucketData> bucketData = await _crmService.GetAggregates(_aggregateParams);
                     ct.ThrowIfCancellationRequested();
 
                     if (bucketData != null && bucketData.ContainsKey(currentKey))
                     {
                         var bData = bucketData[currentKey];
 
-                        nextbucketList = new List<Bucket>();
                         nextbucketList = bData.Bucket;
 
                         HasMorePages = bData.HasMorePages;

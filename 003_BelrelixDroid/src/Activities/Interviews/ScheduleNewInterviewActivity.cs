@@ -548,7 +548,6 @@ namespace Belrelix.Droid.Activities.Interviews
                         // The list is replaced with the response. The adapter is rebuilt only when
                         // the response is non-empty, so an empty response keeps the previous
                         // venues.
-                        lstVenue = new List<VenueList>();
                         lstVenue = response;
                         RunOnUiThread(() =>
                         {
@@ -750,7 +749,6 @@ namespace Belrelix.Droid.Activities.Interviews
                     {
                         if (response != null)
                         {
-                            InterviewerAvailableResultList = new List<InterviewerAvailableVM>();
                             InterviewerAvailableResultList = response;
                             LoadSelectedInterviewerStatus(InterviewerAvailableResultList);
                         }
@@ -822,7 +820,6 @@ namespace Belrelix.Droid.Activities.Interviews
                     {
                         if (response != null)
                         {
-                            SuggestedTimesList = new List<SuggestedTimesVM>();
                             SuggestedTimesList = response;
                             LoadSuggestedTimes(SuggestedTimesList);
                         }
@@ -874,7 +871,6 @@ namespace Belrelix.Droid.Activities.Interviews
             if (suggestedTimesList?.Count > 0)
             {
                 SuggestedTimesVM time = suggestedTimesList[0];
-                DisplaySuggestedTimesList = new List<SuggestedTime>();
                 // Old chips are removed first, so repeated fetches replace the chips instead of
                 // appending.
                 flowSuggestedTimes.RemoveAllViews();

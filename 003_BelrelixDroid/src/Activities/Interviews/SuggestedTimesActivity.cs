@@ -142,8 +142,7 @@ namespace Belrelix.Droid.Activities.Interviews
                     // the empty-state message.
                     if (data != null)
                     {
-                        List<SuggestedTimesVM> SuggestedTimesList = new List<SuggestedTimesVM>();
-                        SuggestedTimesList = data;
+                        List<SuggestedTimesVM> SuggestedTimesList = data;
                         RunOnUiThread(() =>
                         {
                             LoadSuggestedTimes(SuggestedTimesList);

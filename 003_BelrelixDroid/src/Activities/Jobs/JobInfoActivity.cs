@@ -76,7 +76,6 @@ namespace Belrelix.Droid.Activities.Jobs
             _documentService = DocumentService.Instance;
             _crmService = CrmService.Instance;
             arrAttachment = null;
-            DivisionsList = new List<ReviewCategoryVM>();
             // One token source serves every background load on this screen. ct is checked around
             // each awaited service call.
             cts = new CancellationTokenSource();
@@ -89,7 +88,6 @@ namespace Belrelix.Droid.Activities.Jobs
                 // The screen expects the extra "JobInfo" to hold JobDetails serialized as JSON.
                 // The same string is reused when the screen restarts after a delete.
                 JobInfoData = this.Intent.Extras.GetString("JobInfo");
-                jobDetails = new JobDetails();
                 jobDetails = JsonConvert.DeserializeObject<JobDetails>(JobInfoData);
                 jobId = jobDetails.Id;
                 companyID = jobDetails.CompanyId;
@@ -329,7 +327,6 @@ namespace Belrelix.Droid.Activities.Jobs
                         lstJobInfo.Add(jobInfo);
                     }
                 }
-                lstAttributes = new List<CustomAttribute>();
                 lstRequiredAttributes = new List<CustomAttribute>();
                 lstAttributes = jobDetails.Attributes;
                 if (lstAttributes?.Count > 0)
@@ -360,7 +357,6 @@ namespace Belrelix.Droid.Activities.Jobs
                         }
                     }
                 }
-                lstReviewCriteria = new List<ReviewVM>();
                 lstReviewCriteria = jobDetails.JobReviewCriterias;
                 if (lstReviewCriteria?.Count > 0)
                 {
@@ -490,7 +486,6 @@ namespace Belrelix.Droid.Activities.Jobs
                     // The second argument, 2, is passed to the service unchanged.
                     List<FileAttribute> result = await _documentService.GetAttachments(jobId,2);
                     ct.ThrowIfCancellationRequested();
-                    lstAttachments = new List<FileAttribute>();
                     lstAttachments = result;
                     if (lstAttachments?.Count > 0)
                     {

@@ -203,7 +203,6 @@ namespace Belrelix.Droid.Activities.Jobs
                 freePortalList = new List<JobPortalListVM>();
                 webPortalList = new List<JobPortalListVM>();
                 paidPortalList = new List<JobPortalListVM>();
-                allPortalList = new List<JobPortalListVM>();
 
                 foreach (var item in jobPortalList)
                 {
