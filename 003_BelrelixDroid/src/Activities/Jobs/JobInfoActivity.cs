@@ -475,8 +475,7 @@ namespace Belrelix.Droid.Activities.Jobs
         {
             // Reachability is checked first. When the host is unreachable, only the connection
             // toast is shown and the list keeps its current sections.
-            bool bResult = Connectivity.IsHostReachable();
-            if (bResult)
+            if (Connectivity.IsHostReachable())
             {
                 try
                 {
@@ -701,8 +700,7 @@ namespace Belrelix.Droid.Activities.Jobs
 
         private async Task DownloadAttachment(int docId, string docName)
         {
-            bool bResult = Connectivity.IsHostReachable();
-            if (bResult)
+            if (Connectivity.IsHostReachable())
             {
                 try
                 {
@@ -758,8 +756,7 @@ namespace Belrelix.Droid.Activities.Jobs
 
         private async Task DownloadAttachmentInternalStorage(int docId, string docName)
         {
-            bool bResult = Connectivity.IsHostReachable();
-            if (bResult)
+            if (Connectivity.IsHostReachable())
             {
                 try
                 {
@@ -862,8 +859,7 @@ namespace Belrelix.Droid.Activities.Jobs
 
         private async Task GetOrgainsationName(string companyID)
         {
-            bool bResult = Connectivity.IsHostReachable();
-            if (bResult)
+            if (Connectivity.IsHostReachable())
             {
                 try
                 {
@@ -961,16 +957,14 @@ namespace Belrelix.Droid.Activities.Jobs
 
         private async Task DeleteAttachment(int docId)
         {
-            bool bResult = Connectivity.IsHostReachable();
-            if (bResult)
+            if (Connectivity.IsHostReachable())
             {
                 try
                 {
                     ct.ThrowIfCancellationRequested();
-                    var result = await _documentService.DeleteAttachment(docId);
                     // The service result is true only when the server removed the attachment.
                     // False shows the cannot-delete toast.
-                    bool response = result;
+                    bool response = await _documentService.DeleteAttachment(docId);
                     ct.ThrowIfCancellationRequested();
                     RunOnUiThread(() =>
                     {
