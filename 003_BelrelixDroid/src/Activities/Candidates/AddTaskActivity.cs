@@ -91,11 +91,11 @@ namespace Belrelix.Droid.Activities.Candidates
             {
                 switch (requestCode)
                 {
-                    case 0:
+                    case Constants.REQUEST_CODE_0:
                         tvAssignTo.Text = data.GetStringExtra("TextData");
                         assignToId = Convert.ToInt32(data.GetStringExtra("ValueData"));
                         break;
-                    case 1:
+                    case Constants.REQUEST_CODE_1:
                         tvAlertTime.Text = data.GetStringExtra("TextData");
                         alertTimeValue = Convert.ToInt32(data.GetStringExtra("ValueData"));
                         break;
@@ -211,13 +211,13 @@ namespace Belrelix.Droid.Activities.Candidates
             {
                 intent = new Intent(this, typeof(AssignToActivity));
                 intent.PutExtra("AssignToId", assignToId);
-                StartActivityForResult(intent, 0);
+                StartActivityForResult(intent, Constants.REQUEST_CODE_0);
             };
             tvAlertTime.Click += (s, e) =>
             {
                 intent = new Intent(this, typeof(AlertMeActivity));
                 intent.PutExtra("alertTimeId", alertTimeValue);
-                StartActivityForResult(intent, 1);
+                StartActivityForResult(intent, Constants.REQUEST_CODE_1);
             };
             tvDueDate.Click += (s, e) => Date_PickerDialog.DialogDatePicker(this, tvDueDate);
             tvTime.Click += (s, e) => Time_PickerDialog.DialogTimePicker(this, tvTime, tvTime.Text);
@@ -235,9 +235,9 @@ namespace Belrelix.Droid.Activities.Candidates
             rgPriority.CheckedChange += (s, e) =>
             {
                 // 1 is High, 2 Medium, 3 Low, as in GetTask_Details.
-                if (e.CheckedId == Resource.Id.rbHigh) priority = 1;
-                else if (e.CheckedId == Resource.Id.rbMedium) priority = 2;
-                else if (e.CheckedId == Resource.Id.rbLow) priority = 3;
+                if (e.CheckedId == Resource.Id.rbHigh) priority = (int)Entities.BelrelixEntity.Priority.High;
+                else if (e.CheckedId == Resource.Id.rbMedium) priority = (int)Entities.BelrelixEntity.Priority.Medium;
+                else if (e.CheckedId == Resource.Id.rbLow) priority = (int)Entities.BelrelixEntity.Priority.Low;
             };
             swSetReminder.CheckedChange += (s, e) => linReminder.Visibility = e.IsChecked ? ViewStates.Visible : ViewStates.Gone;
         }
@@ -307,13 +307,13 @@ namespace Belrelix.Droid.Activities.Candidates
             priority = response.Priority;
             switch (priority)
             {
-                case 1:
+                case (int)Entities.BelrelixEntity.Priority.High:
                     rbHigh.Checked = true;
                     break;
-                case 2:
+                case (int)Entities.BelrelixEntity.Priority.Medium:
                     rbMedium.Checked = true;
                     break;
-                case 3:
+                case (int)Entities.BelrelixEntity.Priority.Low:
                     rbLow.Checked = true;
                     break;
             }

@@ -1041,11 +1041,11 @@ namespace Belrelix.Droid.Activities.Candidates
 
         private void EnableViews()
         {
-            tvCandidateJob.Alpha = 1.0f;
-            tvShowAll.Alpha = 1.0f;
-            tvSelectPipelineStages.Alpha = 1.0f;
-            ivClose.Alpha = 1.0f;
-            ivNext.Alpha = 1.0f;
+            tvCandidateJob.Alpha = AlphaValues.ALPHA_1;
+            tvShowAll.Alpha = AlphaValues.ALPHA_1;
+            tvSelectPipelineStages.Alpha = AlphaValues.ALPHA_1;
+            ivClose.Alpha = AlphaValues.ALPHA_1;
+            ivNext.Alpha = AlphaValues.ALPHA_1;
 
             ivClose.Clickable = true;
             ivNext.Clickable = true;
@@ -1067,13 +1067,13 @@ namespace Belrelix.Droid.Activities.Candidates
 
         private void DisableViews()
         {
-            tvCandidateJob.Alpha = 0.3f;
+            tvCandidateJob.Alpha = AlphaValues.ALPHA_03;
             // "Show all" stays fully opaque even when disabled, because the job list can still be
             // opened.
-            tvShowAll.Alpha = 1.0f;
-            tvSelectPipelineStages.Alpha = 0.3f;
-            ivClose.Alpha = 0.3f;
-            ivNext.Alpha = 0.3f;
+            tvShowAll.Alpha = AlphaValues.ALPHA_1;
+            tvSelectPipelineStages.Alpha = AlphaValues.ALPHA_03;
+            ivClose.Alpha = AlphaValues.ALPHA_03;
+            ivNext.Alpha = AlphaValues.ALPHA_03;
 
             ivClose.Clickable = false;
             ivNext.Clickable = false;
@@ -1367,7 +1367,7 @@ namespace Belrelix.Droid.Activities.Candidates
                             // in OnActivityResult.
                             intent.SetType("*/*");
                             intent.SetAction(Intent.ActionGetContent);
-                            StartActivityForResult(intent, 0);
+                            StartActivityForResult(intent, Constants.REQUEST_CODE_0);
                         }
                         else
                         {
@@ -1672,7 +1672,7 @@ namespace Belrelix.Droid.Activities.Candidates
                 {
                     switch (requestCode)
                     {
-                        case 0:
+                        case Constants.REQUEST_CODE_0:
                             {
                                 FileBytes = FileHelper.ConvertImageToByteArray(this,data.Data);
                                 contentType= FileHelper.GetContentType(this,data.Data);
@@ -1707,7 +1707,7 @@ namespace Belrelix.Droid.Activities.Candidates
                                 break;
                             }
 
-                        case 1:
+                        case Constants.REQUEST_CODE_1:
                             if (resultCode == Android.App.Result.Ok)
                             {
                                 var pipelinestagename = data.GetStringExtra("pipelinestageName");

@@ -123,7 +123,7 @@ namespace Belrelix.Droid.Activities.Candidates
         private void FilterJobsClick(object sender, EventArgs e)
         {
             SaveFilter();
-            StartActivityForResult(new Intent(this, typeof(FilterJobActivity)), 0);
+            StartActivityForResult(new Intent(this, typeof(FilterJobActivity)), Constants.REQUEST_CODE_0);
         }
 
         protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)

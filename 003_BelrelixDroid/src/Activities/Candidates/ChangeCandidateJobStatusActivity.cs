@@ -122,7 +122,7 @@ namespace Belrelix.Droid.Activities.Candidates
                 var intent = new Intent(this, typeof(SelectRejectReasonActivity));
                 intent.PutExtra("ClosedStateId", selectedStage.StageTypeId ?? 0);
                 intent.PutExtra("ReasonId", selectedReason?.Id ?? 0);
-                StartActivityForResult(intent, 0);
+                StartActivityForResult(intent, Constants.REQUEST_CODE_0);
             };
             tvScheduleOption.Click += ScheduleOptionOnClick;
             swSendEmail.CheckedChange += (s, e) => ShowSchedule();
@@ -178,7 +178,7 @@ namespace Belrelix.Droid.Activities.Candidates
             var options = ScheduleGroup().ToDictionary(g => g.Key, g => g.Value.Select(o => new LookupVM(o.Value, o.Text)).ToList());
             var intent = new Intent(this, typeof(SelectRejectReasonActivity));
             intent.PutExtra("ScheduleOptions", JsonConvert.SerializeObject(options));
-            StartActivityForResult(intent, 1);
+            StartActivityForResult(intent, Constants.REQUEST_CODE_1);
         }
 
         /// <summary>
@@ -199,13 +199,13 @@ namespace Belrelix.Droid.Activities.Candidates
                 return;
             switch (requestCode)
             {
-                case 0:
+                case Constants.REQUEST_CODE_0:
                     selectedReason = JsonConvert.DeserializeObject<CandidateReasons>(data.GetStringExtra("selectedRejectReasonData"));
                     tvRejectReason.Text = selectedReason.Reason;
                     SetTemplates(selectedReason.EmailTemplateId > 0 ? selectedReason.EmailTemplateId.Value : selectedStage.EmailTemplateId ?? 0,
                         selectedReason.SmsTemplateId > 0 ? selectedReason.SmsTemplateId.Value : selectedStage.SmsTemplateId ?? 0);
                     break;
-                case 1:
+                case Constants.REQUEST_CODE_1:
                     SetSchedule(JsonConvert.DeserializeObject<LookupVM>(data.GetStringExtra("selectedScheduleOptions")));
                     break;
             }

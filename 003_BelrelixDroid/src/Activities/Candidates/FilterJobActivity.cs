@@ -401,7 +401,7 @@ namespace Belrelix.Droid.Activities.Candidates
                     adapterFilterJobs.addLoadingFooter();
                     // The next request asks for 10 more rows than this one, so each later response
                     // repeats the rows already shown.
-                    PazeSize = PazeSize + 10;
+                    PazeSize = PazeSize + Constants.PAZE_SIZE_10;
                 }
                 else
                 {
@@ -459,7 +459,7 @@ namespace Belrelix.Droid.Activities.Candidates
                     {
                         isLastPage = false;
                         adapterFilterJobs.addLoadingFooter();
-                        PazeSize = PazeSize + 10;
+                        PazeSize = PazeSize + Constants.PAZE_SIZE_10;
                     }
                     else
                     {

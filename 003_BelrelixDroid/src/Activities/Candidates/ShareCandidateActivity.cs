@@ -75,7 +75,7 @@ namespace Belrelix.Droid.Activities.Candidates
         {
             if (rows == null || !rows.Any())
                 return;
-            lstShare.Add(new Profile { viewType = 1, itemType = -1, Name = title });
+            lstShare.Add(new Profile { viewType = Constants.TYPE_HEADER, itemType = -1, Name = title });
             lstShare.AddRange(rows);
         }
 
@@ -92,7 +92,7 @@ namespace Belrelix.Droid.Activities.Candidates
             }
             try
             {
-                var attachments = await DocumentService.Instance.GetAttachments(candidateId, 1);
+                var attachments = await DocumentService.Instance.GetAttachments(candidateId, (int)Entities.ActivityFeedEnum.BelrelixEntityType.Candidate);
                 var contacts = await CrmService.Instance.GetContacts(new Dictionary<string, string> { { "page", "1" }, { "pageSize", "50" }, { "query", string.Empty } });
                 RunOnUiThread(() =>
                 {

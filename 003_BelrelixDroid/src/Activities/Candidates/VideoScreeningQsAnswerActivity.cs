@@ -170,7 +170,7 @@ namespace Belrelix.Droid.Activities.Candidates
                 {
                     QsTitle = Question,
                     StatusTimeStamp = StatusTimeStamp,
-                    viewType = 1
+                    viewType = Constants.TYPE_HEADER
                 };
 
                 videoQuestionnaireAnswerList.Add(header);

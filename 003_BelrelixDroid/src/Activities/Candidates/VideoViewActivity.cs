@@ -90,7 +90,7 @@ namespace Belrelix.Droid.Activities.Candidates
             mediaController.SetAnchorView(videoView);
             videoView.SetMediaController(mediaController);
             // A half-transparent controller keeps the video visible behind the controls.
-            mediaController.Alpha = 0.5f;
+            mediaController.Alpha = BelrelixEntity.AlphaValues.ALPHA_05;
         }
 
         private void ClickListensers()

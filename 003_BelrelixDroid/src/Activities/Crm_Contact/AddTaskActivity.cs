@@ -107,7 +107,7 @@ namespace Belrelix.Droid.Activities.Crm_Contact
                 {
                     // Request code 0 is the assignee picker started in AssignToClick. ValueData
                     // must parse as an int, or Convert.ToInt32 throws here.
-                    case 0:
+                    case Constants.REQUEST_CODE_0:
                         if (data != null)
                         {
                             var name = data.GetStringExtra("TextData");
@@ -117,7 +117,7 @@ namespace Belrelix.Droid.Activities.Crm_Contact
                         break;
                     // Request code 1 is the alert picker started in AlertMeClick. Unlike case 0
                     // there is no null check on data before reading extras.
-                    case 1:
+                    case Constants.REQUEST_CODE_1:
                         var text = data.GetStringExtra("TextData");
                         tvAlertTime.Text = text;
                         alertTimeValue = Convert.ToInt32(data.GetStringExtra("ValueData"));
@@ -276,13 +276,13 @@ namespace Belrelix.Droid.Activities.Crm_Contact
             switch (rgPriority.FindViewById<RadioButton>(e.CheckedId).Text)
             {
                 case "Low":
-                    priority = 3;
+                    priority = (int)Entities.BelrelixEntity.Priority.Low;
                     break;
                 case "Medium":
-                    priority = 2;
+                    priority = (int)Entities.BelrelixEntity.Priority.Medium;
                     break;
                 case "High":
-                    priority = 1;
+                    priority = (int)Entities.BelrelixEntity.Priority.High;
                     break;
             }
         }
@@ -293,7 +293,7 @@ namespace Belrelix.Droid.Activities.Crm_Contact
             {
                 intent = new Intent(this, typeof(AssignToActivity));
                 intent.PutExtra("AssignToId", assignToId);
-                StartActivityForResult(intent, 0);
+                StartActivityForResult(intent, Constants.REQUEST_CODE_0);
             }
             catch (Exception ex)
             {
@@ -353,7 +353,7 @@ namespace Belrelix.Droid.Activities.Crm_Contact
             {
                 intent = new Intent(this, typeof(AlertMeActivity));
                 intent.PutExtra("alertTimeId", alertTimeValue);
-                StartActivityForResult(intent, 1);
+                StartActivityForResult(intent, Constants.REQUEST_CODE_1);
             }
             catch (Exception ex)
             {
@@ -444,13 +444,13 @@ namespace Belrelix.Droid.Activities.Crm_Contact
                         priority = response.Priority;
                         switch (priority)
                         {
-                            case 1:
+                            case (int)Entities.BelrelixEntity.Priority.High:
                                 rbHigh.Checked = true;
                                 break;
-                            case 2:
+                            case (int)Entities.BelrelixEntity.Priority.Medium:
                                 rbMedium.Checked = true;
                                 break;
-                            case 3:
+                            case (int)Entities.BelrelixEntity.Priority.Low:
                                 rbLow.Checked = true;
                                 break;
                         }

@@ -160,7 +160,7 @@ namespace Belrelix.Droid.Activities.Crm_Contact
             {
                 // Request code 0 is the one used when the file picker is started from the
                 // attachment menu item. Other codes and cancelled picks are ignored.
-                if (resultCode == Result.Ok && requestCode == 0)
+                if (resultCode == Result.Ok && requestCode == Constants.REQUEST_CODE_0)
                 {
                     FileBytes = FileHelper.ConvertImageToByteArray(this, data.Data);
                     contentType = FileHelper.GetContentType(this, data.Data);
@@ -266,7 +266,7 @@ namespace Belrelix.Droid.Activities.Crm_Contact
                     case Resource.Id.contact_attachment:
                         intent = new Intent(Intent.ActionGetContent);
                         intent.SetType("*/*");
-                        StartActivityForResult(intent, 0);
+                        StartActivityForResult(intent, Constants.REQUEST_CODE_0);
                         break;
                 }
             }
@@ -744,17 +744,17 @@ namespace Belrelix.Droid.Activities.Crm_Contact
 
                 // Value "1" shows the connect action. Other values show the status text, with
                 // special messages for "4" and "5".
-                if (response.Value != "1")
+                if (response.Value != CrmContactStatus.Connect)
                 {
                     tvContactStatusMesg.Visibility = ViewStates.Visible;
                     tvContactStatus.SetTextColor(CustomColor.GetColor(this, Resource.Color.yellow));
                     tvContactStatus.Text = response.Text;
-                    if (response.Value == "4")
+                    if (response.Value == CrmContactStatus.PendingApproval)
                     {
                         FontIcons.SetDrawableLeftIcon(this, tvContactStatus, Resource.String.belrelix_warning, Resource.Color.icon_blue, IconSizes.ICON_18);
                         tvContactStatusMesg.Text = GetString(Resource.String.CrmContactStatus_ApprovalSent);
                     }
-                    else if (response.Value == "5")
+                    else if (response.Value == CrmContactStatus.Connected)
                     {
                         FontIcons.SetDrawableLeftIcon(this, tvContactStatus, Resource.String.belrelix_star, Resource.Color.orange, IconSizes.ICON_18);
                         string text1 = GetString(Resource.String.CrmContactStatus_YouCurrently);

@@ -85,7 +85,7 @@ namespace Belrelix.Droid.Activities.Crm_Contact
         {
             base.OnActivityResult(requestCode, resultCode, data);
             // Going back from a filter type screen saved its selection; the ticks are shown again.
-            if (requestCode == 0 && resultCode == Result.Ok && data?.GetBooleanExtra("CloseFilter", false) == true)
+            if (requestCode == Constants.REQUEST_CODE_0 && resultCode == Result.Ok && data?.GetBooleanExtra("CloseFilter", false) == true)
                 LoadFilterCategories();
         }
 
@@ -194,7 +194,7 @@ namespace Belrelix.Droid.Activities.Crm_Contact
         {
             var intent = new Intent(this, typeof(ContactListFilterTypeActivity));
             intent.PutExtra("BucketData", JsonConvert.SerializeObject(filterBuckets[item.Value]));
-            StartActivityForResult(intent, 0);
+            StartActivityForResult(intent, Constants.REQUEST_CODE_0);
         }
     }
 }

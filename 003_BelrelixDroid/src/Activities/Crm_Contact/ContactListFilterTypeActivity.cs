@@ -43,7 +43,7 @@ namespace Belrelix.Droid.Activities.Crm_Contact
         LinearLayout linNoData;
         TextView tvMesg;
 
-        int pageSize = 20;
+        int pageSize = Constants.PAZE_SIZE_20;
         bool HasMorePages;
 
         bool isLastPage = false;

@@ -39,13 +39,13 @@ namespace Belrelix.Droid.Activities.Crm_Contact
         {
             var intent = new Intent(this, typeof(SelectPhoneActivity));
             intent.PutExtra("PhoneList", phoneList);
-            StartActivityForResult(intent, 0);
+            StartActivityForResult(intent, Constants.REQUEST_CODE_0);
         }
 
         protected override void OnActivityResult(int requestCode, [GeneratedEnum] Result resultCode, Intent data)
         {
             base.OnActivityResult(requestCode, resultCode, data);
-            if (requestCode == 0 && resultCode == Result.Ok && data != null)
+            if (requestCode == Constants.REQUEST_CODE_0 && resultCode == Result.Ok && data != null)
                 tvMessageTo.Text = data.GetStringExtra("Phone");
         }
 

@@ -55,7 +55,7 @@ namespace Belrelix.Droid.Activities.Interviews
                 var intent = new Intent(this, typeof(SelectInterviewTypeActivity));
                 intent.PutExtra("InterviewTypeId", Convert.ToInt32(string.IsNullOrEmpty(interviewTypeId) ? "0" : interviewTypeId));
                 intent.PutExtra("AllTypes", true);
-                StartActivityForResult(intent, 0);
+                StartActivityForResult(intent, Constants.REQUEST_CODE_0);
             };
             FindViewById<FloatingActionButton>(Resource.Id.fabApplyFilter).Click += ApplyFilterOnClick;
         }
@@ -81,7 +81,7 @@ namespace Belrelix.Droid.Activities.Interviews
         protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)
         {
             base.OnActivityResult(requestCode, resultCode, data);
-            if (requestCode == 0 && resultCode == Result.Ok && data != null)
+            if (requestCode == Constants.REQUEST_CODE_0 && resultCode == Result.Ok && data != null)
             {
                 interviewTypeId = data.GetStringExtra("ValueData");
                 tvInterviewType.Text = data.GetStringExtra("TextData");

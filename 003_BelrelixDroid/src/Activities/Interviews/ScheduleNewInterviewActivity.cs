@@ -357,7 +357,7 @@ namespace Belrelix.Droid.Activities.Interviews
         {
             var intent = new Intent(this, typeof(SelectInterviewTypeActivity));
             intent.PutExtra("InterviewTypeId", interviewTypeId);
-            StartActivityForResult(intent, 0);
+            StartActivityForResult(intent, Constants.REQUEST_CODE_0);
         }
 
         private void SelectInterviewDateOnClick(object sender, EventArgs e)
@@ -382,7 +382,7 @@ namespace Belrelix.Droid.Activities.Interviews
             // interviewers.
             intent.PutExtra("SelectedInterviewers", "");
             intent.PutExtra("SelectedInterviewersList", JsonConvert.SerializeObject(lstSelectedInterviewers));
-            StartActivityForResult(intent, 1);
+            StartActivityForResult(intent, Constants.REQUEST_CODE_1);
         }
 
         private void VenueSelectedOnItemClick(object sender, AdapterView.ItemClickEventArgs e)
@@ -404,7 +404,7 @@ namespace Belrelix.Droid.Activities.Interviews
         {
             Intent intent = new Intent(this, typeof(SelectActiveJobListActivity));
             intent.PutExtra("primaryJobID", primaryJobID);
-            StartActivityForResult(intent, 2);
+            StartActivityForResult(intent, Constants.REQUEST_CODE_2);
         }
 
         private void VenueOnClick(object sender, EventArgs e)
@@ -421,7 +421,7 @@ namespace Belrelix.Droid.Activities.Interviews
             {
                 switch (requestCode)
                 {
-                    case 0:
+                    case Constants.REQUEST_CODE_0:
                         if (data != null)
                         {
                             interviewTypeName = data.GetStringExtra("TextData");
@@ -445,7 +445,7 @@ namespace Belrelix.Droid.Activities.Interviews
                             }
                         }
                         break;
-                    case 1:
+                    case Constants.REQUEST_CODE_1:
                         if (data != null)
                         {
                             var intervierStr = data.GetStringExtra("SelectedInterviwers");
@@ -475,7 +475,7 @@ namespace Belrelix.Droid.Activities.Interviews
                             }
                         }
                         break;
-                    case 2:
+                    case Constants.REQUEST_CODE_2:
                         if (data != null)
                         {
                             primaryJobName = data.GetStringExtra("selectedJobName");
@@ -493,7 +493,7 @@ namespace Belrelix.Droid.Activities.Interviews
                             }
                         }
                         break;
-                    case 3:
+                    case Constants.REQUEST_CODE_3:
                         if (data != null)
                         {
                             var selectedTime = data.GetStringExtra("selectedTime");
@@ -925,7 +925,7 @@ namespace Belrelix.Droid.Activities.Interviews
                             intent.PutExtra("_suggestedTimesParams", JsonConvert.SerializeObject(suggestedTimesParams));
                             // Request code 3 brings back "selectedTime" and
                             // "selectedStartDateTime", which are handled in OnActivityResult.
-                            StartActivityForResult(intent, 3);
+                            StartActivityForResult(intent, Constants.REQUEST_CODE_3);
                         }
                         else
                         {

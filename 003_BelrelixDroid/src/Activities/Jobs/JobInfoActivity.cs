@@ -309,7 +309,7 @@ namespace Belrelix.Droid.Activities.Jobs
                     // for attachments.
                     JobInfo jobInfoResult = new JobInfo
                     {
-                        viewType = 1,
+                        viewType = Constants.TYPE_HEADER,
                         Name = GetString(Resource.String.jobManagers)
                     };
                     lstJobInfo.Add(jobInfoResult);
@@ -322,7 +322,7 @@ namespace Belrelix.Droid.Activities.Jobs
                             FullName = pos.FullName,
                             HasProfilePic = pos.HasProfilePic,
                             ModifiedDate = pos.ModifiedDate,
-                            itemType = 6
+                            itemType = Constants.TYPE_JOB_MANAGERS
                         };
                         lstJobInfo.Add(jobInfo);
                     }
@@ -338,7 +338,7 @@ namespace Belrelix.Droid.Activities.Jobs
                     {
                         JobInfo jobDetailsInfo = new JobInfo
                         {
-                            viewType = 1,
+                            viewType = Constants.TYPE_HEADER,
                             Name = GetString(Resource.String.tvPositionDetails)
                         };
                         lstJobInfo.Add(jobDetailsInfo);
@@ -350,7 +350,7 @@ namespace Belrelix.Droid.Activities.Jobs
                                 Id = pos.Id.Value,
                                 FieldName = pos.FieldName,
                                 Value = pos.Value,
-                                itemType = 5,
+                                itemType = Constants.TYPE_ATTRIBUTES,
                                 FileAttribute = pos.FileAttribute
                             };
                             lstJobInfo.Add(jobInfo);
@@ -362,7 +362,7 @@ namespace Belrelix.Droid.Activities.Jobs
                 {
                     JobInfo jobReviewCriteriaInfo = new JobInfo
                     {
-                        viewType = 1,
+                        viewType = Constants.TYPE_HEADER,
                         Name = GetString(Resource.String.jobReviewCriteriaHeader)
                     };
                     lstJobInfo.Add(jobReviewCriteriaInfo);
@@ -374,7 +374,7 @@ namespace Belrelix.Droid.Activities.Jobs
                         {
                             Id = pos.Id.Value,
                             Name = pos.Name,
-                            itemType = 10
+                            itemType = Constants.TYPE_REVIEW_CRITERIA
                         };
                         lstJobInfo.Add(jobInfo);
                     }
@@ -483,14 +483,14 @@ namespace Belrelix.Droid.Activities.Jobs
                     // throws into the general catch below, which shows the timeout toast.
                     ct.ThrowIfCancellationRequested();
                     // The second argument, 2, is passed to the service unchanged.
-                    List<FileAttribute> result = await _documentService.GetAttachments(jobId,2);
+                    List<FileAttribute> result = await _documentService.GetAttachments(jobId,(int)ActivityFeedEnum.BelrelixEntityType.Job);
                     ct.ThrowIfCancellationRequested();
                     lstAttachments = result;
                     if (lstAttachments?.Count > 0)
                     {
                         JobInfo jobInfoResult = new JobInfo
                         {
-                            viewType = 1,
+                            viewType = Constants.TYPE_HEADER,
                             Name = this.GetString(Resource.String.jobAttachmentHeader)
                         };
                         // The attachment header and rows go after the manager, position detail and
@@ -506,7 +506,7 @@ namespace Belrelix.Droid.Activities.Jobs
                                 ContentType = pos.ContentType,
                                 ContentTypeSource = pos.ContentTypeSource,
                                 IsResume = pos.IsResume,
-                                itemType = 4
+                                itemType = Constants.TYPE_ATTACHMENTS
                             };
                             lstJobInfo.Add(jobInfo);
                         }

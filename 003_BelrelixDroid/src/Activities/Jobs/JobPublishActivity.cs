@@ -219,7 +219,7 @@ namespace Belrelix.Droid.Activities.Jobs
                             // The bulk buttons act only on rows with layoutType 2, so header rows
                             // are never sent to the service.
                             JobPortalListVM free = new JobPortalListVM();
-                            free.layoutType = 1;
+                            free.layoutType = Constants.TYPE_HEADER;
                             free.Title = "Free job boards";
                             freePortalList.Add(free);
                             freePortalList.AddRange(item.Value);
@@ -227,7 +227,7 @@ namespace Belrelix.Droid.Activities.Jobs
 
                         case "paid":
                             JobPortalListVM paid = new JobPortalListVM();
-                            paid.layoutType = 1;
+                            paid.layoutType = Constants.TYPE_HEADER;
                             paid.Title = "Premium job boards";
                             paidPortalList.Add(paid);
                             paidPortalList.AddRange(item.Value);
@@ -267,7 +267,7 @@ namespace Belrelix.Droid.Activities.Jobs
                     // Bulk publish skips "paid" boards and inactive boards. Only the flags of free
                     // or web boards that are active and already selected are set before the
                     // service call.
-                    List<JobPortalListVM> _jobPortalVMList = _lstSelectedItems.Where(p => p.Type != "paid" && p.layoutType == 2
+                    List<JobPortalListVM> _jobPortalVMList = _lstSelectedItems.Where(p => p.Type != "paid" && p.layoutType == Constants.TYPE_ITEM
                      && p.IsActive == true).ToList();
                     if (_jobPortalVMList?.Count > 0)
                     {
@@ -313,7 +313,7 @@ namespace Belrelix.Droid.Activities.Jobs
                 List<JobPortalListVM> _lstSelectedItems = adapterJobPortal?.GetSelectedItems();
                 // This handler filters the adapter's selected items, treating a null selection as
                 // empty like the publish handler. Only active, non-paid board rows are cleared.
-                List<JobPortalListVM> _jobPortalVMList = _lstSelectedItems?.Where(p => p.Type != "paid" && p.layoutType == 2 && p.IsActive == true).ToList();
+                List<JobPortalListVM> _jobPortalVMList = _lstSelectedItems?.Where(p => p.Type != "paid" && p.layoutType == Constants.TYPE_ITEM && p.IsActive == true).ToList();
                 if (_jobPortalVMList?.Count > 0)
                 {
                     foreach (var _jobPortalVM in _jobPortalVMList)

@@ -69,7 +69,7 @@ namespace Belrelix.Droid.Activities.Jobs
         /// PazeSize is the aggregate bucket size. It grows by 10 after each page that reports more
         /// results, so the next request asks again for the whole list, now larger.
         /// </summary>
-        int PazeSize = 10;
+        int PazeSize = Constants.PAZE_SIZE_10;
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
@@ -339,7 +339,7 @@ namespace Belrelix.Droid.Activities.Jobs
                                     // Matches the step in LoadOrganization. For example, a first
                                     // size of 10 becomes 20, then 30, as long as HasMorePages is
                                     // true.
-                                    PazeSize += 10;
+                                    PazeSize += Constants.PAZE_SIZE_10;
                                 }
                                 else
                                 {
@@ -412,7 +412,7 @@ namespace Belrelix.Droid.Activities.Jobs
                 {
                     adapter.AddLoadingFooter();
                     isLastPage = false;
-                    PazeSize += 10;
+                    PazeSize += Constants.PAZE_SIZE_10;
                 }
                 else
                 {
