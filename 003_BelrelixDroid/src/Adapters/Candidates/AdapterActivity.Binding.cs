@@ -262,11 +262,11 @@ namespace Belrelix.Droid.Adapters.Candidates
                         // The email id and attachments are read here but not used while binding.
                         object objObAttachments = objReport.Target?.Attachments;
 
-                        string strSchedualTime = objReport.Target.SentAt;
+                        string strSentAt = objReport.Target.SentAt;
                         string strScheduledTime = objReport.Target.ScheduledTime;
                         bool booSendLater = objReport.Target.SendLater;
                         //Condtions to display scheduling activity
-                        if (string.IsNullOrWhiteSpace(strSchedualTime) && booSendLater)
+                        if (string.IsNullOrWhiteSpace(strSentAt) && booSendLater)
                         {
                             if (!string.IsNullOrWhiteSpace(strScheduledTime))
                             {
@@ -357,13 +357,13 @@ namespace Belrelix.Droid.Adapters.Candidates
                         // average is shown unrounded in the text next to it.
                         double doubleSCAvgScore = objReport.Target.AverageScore;
                         int intSCiAvgScore = (int)(doubleSCAvgScore / 1);
-                        double dSCsc = doubleSCAvgScore % 1;
+                        double avgScoreFraction = doubleSCAvgScore % 1;
                         double doubleAvgScore;
-                        if (dSCsc != 0 && dSCsc <= 0.5)
+                        if (avgScoreFraction != 0 && avgScoreFraction <= 0.5)
                         {
                             doubleAvgScore = intSCiAvgScore + 0.5;
                         }
-                        else if (dSCsc != 0 && dSCsc > 0.5)
+                        else if (avgScoreFraction != 0 && avgScoreFraction > 0.5)
                         {
                             doubleAvgScore = intSCiAvgScore + 1;
                         }
@@ -760,12 +760,12 @@ namespace Belrelix.Droid.Adapters.Candidates
                         // HTML tags are stripped because SMS text shows in a plain TextView rather
                         // than the web view.
                         vhSMS.tvATContent.Text = TextColorFormatter.RemoveHtmlTagFromString(strMessage);
-                        string strSchedule = objReport.Target.SentAt;
+                        string strSentAtSms = objReport.Target.SentAt;
                         string strSchedualTimeSMS = objReport.Target.ScheduledTime;
                         bool booSendLaterSMS = objReport.Target.SendLater;
                         vhSMS.tvATTitle.SetCompoundDrawables(null, null, null, null);
                         //Condtions to display scheduling activity
-                        if (string.IsNullOrWhiteSpace(strSchedule) && booSendLaterSMS)
+                        if (string.IsNullOrWhiteSpace(strSentAtSms) && booSendLaterSMS)
                         {
                             if (!string.IsNullOrWhiteSpace(strSchedualTimeSMS))
                             {
@@ -821,13 +821,13 @@ namespace Belrelix.Droid.Adapters.Candidates
                         vQS.tvATContent.Text = strQsName;
 
 
-                        string strSchedualTimeQs = objReport.Target.SentAt;
+                        string strSentAtQs = objReport.Target.SentAt;
                         string strScheduledTimeQs = objReport.Target.ScheduledTime;
                         bool booSendLaterQs = objReport.Target.SendLater;
 
                         vQS.tvATTitle.SetCompoundDrawables(null, null, null, null);
                         //Condtions to display scheduling activity
-                        if (string.IsNullOrWhiteSpace(strSchedualTimeQs) && booSendLaterQs)
+                        if (string.IsNullOrWhiteSpace(strSentAtQs) && booSendLaterQs)
                         {
                             if (!string.IsNullOrWhiteSpace(strScheduledTimeQs))
                             {
@@ -878,8 +878,8 @@ namespace Belrelix.Droid.Adapters.Candidates
                             }
                             else if (strVerb.Equals("Updated"))
                             {
-                                DateTime retSchDat = objReport.Target.CandidateConsentDate;
-                                string strCandidateConsentDate = Belrelix.Utility.DateTimeFormater.FormatDateTime(retSchDat);
+                                DateTime dtConsentDate = objReport.Target.CandidateConsentDate;
+                                string strCandidateConsentDate = Belrelix.Utility.DateTimeFormater.FormatDateTime(dtConsentDate);
                                 strText = "Consent Date " + strVerb + " to "
                                 + strCandidateConsentDate + " by ";
                                 if (!string.IsNullOrWhiteSpace(objReport.User))
@@ -938,24 +938,24 @@ namespace Belrelix.Droid.Adapters.Candidates
                             FontIcons.SetIconForImageView(context, vhVQS.ivATIcon, Resource.String.VideoScreeningSent, Resource.Color.Grey_300, IconSizes.ICON_24);
                         }
                         vhVQS.tvATTitle.SetText(Html.FromHtml(strText, FromHtmlOptions.ModeLegacy), TextView.BufferType.Spannable);
-                        string strirName = objReport.Target.QuestionnaireName;
+                        string strQuestionnaireName = objReport.Target.QuestionnaireName;
                         // The content view stays visible even with no questionnaire name, so it
                         // keeps the previous text from a recycled row.
-                        if (!string.IsNullOrWhiteSpace(strirName))
+                        if (!string.IsNullOrWhiteSpace(strQuestionnaireName))
                         {
                             vhVQS.tvATContent.Visibility = ViewStates.Visible;
-                            vhVQS.tvATContent.SetText(Html.FromHtml(TextColorFormatter.TextBlackBold(strirName), FromHtmlOptions.ModeLegacy), TextView.BufferType.Spannable);
+                            vhVQS.tvATContent.SetText(Html.FromHtml(TextColorFormatter.TextBlackBold(strQuestionnaireName), FromHtmlOptions.ModeLegacy), TextView.BufferType.Spannable);
                         }
                         else
                         {
                             vhVQS.tvATContent.Visibility = ViewStates.Visible;
                         }
-                        string strSchedualTimeVQS = objReport.Target.SentAt;
+                        string strSentAtVQs = objReport.Target.SentAt;
                         string strScheduledTimeVQs = objReport.Target.ScheduledTime;
                         bool booSendLaterVQS = objReport.Target.SendLater;
                         vhVQS.wvATContent.Visibility = ViewStates.Gone;
                         //Condtions to display scheduling activity
-                        if (string.IsNullOrWhiteSpace(strSchedualTimeVQS) && booSendLaterVQS)
+                        if (string.IsNullOrWhiteSpace(strSentAtVQs) && booSendLaterVQS)
                         {
                             if (!string.IsNullOrWhiteSpace(strScheduledTimeVQs))
                             {

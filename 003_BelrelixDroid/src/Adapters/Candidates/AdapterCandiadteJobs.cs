@@ -96,8 +96,8 @@ namespace Belrelix.Droid.Adapters.Candidates
         #region Create new views (invoked by the layout manager)
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
-            View earthquakeRowView = LayoutInflater.From(parent.Context).Inflate(Droid.Resource.Layout.partial_candidate_jobs, parent, false);
-            var vh = new ViewHolder(earthquakeRowView);
+            View itemView = LayoutInflater.From(parent.Context).Inflate(Droid.Resource.Layout.partial_candidate_jobs, parent, false);
+            var vh = new ViewHolder(itemView);
             return vh;
         }
         #endregion

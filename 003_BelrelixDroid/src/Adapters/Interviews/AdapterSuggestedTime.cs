@@ -97,10 +97,10 @@ namespace Belrelix.Droid.Adapters.Interviews
             }
         }
 
-        private void CorfirmInterviewSlots(string time, string date)
+        private void CorfirmInterviewSlots(string time, string startDateTime)
         {
             AlertDialog.Builder dialoger = new AlertDialog.Builder(context, Resource.Style.AlertDialogTheme);
-            // The second argument is the start time, even though the parameter is named date. It
+            // The second argument is the start time. It
             // is returned as "selectedStartDateTime", while the displayed text is returned as
             // "selectedTime".
             dialoger.SetMessage("Are you sure you want to set this slot : " + time +" ?");
@@ -109,7 +109,7 @@ namespace Belrelix.Droid.Adapters.Interviews
                 {
                     var resultData = new Intent();
                     resultData.PutExtra("selectedTime", time);
-                    resultData.PutExtra("selectedStartDateTime", date);
+                    resultData.PutExtra("selectedStartDateTime", startDateTime);
                     ((Activity)context).SetResult(Result.Ok, resultData);
                     ((Activity)context).Finish();
                 });

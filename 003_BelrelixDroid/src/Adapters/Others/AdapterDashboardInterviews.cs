@@ -68,12 +68,12 @@ namespace Belrelix.Droid.Adapters.Others
         public override void OnBindViewHolder(Android.Support.V7.Widget.RecyclerView.ViewHolder holder, int position)
         {
             var vh = holder as ViewHolder;
-            var industry = interviewList[position];
+            var interview = interviewList[position];
 
-            vh.tvInterviewName.Text = industry.Name;
-            vh.tvInterviewType.Text = industry.InterviewTypeDisplayName + " Interview";
+            vh.tvInterviewName.Text = interview.Name;
+            vh.tvInterviewType.Text = interview.InterviewTypeDisplayName + " Interview";
 
-            var dt = industry.Date;
+            var dt = interview.Date;
             string date = DateTimeFormater.Time_With_am_pm(dt);
             // Assumes Time_With_am_pm returns the time and the am/pm marker separated by a single
             // space, for example "10:30 AM" gives ["10:30", "AM"]. dateList[1] throws if there is
@@ -87,7 +87,7 @@ namespace Belrelix.Droid.Adapters.Others
             // Reset on every bind so a recycled row never keeps a state set for another item.
             vh.tvArchived.Visibility = ViewStates.Gone;
 
-            var Interviewer = industry.Interviewers;
+            var Interviewer = interview.Interviewers;
 
             // The null-conditional makes a null Interviewers list compare as false. Null and empty
             // lists both fall to the "none" branch.
@@ -229,7 +229,7 @@ namespace Belrelix.Droid.Adapters.Others
 
 
             //Interview Category
-            var category = industry.Category;
+            var category = interview.Category;
             // Only the literal strings "Single" and "Batch" are matched, and the comparison is
             // case-sensitive.
             switch (category)
@@ -243,7 +243,7 @@ namespace Belrelix.Droid.Adapters.Others
 
                         // A Single interview with no candidate hides the whole candidate block.
                         // The count block stays hidden from the lines above.
-                        var InterviewCandidate = industry.InterviewCandidate;
+                        var InterviewCandidate = interview.InterviewCandidate;
 
                         if (InterviewCandidate != null)
                         {
@@ -316,8 +316,8 @@ namespace Belrelix.Droid.Adapters.Others
 
                         // Confirmed and Total are shown as separate numbers in two shaped badges,
                         // for example 3 and 8.
-                        vh.tvConfirmedCount.Text = industry.Confirmed.ToString();
-                        vh.tvOutOfCount.Text = industry.Total.ToString();
+                        vh.tvConfirmedCount.Text = interview.Confirmed.ToString();
+                        vh.tvOutOfCount.Text = interview.Total.ToString();
                         ShapeFormatter.SetBackgroundShapeColor(vh.tvConfirmedCount, (int)CustomColor.GetColor(context, Resource.Color.dark_orange));
                         ShapeFormatter.SetBackgroundShapeColor(vh.tvOutOfCount, (int)CustomColor.GetColor(context, Resource.Color.light_grey));
                         break;

@@ -843,13 +843,13 @@ namespace Belrelix.Droid.Fragments.Candidates
             }
         }
 
-        private async Task Scheduled_ActionSendVideoQs(int emailID,int activityId, Android.Support.V7.App.AlertDialog alertDialog)
+        private async Task Scheduled_ActionSendVideoQs(int videoQsId,int activityId, Android.Support.V7.App.AlertDialog alertDialog)
         {
             if (Connectivity.IsHostReachable())
             {
                 try
                 {
-                    await _candidateService.SendScheduledVideoQs(emailID, activityId);
+                    await _candidateService.SendScheduledVideoQs(videoQsId, activityId);
 
                     if (alertDialog != null && alertDialog.IsShowing)
                         alertDialog.Dismiss();

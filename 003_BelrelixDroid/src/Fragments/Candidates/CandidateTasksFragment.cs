@@ -79,10 +79,10 @@ namespace Belrelix.Droid.Fragments.Candidates
             if (Arguments != null)
             {
                 candidateId = Arguments.GetInt("CandiadteId");
-                string myOjb = Arguments.GetString("candidateDetails");
+                string candidateDetailsJson = Arguments.GetString("candidateDetails");
                 // A missing "candidateDetails" argument deserializes to null, which is later
                 // passed to the delete permission check.
-                candidateDetails = JsonConvert.DeserializeObject<CandidateDetails>(myOjb);
+                candidateDetails = JsonConvert.DeserializeObject<CandidateDetails>(candidateDetailsJson);
 
             }
         }

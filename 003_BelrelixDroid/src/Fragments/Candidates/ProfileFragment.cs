@@ -779,11 +779,11 @@ namespace Belrelix.Droid.Fragments.Candidates
 
                     for (int i = 0; i < lstRequiredAttributes.Count; i++)
                     {
-                        var query = lstRequiredAttributes[i];
+                        var attribute = lstRequiredAttributes[i];
                         var listItems = new Profile
                         {
-                            Id = query.Id,
-                            FieldName = query.FieldName
+                            Id = attribute.Id,
+                            FieldName = attribute.FieldName
                         };
                         if (lstRequiredAttributes[i].FileAttribute != null)
                         {
@@ -791,7 +791,7 @@ namespace Belrelix.Droid.Fragments.Candidates
                         }
                         else
                         {
-                            listItems.Value = query.Value;
+                            listItems.Value = attribute.Value;
                         }
                         listItems.itemType = 5;
                         lstProfile.Add(listItems);
@@ -857,14 +857,14 @@ namespace Belrelix.Droid.Fragments.Candidates
                 lstProfile.Add(p);
                 for (int i = 0; i < questionnareList.Count; i++)
                 {
-                    var _questionnareList = questionnareList[i];
+                    var questionnaire = questionnareList[i];
                     var listItems = new Profile
                     {
-                        Id = _questionnareList.Id,
-                        Name = !string.IsNullOrWhiteSpace(_questionnareList.Title)?_questionnareList.Title: _questionnareList.Name,
-                        Status = _questionnareList.Status,
-                        TimeStamp = _questionnareList.TimeStamp,
-                        QuestionList = _questionnareList.CandidateQuestions,
+                        Id = questionnaire.Id,
+                        Name = !string.IsNullOrWhiteSpace(questionnaire.Title)?questionnaire.Title: questionnaire.Name,
+                        Status = questionnaire.Status,
+                        TimeStamp = questionnaire.TimeStamp,
+                        QuestionList = questionnaire.CandidateQuestions,
                         itemType = 11
                     };
                     lstProfile.Add(listItems);

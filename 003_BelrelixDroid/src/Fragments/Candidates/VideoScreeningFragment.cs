@@ -181,7 +181,7 @@ namespace Belrelix.Droid.Fragments.Candidates
 
                     // Cancellation is checked on both sides of the await so a cancelled load never
                     // reaches LoadVideoScreeningList.
-                    List<Questinnaire> candidateList = await _candidateService.GetVideoQuestionnaireList(_candidateId);
+                    List<Questinnaire> videoScreenings = await _candidateService.GetVideoQuestionnaireList(_candidateId);
 
                     // check if cancelation requested.
                     ct.ThrowIfCancellationRequested();
@@ -189,7 +189,7 @@ namespace Belrelix.Droid.Fragments.Candidates
                     videoQuestionnaireList = new List<Questinnaire>();
                     // The field is replaced before the hand-off so GroupExpand indexes the same
                     // list the adapter shows.
-                    videoQuestionnaireList = candidateList;
+                    videoQuestionnaireList = videoScreenings;
 
                     this.Activity.RunOnUiThread(() =>
                     {

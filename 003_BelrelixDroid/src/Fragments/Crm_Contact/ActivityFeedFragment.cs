@@ -483,11 +483,11 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
                     // the fragment is destroyed.
                     ct.ThrowIfCancellationRequested();
 
-                    var strByteArray = await _crmService.DownloadAttachmentViaUrl(docId);
+                    var fileBytes = await _crmService.DownloadAttachmentViaUrl(docId);
 
                     ct.ThrowIfCancellationRequested();
 
-                    if (strByteArray != null)
+                    if (fileBytes != null)
                     {
                         string extension = AttachmentsHelper.FileExtension(docName);
                         string directory = Context.GetExternalFilesDir(null)?.ToString() + "/download/";
@@ -511,7 +511,7 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
                             Java.IO.FileOutputStream outStream = new Java.IO.FileOutputStream(outputFile);
                             // The stream is not closed if Write throws; the exception then reaches
                             // the catch, which dismisses the dialog.
-                            outStream.Write(strByteArray);
+                            outStream.Write(fileBytes);
                             outStream.Close();
 
                             Activity.RunOnUiThread(() =>

@@ -97,8 +97,8 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
                     // assumes the loading footer counts as an item. With a page size of 10 and 21
                     // items (20 candidates plus the footer), the result is ceil(20/10) = 2, so
                     // page 3 is asked for next.
-                    int totalPages = (int)Math.Ceiling((decimal)(adapter.ItemCount - 1) / Constants.PAZE_SIZE_10);
-                    currentPage = totalPages + 1;
+                    int loadedPages = (int)Math.Ceiling((decimal)(adapter.ItemCount - 1) / Constants.PAZE_SIZE_10);
+                    currentPage = loadedPages + 1;
                     // isLoading was set to true just above, so only the TotalPages check decides
                     // here. When no further page exists, the footer is removed and loading is
                     // cleared so the listener can fire again.

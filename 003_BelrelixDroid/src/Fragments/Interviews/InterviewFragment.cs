@@ -295,8 +295,8 @@ namespace Belrelix.Droid.Fragments.Interviews
         #region Date Function
         private void DialogDatePicker()
         {
-            LayoutInflater view = LayoutInflater.From(Activity);
-            View layoutView = view.Inflate(Resource.Layout.custom_datepicker, null);
+            LayoutInflater inflater = LayoutInflater.From(Activity);
+            View layoutView = inflater.Inflate(Resource.Layout.custom_datepicker, null);
             DatePicker datepicker = layoutView.FindViewById<DatePicker>(Resource.Id.datePicker);
             Android.Support.V7.App.AlertDialog.Builder builder = new Android.Support.V7.App.AlertDialog.Builder(Activity, Resource.Style.MyDialogTheme);
             builder.SetView(layoutView);
