@@ -579,7 +579,7 @@ namespace Belrelix.Droid.Adapters.Candidates
                 switch (viewType)
                 {
                     case 1:
-                        viewDivider = (View)itemView.FindViewById(Resource.Id.viewDivider);
+                        viewDivider = itemView.FindViewById(Resource.Id.viewDivider);
                         tvProfileTitle = (TextView)itemView.FindViewById(Resource.Id.tvProfileTitle);
                         break;
 
@@ -596,7 +596,7 @@ namespace Belrelix.Droid.Adapters.Candidates
 
                         linLangHeader = (LinearLayout)itemView.FindViewById(Resource.Id.linLangHeader);
                         linLangDetails = (LinearLayout)itemView.FindViewById(Resource.Id.linLangDetails);
-                        view_divider = (View)itemView.FindViewById(Resource.Id.view_divider);
+                        view_divider = itemView.FindViewById(Resource.Id.view_divider);
                         tvTLanguage = (TextView)itemView.FindViewById(Resource.Id.tvTLanguage);
                         tvTReading = (TextView)itemView.FindViewById(Resource.Id.tvTReading);
                         tvTWriting = (TextView)itemView.FindViewById(Resource.Id.tvTWriting);

@@ -101,7 +101,7 @@ namespace Belrelix.Droid.Fragments.Candidates
                     // Integer division drops the loading footer, if present. With page size 10
                     // and 10 rows, ItemCount is 10 or 11, 10/10+1 = 11/10+1 = 2, so page 2 is
                     // requested next.
-                    currentPage = adapterInterviews.ItemCount / Convert.ToInt32(Constants.PAZE_SIZE_10) + 1;
+                    currentPage = adapterInterviews.ItemCount / Constants.PAZE_SIZE_10 + 1;
                     Handler handler = new Handler();
                     // The load runs after a short delay instead of straight from the scroll
                     // callback, so the footer can show before rows are added.

@@ -115,7 +115,7 @@ namespace Belrelix.Droid.Fragments.Candidates
                     isLoading = true;
                     // Integer division drops the footer if present, so 20 rows gives 20/10+1 = 3
                     // and 20 rows plus footer gives 21/10+1 = 3.
-                    currentPage = adapterTasks.ItemCount / Convert.ToInt32(Constants.PAZE_SIZE_10) + 1;
+                    currentPage = adapterTasks.ItemCount / Constants.PAZE_SIZE_10 + 1;
                     Handler handler = new Handler();
                     handler.PostDelayed(async () =>
                     {

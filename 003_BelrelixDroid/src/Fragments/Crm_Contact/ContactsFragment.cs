@@ -112,7 +112,7 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
                     // Works out the next page from the rows already shown. Integer division drops
                     // the loading footer, if present. For example, with a page size of 20 and 40
                     // rows, 40 / 20 + 1 = 41 / 20 + 1 = 3.
-                    currentPage = (adapterContacts.ItemCount / Convert.ToInt32(Constants.PAZE_SIZE_20)) + 1;
+                    currentPage = (adapterContacts.ItemCount / Constants.PAZE_SIZE_20) + 1;
                     // Passing ct means the task never starts once the source has been cancelled.
                     // Cancellation raised inside the task is logged and not rethrown.
                     Task.Run(async () =>

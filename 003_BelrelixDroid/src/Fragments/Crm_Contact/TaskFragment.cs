@@ -103,7 +103,7 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
                     // Infers the page to request from how many rows the adapter already holds.
                     // Integer division drops the loading footer, if present. With a page size of
                     // 10 and 10 tasks, ItemCount is 10 or 11, so 10 / 10 + 1 = 2.
-                    currentPage = (adapter.ItemCount / Convert.ToInt32(Constants.PAZE_SIZE_10)) + 1;
+                    currentPage = (adapter.ItemCount / Constants.PAZE_SIZE_10) + 1;
                     Handler handler = new Handler();
                     // The fetch runs after HANDLER_DELAY on the UI thread, so the footer added by
                     // the previous load stays visible before the next page arrives.

@@ -255,7 +255,7 @@ namespace Belrelix.Droid.Fragments.Interviews
         private void DialogStatusChange_Delete(InterviewCandidateList item, int position)
         {
             var mbuilder = new Android.App.AlertDialog.Builder(Activity, Resource.Style.AppCompatAlertDialogStyle);
-            Android.Views.LayoutInflater inflater = ((Activity)Activity).LayoutInflater;
+            Android.Views.LayoutInflater inflater = Activity.LayoutInflater;
             View mview = inflater.Inflate(Resource.Layout.dialog_interview_change, null);
             mbuilder.SetView(mview);
             var alertDialog = mbuilder.Create();

@@ -160,8 +160,8 @@ namespace Belrelix.Droid.Fragments.Interviews
         {
             relMyInterviews = (RelativeLayout)view.FindViewById(Resource.Id.relMyInterviews);
             relAllInterviews = (RelativeLayout)view.FindViewById(Resource.Id.relAllInterviews);
-            vMy = (View)view.FindViewById(Resource.Id.viewMy);
-            vAll = (View)view.FindViewById(Resource.Id.viewAll);
+            vMy = view.FindViewById(Resource.Id.viewMy);
+            vAll = view.FindViewById(Resource.Id.viewAll);
             linDate = (LinearLayout)view.FindViewById(Resource.Id.linDate);
             ivPrevious = (ImageView)view.FindViewById(Resource.Id.ivPrevious);
             ivNext = (ImageView)view.FindViewById(Resource.Id.ivNext);

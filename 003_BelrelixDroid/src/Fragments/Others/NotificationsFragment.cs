@@ -174,7 +174,7 @@ namespace Belrelix.Droid.Fragments.Others
                     lstNotifications = res.Data;
                     TOTAL_ITEMS = res.Total;
                     onScrollListener.getTotalPageCount = Convert.ToInt32(TOTAL_ITEMS);
-                    ((Activity)Activity).RunOnUiThread(() =>
+                    Activity.RunOnUiThread(() =>
                     {
                         LoadNotificationsList(lstNotifications);
                         // A footer is added only while fewer rows are shown than the server total,
@@ -197,7 +197,7 @@ namespace Belrelix.Droid.Fragments.Others
                 }
                 catch (System.Exception ex)
                 {
-                    ((Activity)Activity).RunOnUiThread(() =>
+                    Activity.RunOnUiThread(() =>
                     {
                         MyToast.ToastShort(Activity, Constants.TIMEOUT_ERROR);
                         onScrollListener.isLastPage = isLastPage;
@@ -209,7 +209,7 @@ namespace Belrelix.Droid.Fragments.Others
             }
             else
             {
-                ((Activity)Activity).RunOnUiThread(() =>
+                Activity.RunOnUiThread(() =>
                 {
                     MyToast.ToastShort(Activity, Constants.CONNECTION_MESG);
                 });
@@ -236,7 +236,7 @@ namespace Belrelix.Droid.Fragments.Others
                         lstNotifications = res.Data;
                         TOTAL_ITEMS = res.Total;
                         onScrollListener.getTotalPageCount = Convert.ToInt32(TOTAL_ITEMS);
-                        ((Activity)Activity).RunOnUiThread(() =>
+                        Activity.RunOnUiThread(() =>
                         {
                             adapterNotifications.removeLoadingFooter();
                             isLoading = false;
@@ -264,7 +264,7 @@ namespace Belrelix.Droid.Fragments.Others
                 }
                 catch (System.Exception ex)
                 {
-                    ((Activity)Activity).RunOnUiThread(() =>
+                    Activity.RunOnUiThread(() =>
                     {
                         MyToast.ToastShort(Activity, Constants.TIMEOUT_ERROR);
                         onScrollListener.isLastPage = isLastPage;
@@ -276,7 +276,7 @@ namespace Belrelix.Droid.Fragments.Others
             }
             else
             {
-                ((Activity)Activity).RunOnUiThread(() =>
+                Activity.RunOnUiThread(() =>
                 {
                     // With no connection the footer is still removed and isLoading cleared, so a
                     // later scroll can try again.
