@@ -381,27 +381,27 @@ namespace Belrelix.Droid.Adapters.Candidates
                         // as they were.
                         switch (intSCDecision)
                         {
-                            case 0:
+                            case (int)ReviewsEnum.ReviewDecisions.NotSure:
                                 vhReview.ivIcon1.Visibility = ViewStates.Gone;
                                 vhReview.ivIcon2.Visibility = ViewStates.Gone;
                                 break;
-                            case 1:
+                            case (int)ReviewsEnum.ReviewDecisions.DefinitelyYes:
                                 vhReview.ivIcon1.Visibility = ViewStates.Visible;
                                 vhReview.ivIcon2.Visibility = ViewStates.Visible;
                                 FontIcons.SetIconForImageView(context, vhReview.ivIcon1, Resource.String.ThumbUp, Resource.Color.ToastyOrange, IconSizes.ICON_16);
                                 FontIcons.SetIconForImageView(context, vhReview.ivIcon2, Resource.String.ThumbUp, Resource.Color.ToastyOrange, IconSizes.ICON_16);
                                 break;
-                            case 2:
+                            case (int)ReviewsEnum.ReviewDecisions.Yes:
                                 vhReview.ivIcon1.Visibility = ViewStates.Visible;
                                 vhReview.ivIcon2.Visibility = ViewStates.Gone;
                                 FontIcons.SetIconForImageView(context, vhReview.ivIcon1, Resource.String.ThumbUp, Resource.Color.ToastyOrange, IconSizes.ICON_16);
                                 break;
-                            case 3:
+                            case (int)ReviewsEnum.ReviewDecisions.No:
                                 vhReview.ivIcon1.Visibility = ViewStates.Visible;
                                 vhReview.ivIcon2.Visibility = ViewStates.Gone;
                                 FontIcons.SetIconForImageView(context, vhReview.ivIcon1, Resource.String.ThumbDown, Resource.Color.Grey_800, IconSizes.ICON_16);
                                 break;
-                            case 4:
+                            case (int)ReviewsEnum.ReviewDecisions.DefinitelyNo:
                                 vhReview.ivIcon1.Visibility = ViewStates.Visible;
                                 vhReview.ivIcon2.Visibility = ViewStates.Visible;
                                 FontIcons.SetIconForImageView(context, vhReview.ivIcon1, Resource.String.ThumbDown, Resource.Color.Grey_800, IconSizes.ICON_16);

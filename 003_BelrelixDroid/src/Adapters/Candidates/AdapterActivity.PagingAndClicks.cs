@@ -213,16 +213,16 @@ namespace Belrelix.Droid.Adapters.Candidates
                 tvActStatus = itemView.FindViewById<TextView>(Resource.Id.tvActStatus);
                 int icon = actType switch
                 {
-                    1 => Resource.String.icon_interview,
-                    2 => Resource.String.belrelix_commented,
-                    3 => Resource.String.stage,
-                    6 => Resource.String.belrelix_ic_task,
-                    7 => Resource.String.iconic_check_bold,
-                    8 => Resource.String.material_icon_people_interview,
-                    9 => Resource.String.iconic_share,
-                    10 => Resource.String.belrelix_positions,
-                    15 => Resource.String.fa_feed,
-                    17 => Resource.String.fa_gdprShield,
+                    Constants.ACTIVITY_VIEW_INTERVIEW => Resource.String.icon_interview,
+                    Constants.ACTIVITY_VIEW_NOTE => Resource.String.belrelix_commented,
+                    Constants.ACTIVITY_VIEW_STATUS => Resource.String.stage,
+                    Constants.ACTIVITY_VIEW_TODO => Resource.String.belrelix_ic_task,
+                    Constants.ACTIVITY_VIEW_REGISTERED => Resource.String.iconic_check_bold,
+                    Constants.ACTIVITY_VIEW_INTERVIEWREPLY => Resource.String.material_icon_people_interview,
+                    Constants.ACTIVITY_VIEW_SHARE => Resource.String.iconic_share,
+                    Constants.ACTIVITY_VIEW_JOB => Resource.String.belrelix_positions,
+                    Constants.ACTIVITY_VIEW_CAMPAIGN => Resource.String.fa_feed,
+                    Constants.ACTIVITY_VIEW_GDPR_ERASED => Resource.String.fa_gdprShield,
                     _ => Resource.String.icon_info
                 };
                 FontIcons.SetIconForImageView(ItemView.Context, ivATIcon, icon, Resource.Color.blue, IconSizes.ICON_24);

@@ -68,7 +68,7 @@ namespace Belrelix.Droid.Adapters.Candidates
             {
                 // Cases 1, 2 and 3 build the same holder. The code is passed to it so the holder
                 // can vary the shared row by type.
-                case 1:
+                case Constants.ACTIVITY_VIEW_INTERVIEW:
                     {
                         // The parent's context is used here, so the row inherits the list's theme
                         // rather than that of the stored context. Inflating with attachToRoot
@@ -78,14 +78,14 @@ namespace Belrelix.Droid.Adapters.Candidates
                         var vh = new ViewHolderActivityType(itemView, viewType);
                         return vh;
                     }
-                case 2:
+                case Constants.ACTIVITY_VIEW_NOTE:
                     {
                         var itemView = LayoutInflater.From(parent.Context).
                        Inflate(Resource.Layout.RowActivity, parent, false);
                         var vh = new ViewHolderActivityType(itemView, viewType);
                         return vh;
                     }
-                case 3:
+                case Constants.ACTIVITY_VIEW_STATUS:
                     {
                         var itemView = LayoutInflater.From(parent.Context).
                       Inflate(Resource.Layout.RowActivity, parent, false);
@@ -94,7 +94,7 @@ namespace Belrelix.Droid.Adapters.Candidates
                     }
                 // Mail entries are the only ones inflated from RowActivityMail. The holder takes
                 // no type code, so this layout serves type 4 alone.
-                case 4:
+                case Constants.ACTIVITY_VIEW_EMAIL:
                     {
                         var itemView = LayoutInflater.From(parent.Context).
                       Inflate(Resource.Layout.RowActivityMail, parent, false);
@@ -103,21 +103,21 @@ namespace Belrelix.Droid.Adapters.Candidates
                     }
                 // Review entries use the feedback layout. As with mail, the holder takes no type
                 // code.
-                case 5:
+                case Constants.ACTIVITY_VIEW_REVIEW:
                     {
                         var itemView = LayoutInflater.From(parent.Context).
                       Inflate(Resource.Layout.RowActivityFeedback, parent, false);
                         var vh = new ViewHolderActivityTypeReview(itemView);
                         return vh;
                     }
-                case 6:
+                case Constants.ACTIVITY_VIEW_TODO:
                     {
                         var itemView = LayoutInflater.From(parent.Context).
                      Inflate(Resource.Layout.RowActivity, parent, false);
                         var vh = new ViewHolderActivityType(itemView, viewType);
                         return vh;
                     }
-                case 7:
+                case Constants.ACTIVITY_VIEW_REGISTERED:
                     {
                         var itemView = LayoutInflater.From(parent.Context).
                      Inflate(Resource.Layout.RowActivity, parent, false);
@@ -126,28 +126,28 @@ namespace Belrelix.Droid.Adapters.Candidates
                     }
                 // Types 6 to 10 have no special handling. Mapping one to a dedicated holder means
                 // adding its own case here.
-                case 8:
+                case Constants.ACTIVITY_VIEW_INTERVIEWREPLY:
                     {
                         var itemView = LayoutInflater.From(parent.Context).
                      Inflate(Resource.Layout.RowActivity, parent, false);
                         var vh = new ViewHolderActivityType(itemView, viewType);
                         return vh;
                     }
-                case 9:
+                case Constants.ACTIVITY_VIEW_SHARE:
                     {
                         var itemView = LayoutInflater.From(parent.Context).
                      Inflate(Resource.Layout.RowActivity, parent, false);
                         var vh = new ViewHolderActivityType(itemView, viewType);
                         return vh;
                     }
-                case 10:
+                case Constants.ACTIVITY_VIEW_JOB:
                     {
                         var itemView = LayoutInflater.From(parent.Context).
                      Inflate(Resource.Layout.RowActivity, parent, false);
                         var vh = new ViewHolderActivityType(itemView, viewType);
                         return vh;
                     }
-                case 11:
+                case Constants.ACTIVITY_VIEW_SMS:
                     {
                         // Text messages share the generic row but get an SMS-specific holder. The
                         // type code is still passed on.
@@ -156,28 +156,28 @@ namespace Belrelix.Droid.Adapters.Candidates
                         var vh = new ViewHolderActivityTypeSMS(itemView,viewType);
                         return vh;
                     }
-                case 12:
+                case Constants.ACTIVITY_VIEW_EEOC:
                     {
                         var itemView = LayoutInflater.From(parent.Context).
                       Inflate(Resource.Layout.RowActivity, parent, false);
                         var vh = new ViewHolderActivityType(itemView, viewType);
                         return vh;
                     }
-                case 13:
+                case Constants.ACTIVITY_VIEW_SOURCED:
                     {
                         var itemView = LayoutInflater.From(parent.Context).
                       Inflate(Resource.Layout.RowActivity, parent, false);
                         var vh = new ViewHolderActivityType(itemView, viewType);
                         return vh;
                     }
-                case 14:
+                case Constants.ACTIVITY_VIEW_REFERENCE:
                     {
                         var itemView = LayoutInflater.From(parent.Context).
                       Inflate(Resource.Layout.RowActivity, parent, false);
                         var vh = new ViewHolderActivityType(itemView, viewType);
                         return vh;
                     }
-                case 15:
+                case Constants.ACTIVITY_VIEW_CAMPAIGN:
                     {
                         var itemView = LayoutInflater.From(parent.Context).
                     Inflate(Resource.Layout.RowActivity, parent, false);
@@ -185,14 +185,14 @@ namespace Belrelix.Droid.Adapters.Candidates
                         return vh;
                     }
                 // Question answers use their own holder on the generic row.
-                case 16:
+                case Constants.ACTIVITY_VIEW_QUESTIONNAIRE:
                     {
                         var itemView = LayoutInflater.From(parent.Context).
                     Inflate(Resource.Layout.RowActivity, parent, false);
                         var vh = new ViewHolderActivityTypeQs(itemView, viewType);
                         return vh;
                     }
-                case 17:
+                case Constants.ACTIVITY_VIEW_GDPR_ERASED:
                     {
                         var itemView = LayoutInflater.From(parent.Context).
                     Inflate(Resource.Layout.RowActivity, parent, false);
@@ -201,21 +201,21 @@ namespace Belrelix.Droid.Adapters.Candidates
                     }
                 // Video question answers likewise use a separate holder on the generic row. Note
                 // that no case exists for 19 or 20, so those codes fall to the empty-list row.
-                case 18:
+                case Constants.ACTIVITY_VIEW_VIDEO_QUESTIONNAIRE:
                     {
                         var itemView = LayoutInflater.From(parent.Context).
                     Inflate(Resource.Layout.RowActivity, parent, false);
                         var vh = new ViewHolderActivityTypeVideoQs(itemView, viewType);
                         return vh;
                     }
-                case 21:
+                case Constants.ACTIVITY_VIEW_SNOOZED:
                     {
                         var itemView = LayoutInflater.From(parent.Context).
                       Inflate(Resource.Layout.RowActivity, parent, false);
                         var vh = new ViewHolderActivityType(itemView, viewType);
                         return vh;
                     }
-                case 22:
+                case Constants.ACTIVITY_VIEW_OWNER:
                     {
                         var itemView = LayoutInflater.From(parent.Context).
                      Inflate(Resource.Layout.RowActivity, parent, false);
@@ -224,7 +224,7 @@ namespace Belrelix.Droid.Adapters.Candidates
                     }
                 // 100 sits outside the range of activity codes. This keeps the loading row from
                 // clashing with a real entry type.
-                case 100:
+                case Constants.ACTIVITY_VIEW_TYPE_LOADING:
                     {
                         var itemView = LayoutInflater.From(parent.Context).
                         Inflate(Resource.Layout.row_loading, parent, false);

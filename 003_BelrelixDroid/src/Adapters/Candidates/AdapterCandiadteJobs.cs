@@ -153,11 +153,11 @@ namespace Belrelix.Droid.Adapters.Candidates
             {
                 vh.tvLabel.Visibility = ViewStates.Gone;
 
-                vh.tvCandidateJob.Alpha = 0.3f;
-                vh.tvPipelineStages.Alpha = 0.3f;
+                vh.tvCandidateJob.Alpha = BelrelixEntity.AlphaValues.ALPHA_03;
+                vh.tvPipelineStages.Alpha = BelrelixEntity.AlphaValues.ALPHA_03;
 
-                vh.ivClose.Alpha = 0.3f;
-                vh.ivNext.Alpha = 0.3f;
+                vh.ivClose.Alpha = BelrelixEntity.AlphaValues.ALPHA_03;
+                vh.ivNext.Alpha = BelrelixEntity.AlphaValues.ALPHA_03;
 
                 vh.ivClose.Clickable = false;
                 vh.ivNext.Clickable = false;
@@ -181,11 +181,11 @@ namespace Belrelix.Droid.Adapters.Candidates
             {
                 vh.tvLabel.Visibility = ViewStates.Visible;
 
-                vh.tvCandidateJob.Alpha = 0.3f;
-                vh.tvPipelineStages.Alpha = 0.3f;
+                vh.tvCandidateJob.Alpha = BelrelixEntity.AlphaValues.ALPHA_03;
+                vh.tvPipelineStages.Alpha = BelrelixEntity.AlphaValues.ALPHA_03;
 
-                vh.ivClose.Alpha = 0.3f;
-                vh.ivNext.Alpha = 0.3f;
+                vh.ivClose.Alpha = BelrelixEntity.AlphaValues.ALPHA_03;
+                vh.ivNext.Alpha = BelrelixEntity.AlphaValues.ALPHA_03;
 
                 vh.ivClose.Clickable = false;
                 vh.ivNext.Clickable = false;
@@ -209,11 +209,11 @@ namespace Belrelix.Droid.Adapters.Candidates
                 // the 20 px top padding.
                 vh.linCandidateJobs.SetPadding(0, 20, 0, 0);
                 vh.tvLabel.Visibility = ViewStates.Gone;
-                vh.tvCandidateJob.Alpha = 1f;
-                vh.tvPipelineStages.Alpha = 1f;
+                vh.tvCandidateJob.Alpha = BelrelixEntity.AlphaValues.ALPHA_1;
+                vh.tvPipelineStages.Alpha = BelrelixEntity.AlphaValues.ALPHA_1;
 
-                vh.ivClose.Alpha = 1f;
-                vh.ivNext.Alpha = 1f;
+                vh.ivClose.Alpha = BelrelixEntity.AlphaValues.ALPHA_1;
+                vh.ivNext.Alpha = BelrelixEntity.AlphaValues.ALPHA_1;
 
                 vh.ivClose.Clickable = true;
                 vh.ivNext.Clickable = true;

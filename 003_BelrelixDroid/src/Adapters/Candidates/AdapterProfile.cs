@@ -32,10 +32,10 @@ namespace Belrelix.Droid.Adapters.Candidates
         private void OnProfileItemClick(ViewHolder vh)
         {
             var item = lstProfile[vh.LayoutPosition];
-            if (item.itemType == 12 && item.Status != null && item.Status.Equals("Completed", StringComparison.CurrentCultureIgnoreCase))
-                listener.OnItemClick(vh.linProfileItem, item, vh.LayoutPosition, 4);
-            else if (item.itemType == 11)
-                listener.OnItemClick(vh.linProfileItem, item, vh.LayoutPosition, 5);
+            if (item.itemType == Constants.TYPE_VIDEO_QS && item.Status != null && item.Status.Equals("Completed", StringComparison.CurrentCultureIgnoreCase))
+                listener.OnItemClick(vh.linProfileItem, item, vh.LayoutPosition, (int)BelrelixEntity.ClickType.clickVideoQs);
+            else if (item.itemType == Constants.TYPE_QS)
+                listener.OnItemClick(vh.linProfileItem, item, vh.LayoutPosition, (int)BelrelixEntity.ClickType.clickQs);
         }
         /// <summary>
         /// The list is kept by reference, not copied. Changes the caller makes to it show up only
@@ -54,20 +54,20 @@ namespace Belrelix.Droid.Adapters.Candidates
             // fields the ViewHolder looks up.
             switch(viewType)
             {
-                 case 1:
+                 case Constants.TYPE_HEADER:
                 
                     itemView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.profile_header_layout, parent, false);
                     viewHolder = new ViewHolder(itemView, viewType);
                     return viewHolder;
-                case 2:
+                case Constants.TYPE_ITEM:
                     itemView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.profile_header_layout_item, parent, false);
                     viewHolder = new ViewHolder(itemView, viewType);
                     return viewHolder;
-                case 3:
+                case Constants.TYPE_ITEM_LANG:
                     itemView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.adapter_candidate_profile_details, parent, false);
                     viewHolder = new ViewHolder(itemView, viewType);
                     return viewHolder;
-                case 4:
+                case Constants.TYPE_ITEM_SUMMARY:
                     itemView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.shortlisted_candidates_details_summary, parent, false);
                     viewHolder = new ViewHolder(itemView, viewType);
                     return viewHolder;
@@ -89,7 +89,7 @@ namespace Belrelix.Droid.Adapters.Candidates
                 switch (profile.viewType)
                 {
                     
-                    case 1:/*Profile header*/
+                    case Constants.TYPE_HEADER:/*Profile header*/
                         
                         if(!string.IsNullOrWhiteSpace(profile.Name))
                         {
@@ -101,7 +101,7 @@ namespace Belrelix.Droid.Adapters.Candidates
                             vh.tvProfileTitle.Visibility = ViewStates.Gone;
                         break;
 
-                    case 2:/*Profile item*/
+                    case Constants.TYPE_ITEM:/*Profile item*/
                         // itemType chooses how a generic profile row is filled. 1 is education, 2
                         // is experience, 3 is a reference, 4 is a résumé, 5 is a custom field, 11
                         // is a video answer and 12 is a questionnaire. Any other value leaves the
@@ -109,7 +109,7 @@ namespace Belrelix.Droid.Adapters.Candidates
                         switch (profile.itemType) 
                         {
 
-                            case 1:
+                            case Constants.TYPE_EDU:
                                 vh.tvVideoQsStatusAndTime.Visibility = ViewStates.Gone;
                                 FontIcons.SetIconForImageView(context, vh.ivIcon, Resource.String.EducationIcon, Resource.Color.general, BelrelixEntity.IconSizes.ICON_24);
                                 vh.tvNameHeader.Text = profile.Name;
@@ -160,7 +160,7 @@ namespace Belrelix.Droid.Adapters.Candidates
                                 }
                                 break;
 
-                            case 2:
+                            case Constants.TYPE_WK_EXP:
                                 vh.tvVideoQsStatusAndTime.Visibility = ViewStates.Gone;
                                 FontIcons.SetIconForImageView(context, vh.ivIcon, Resource.String.ExperienceIcon, Resource.Color.general, BelrelixEntity.IconSizes.ICON_24);
                                 FontIcons.SetNoDrawableIcon(context, vh.tvNameHeader);
@@ -217,7 +217,7 @@ namespace Belrelix.Droid.Adapters.Candidates
                                 }
                                 break;
 
-                            case 3:
+                            case Constants.TYPE_REF:
                                 vh.tvVideoQsStatusAndTime.Visibility = ViewStates.Gone;
                                 FontIcons.SetIconForImageView(context, vh.ivIcon, Resource.String.ReferenceIcon, Resource.Color.general, BelrelixEntity.IconSizes.ICON_24);
                                 FontIcons.SetNoDrawableIcon(context, vh.tvNameHeader);
@@ -263,7 +263,7 @@ namespace Belrelix.Droid.Adapters.Candidates
                                 }
                                 break;
 
-                            case 4:
+                            case Constants.TYPE_ATTACHMENTS:
 
                                 vh.tvVideoQsStatusAndTime.Visibility = ViewStates.Gone;
                                 vh.tvNameHeader.Text = profile.Name;
@@ -272,7 +272,7 @@ namespace Belrelix.Droid.Adapters.Candidates
                                     vh.tvName.Visibility = ViewStates.Visible;
                                     // -2 is WRAP_CONTENT, so the "Primary" badge is only as wide
                                     // as its text. It is not stretched across the row.
-                                    vh.tvName.LayoutParameters.Width = -2;
+                                    vh.tvName.LayoutParameters.Width = ViewGroup.LayoutParams.WrapContent;
                                     vh.tvName.Text = context.GetString(Resource.String.Primary);
                                     vh.tvName.SetTextColor(CustomColor.GetColor(context, Resource.Color.white));
                                     ShapeFormatter.SetTextViewBackground(vh.tvName, (int)CustomColor.GetColor(context, Resource.Color.atlassian_blue));
@@ -304,13 +304,13 @@ namespace Belrelix.Droid.Adapters.Candidates
                                         // was tapped. This assumes SetItemClickListner has already
                                         // been called, because listener is used without a null
                                         // check.
-                                        if (lstProfile[vh.LayoutPosition].itemType == 4)
-                                            listener.OnItemClick(vh.tvNameHeader, lstProfile[vh.LayoutPosition], vh.LayoutPosition, 0);
+                                        if (lstProfile[vh.LayoutPosition].itemType == Constants.TYPE_ATTACHMENTS)
+                                            listener.OnItemClick(vh.tvNameHeader, lstProfile[vh.LayoutPosition], vh.LayoutPosition, (int)BelrelixEntity.ClickType.click);
                                     };
                                 }
                                 break;
 
-                            case 5:
+                            case Constants.TYPE_ATTRIBUTES:
                                 vh.tvVideoQsStatusAndTime.Visibility = ViewStates.Gone;
                                 vh.tvNameHeader.Text = profile.FieldName;
                                 vh.tvNameHeader.SetTextColor(CustomColor.GetColor(context, Resource.Color.dark_gray));
@@ -345,7 +345,7 @@ namespace Belrelix.Droid.Adapters.Candidates
                                         {
                                             // Click type 2 means the file attached to a field was
                                             // tapped.
-                                            listener.OnItemClick(vh.tvName, lstProfile[vh.LayoutPosition], vh.LayoutPosition, 2);
+                                            listener.OnItemClick(vh.tvName, lstProfile[vh.LayoutPosition], vh.LayoutPosition, (int)BelrelixEntity.ClickType.clickCustomAttr);
                                         };
                                     }
                                 }
@@ -355,7 +355,7 @@ namespace Belrelix.Droid.Adapters.Candidates
                                 }
                                 
                                 break;
-                            case 12:
+                            case Constants.TYPE_VIDEO_QS:
                                 string status =profile.Status;
 
                                 if (!string.IsNullOrWhiteSpace(status))
@@ -411,7 +411,7 @@ namespace Belrelix.Droid.Adapters.Candidates
                                 }
                                 break;
 
-                            case 11:
+                            case Constants.TYPE_QS:
                                 string videoQuestionResponseStatus = profile.Status;
 
                                 // "Sent" gets the sent icon. Every other status, including empty,
@@ -450,7 +450,7 @@ namespace Belrelix.Droid.Adapters.Candidates
 
                         break;
 
-                    case 3:/*for language items*/
+                    case Constants.TYPE_ITEM_LANG:/*for language items*/
                         // The same layout serves both the language table header and the language
                         // rows. The item type picks which half is visible, and the divider is
                         // shown only with the header.
@@ -476,7 +476,7 @@ namespace Belrelix.Droid.Adapters.Candidates
                         }
                         break;
                    
-                    case 4:/* for  Summary*/
+                    case Constants.TYPE_ITEM_SUMMARY:/* for  Summary*/
                         vh.tvDescription.Text = profile.Summary;
                         vh.tvViewMoreLess.Text = Constants.VIEW_MORE;
                         
@@ -487,7 +487,7 @@ namespace Belrelix.Droid.Adapters.Candidates
                             // straight after the text is set. The result is also stored in the
                             // public LineCount field, which is shared by every summary row.
                             LineCount = vh.tvDescription.LineCount;
-                            if(LineCount < 3)
+                            if(LineCount < Constants.MIN_LINES)
                             {
                                 vh.tvViewMoreLess.Visibility = ViewStates.Gone;
                             }
@@ -550,14 +550,14 @@ namespace Belrelix.Droid.Adapters.Candidates
                 // 1 to 4 become -1, which OnCreateViewHolder does not handle.
                 switch (lstProfile[position].viewType)
                 {
-                    case 1:
-                        return 1;
-                    case 2:
-                        return 2;
-                    case 3:
-                        return 3;
-                    case 4:
-                        return 4;
+                    case Constants.TYPE_HEADER:
+                        return Constants.TYPE_HEADER;
+                    case Constants.TYPE_ITEM:
+                        return Constants.TYPE_ITEM;
+                    case Constants.TYPE_ITEM_LANG:
+                        return Constants.TYPE_ITEM_LANG;
+                    case Constants.TYPE_ITEM_SUMMARY:
+                        return Constants.TYPE_ITEM_SUMMARY;
                    
                     default:
                         return -1;
@@ -578,12 +578,12 @@ namespace Belrelix.Droid.Adapters.Candidates
             {
                 switch (viewType)
                 {
-                    case 1:
+                    case Constants.TYPE_HEADER:
                         viewDivider = itemView.FindViewById(Resource.Id.viewDivider);
                         tvProfileTitle = (TextView)itemView.FindViewById(Resource.Id.tvProfileTitle);
                         break;
 
-                    case 2:
+                    case Constants.TYPE_ITEM:
                         ivIcon = (ImageView)itemView.FindViewById(Resource.Id.ivIcon);
                         tvNameHeader = (TextView)itemView.FindViewById(Resource.Id.tvNameHeader);
                         tvName = (TextView)itemView.FindViewById(Resource.Id.tvName);
@@ -592,7 +592,7 @@ namespace Belrelix.Droid.Adapters.Candidates
                         linProfileItem = (LinearLayout)itemView.FindViewById(Resource.Id.linProfileItem);
                         break;
 
-                    case 3:
+                    case Constants.TYPE_ITEM_LANG:
 
                         linLangHeader = (LinearLayout)itemView.FindViewById(Resource.Id.linLangHeader);
                         linLangDetails = (LinearLayout)itemView.FindViewById(Resource.Id.linLangDetails);
@@ -607,7 +607,7 @@ namespace Belrelix.Droid.Adapters.Candidates
                         tvSpeaking = (TextView)itemView.FindViewById(Resource.Id.tvSpeaking);
                         break;
 
-                    case 4:
+                    case Constants.TYPE_ITEM_SUMMARY:
                         tvDescription = (TextView)itemView.FindViewById(Resource.Id.tvDescription);
                         tvViewMoreLess = (TextView)itemView.FindViewById(Resource.Id.tvViewMoreLess);
                             break;

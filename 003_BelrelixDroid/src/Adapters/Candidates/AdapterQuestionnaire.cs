@@ -44,7 +44,7 @@ namespace Belrelix.Droid.Adapters.Candidates
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
             var inflater = LayoutInflater.From(parent.Context);
-            if (viewType == 1)
+            if (viewType == Constants.TYPE_HEADER)
                 return new ViewHolderHeader(inflater.Inflate(Resource.Layout.row_questionnaire_group, parent, false));
             var vh = new ViewHolder(inflater.Inflate(Resource.Layout.row_question_answer, parent, false));
             vh.tvAnswer.Click += (s, e) =>

@@ -40,12 +40,12 @@ namespace Belrelix.Droid.Adapters.Candidates
         {
             switch (viewType)
             {
-                case 1:
+                case Constants.TYPE_HEADER:
                     View itemView_1 = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.Adapter_Candidate_ProfileTitle, parent, false);
                     ViewHolder vh_1 = new ViewHolder(itemView_1, viewType);
                     return vh_1;
 
-                case 2:
+                case Constants.TYPE_ITEM:
                     View itemView_2 = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.Adapter_Share, parent, false);
                     ViewHolder vh_2 = new ViewHolder(itemView_2, viewType);
                     return vh_2;
@@ -67,11 +67,11 @@ namespace Belrelix.Droid.Adapters.Candidates
             {
                 switch (currentAttachment.viewType)
                 {
-                    case 1:
+                    case Constants.TYPE_HEADER:
                         vh.tvProfileTitle.Text = currentAttachment.Name;
                         break;
 
-                    case 2:
+                    case Constants.TYPE_ITEM:
                         vh.ckJob_Attachment.Text = currentAttachment.Name;
                         // The stored tick overrides the default set in the ViewHolder, so ticks
                         // survive scrolling.
@@ -92,8 +92,8 @@ namespace Belrelix.Droid.Adapters.Candidates
                         
                         // Item types 9 and 4 both count toward the divider rule; rows with any
                         // other itemType, such as headings, are not counted.
-                        int jobsCount = lstJob_Attachments.Where(p => p.itemType == 9).Count();
-                        int attachmentsCount = lstJob_Attachments.Where(p => p.itemType == 4).Count();
+                        int jobsCount = lstJob_Attachments.Where(p => p.itemType == Constants.TYPE_JOB).Count();
+                        int attachmentsCount = lstJob_Attachments.Where(p => p.itemType == Constants.TYPE_ATTACHMENTS).Count();
 
                         // Exactly one group is non-empty, so the list is one heading plus its
                         // rows. With 3 jobs, the rows sit at positions 1 to 3 and position 3 is
@@ -156,10 +156,10 @@ namespace Belrelix.Droid.Adapters.Candidates
             // then returns null, and RecyclerView does not accept a null holder.
             switch (lstJob_Attachments[position].viewType)
             {
-                case 1:
-                    return 1;
-                case 2:
-                    return 2;
+                case Constants.TYPE_HEADER:
+                    return Constants.TYPE_HEADER;
+                case Constants.TYPE_ITEM:
+                    return Constants.TYPE_ITEM;
                 default:
                     return -1;
             }
@@ -167,23 +167,23 @@ namespace Belrelix.Droid.Adapters.Candidates
 
         public List<Profile> GetSelectedAttachments()
         {
-            return lstJob_Attachments.Where(p => p.itemType == 4 && p.isChecked).ToList();
+            return lstJob_Attachments.Where(p => p.itemType == Constants.TYPE_ATTACHMENTS && p.isChecked).ToList();
         }
 
         public List<Profile> GetSelectedJobs()
         {
-            return lstJob_Attachments.Where(p => p.itemType == 9 && p.isChecked).ToList();
+            return lstJob_Attachments.Where(p => p.itemType == Constants.TYPE_JOB && p.isChecked).ToList();
         }
 
         public List<int> GetSelectedAttachmentsId()
         {
             // Id.Value throws for a ticked row of these types whose Id has no value.
-            return lstJob_Attachments.Where(p => p.itemType == 4 && p.isChecked).Select(p => p.Id.Value).ToList();
+            return lstJob_Attachments.Where(p => p.itemType == Constants.TYPE_ATTACHMENTS && p.isChecked).Select(p => p.Id.Value).ToList();
         }
 
         public List<int> GetSelectedJobsId()
         {
-            return lstJob_Attachments.Where(p => p.itemType == 9 && p.isChecked).Select(p => p.Id.Value).ToList();
+            return lstJob_Attachments.Where(p => p.itemType == Constants.TYPE_JOB && p.isChecked).Select(p => p.Id.Value).ToList();
         }
 
 
@@ -202,7 +202,7 @@ namespace Belrelix.Droid.Adapters.Candidates
             {
                 switch (viewType)
                 {
-                    case 1:
+                    case Constants.TYPE_HEADER:
                         viewDivider = itemView.FindViewById<View>(Resource.Id.viewDivider);
                         tvProfileTitle = itemView.FindViewById<TextView>(Resource.Id.tvProfileTitle);
 
@@ -215,7 +215,7 @@ namespace Belrelix.Droid.Adapters.Candidates
                         viewDivider.Visibility = ViewStates.Gone;
                         break;
 
-                    case 2:
+                    case Constants.TYPE_ITEM:
                         linFilter = itemView.FindViewById<LinearLayout>(Resource.Id.linFilter);
                         ckJob_Attachment = itemView.FindViewById<CheckBox>(Resource.Id.ckJob_Attachment);
                         viewDivider = itemView.FindViewById<View>(Resource.Id.view_divider);

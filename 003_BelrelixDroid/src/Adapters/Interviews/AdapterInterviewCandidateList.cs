@@ -142,12 +142,12 @@ namespace Belrelix.Droid.Adapters.Interviews
                     // The last argument tells the listener the click type: 0 for a tap, 1 for a
                     // long press. A listener must be set before any row is clicked, because it is
                     // used without a null check.
-                    listener.onItemClick(vh.linItemInterviewCandidate, candidateList[vh.LayoutPosition], vh.LayoutPosition, 0);
+                    listener.onItemClick(vh.linItemInterviewCandidate, candidateList[vh.LayoutPosition], vh.LayoutPosition, (int)BelrelixEntity.ClickType.click);
 
                 };
                 vh.linItemInterviewCandidate.LongClick += delegate
                  {
-                     listener.onItemClick(vh.linItemInterviewCandidate, candidateList[vh.LayoutPosition], vh.LayoutPosition, 1);
+                     listener.onItemClick(vh.linItemInterviewCandidate, candidateList[vh.LayoutPosition], vh.LayoutPosition, (int)BelrelixEntity.ClickType.longClick);
 
                      // Adding null to an event leaves its subscriptions as they were.
                      vh.linItemInterviewCandidate.LongClick += null;

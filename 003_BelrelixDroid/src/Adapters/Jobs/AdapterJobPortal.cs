@@ -37,7 +37,7 @@ namespace Belrelix.Droid.Adapters.Jobs
             context = _context;
             jobId = _jobId;
             lstPortals = allPortals;
-            foreach (var portal in lstPortals.Where(p => p.layoutType == 2))
+            foreach (var portal in lstPortals.Where(p => p.layoutType == Constants.TYPE_ITEM))
                 portal.isSelected = published?.Any(p => p.JobPortalId == portal.PortalId && p.Status == 1) == true;
         }
 
@@ -45,17 +45,17 @@ namespace Belrelix.Droid.Adapters.Jobs
         /// <summary>
         /// The board rows the bulk buttons act on.
         /// </summary>
-        public List<JobPortalListVM> GetSelectedItems() => lstPortals.Where(p => p.layoutType == 2).ToList();
+        public List<JobPortalListVM> GetSelectedItems() => lstPortals.Where(p => p.layoutType == Constants.TYPE_ITEM).ToList();
 
         public void publishAllButtonClicked()
         {
-            foreach (var portal in lstPortals.Where(p => p.layoutType == 2 && p.Type != "paid" && p.IsActive))
+            foreach (var portal in lstPortals.Where(p => p.layoutType == Constants.TYPE_ITEM && p.Type != "paid" && p.IsActive))
                 portal.isSelected = true;
         }
 
         public void unpublishAllButtonClicked()
         {
-            foreach (var portal in lstPortals.Where(p => p.layoutType == 2))
+            foreach (var portal in lstPortals.Where(p => p.layoutType == Constants.TYPE_ITEM))
                 portal.isSelected = false;
         }
         #endregion
@@ -68,7 +68,7 @@ namespace Belrelix.Droid.Adapters.Jobs
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
             var inflater = LayoutInflater.From(parent.Context);
-            if (viewType == 1)
+            if (viewType == Constants.TYPE_HEADER)
                 return new ViewHolderHeader(inflater.Inflate(Resource.Layout.profile_header_layout, parent, false));
             var vh = new ViewHolder(inflater.Inflate(Resource.Layout.row_job_portal, parent, false));
             vh.swPortal.Click += (s, e) => PortalOnClick(vh.swPortal, lstPortals[vh.AdapterPosition]);

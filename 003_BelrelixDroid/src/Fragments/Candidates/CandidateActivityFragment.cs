@@ -99,7 +99,7 @@ namespace Belrelix.Droid.Fragments.Candidates
             SetRecyclerviewLayoutManager();
 
             //set Entitytype
-            entityType = 1;
+            entityType = (int)ActivityFeedEnum.BelrelixEntityType.Candidate;
 
             IntercomHelpers.LogEvent("viewed-activity-feed");
 
@@ -194,7 +194,7 @@ namespace Belrelix.Droid.Fragments.Candidates
                 // requested, so the list stays empty.
                 if (candidateId > 0)
                 {
-                    actParams = new GetCandidateActivityParams("TimeStamp-desc", 1, Constants.PAZE_SIZE, String.Empty, String.Empty, candidateId, entityType);
+                    actParams = new GetCandidateActivityParams("TimeStamp-desc", PAGE_START, Constants.PAZE_SIZE, String.Empty, String.Empty, candidateId, entityType);
 
                     await GetCandidateActivityDetails(actParams);
                 }
@@ -913,14 +913,14 @@ namespace Belrelix.Droid.Fragments.Candidates
 
             switch ((int)item.ActivityType)
             {
-                case 1:
+                case Constants.ACTIVITY_VIEW_INTERVIEW:
                     InterviewId = item.Target.InterviewId;
                     intent = new Intent(Activity, typeof(InterviewDetailsActivity));
                     intent.PutExtra("InterviewId", InterviewId);
                     StartActivity(intent);
                     break;
 
-                case 9:
+                case Constants.ACTIVITY_VIEW_SHARE:
                     if (jobId > 0)
                     {
                         intent = new Intent(Activity, typeof(JobDetailsActivity));
@@ -929,7 +929,7 @@ namespace Belrelix.Droid.Fragments.Candidates
                     }
                     break;
 
-                case 10:
+                case Constants.ACTIVITY_VIEW_JOB:
                     if (jobId > 0)
                     {
                         intent = new Intent(Activity, typeof(JobDetailsActivity));
@@ -938,7 +938,7 @@ namespace Belrelix.Droid.Fragments.Candidates
                     }
                     break;
 
-                case 3:
+                case Constants.ACTIVITY_VIEW_STATUS:
                     if (jobId > 0)
                     {
                         intent = new Intent(Activity, typeof(JobDetailsActivity));
@@ -986,16 +986,16 @@ namespace Belrelix.Droid.Fragments.Candidates
             {
                 switch (type)
                 {
-                    case 11:
+                    case (int)ConstantValues.CandidateActivityType.Sms:
                         DialogEditDelete("sms", item, position);
                         break;
-                    case 4:
+                    case (int)ConstantValues.CandidateActivityType.Email:
                         DialogEditDelete("email", item, position);
                         break;
-                    case 16:
+                    case (int)ConstantValues.CandidateActivityType.QuestionnaireSent:
                         DialogEditDelete("qs", item, position);
                         break;
-                    case 18:
+                    case (int)ConstantValues.CandidateActivityType.QuestionnaireResponse:
                         DialogEditDelete("vqs", item, position);
                         break;
                 }

@@ -443,7 +443,7 @@ namespace Belrelix.Droid.Fragments.Candidates
                         // in AdapterProfile. Here 1 is education, 2 is work, 3 is references, 4 is
                         // attachments, 5 is attributes, 7 and 8 are the language header and
                         // language rows, 11 is questionnaires, and 12 is video screening.
-                        p.viewType = 1;
+                        p.viewType = Constants.TYPE_HEADER;
                         p.Name = GetString(Resource.String.educations);
                         lstProfile.Add(p);
                         for (int i = 0; i < qualifications.Count; i++)
@@ -456,7 +456,7 @@ namespace Belrelix.Droid.Fragments.Candidates
                                 InstituteName = qualification.InstituteName,
                                 Edu_StartYear = qualification.Edu_StartYear,
                                 Edu_EndYear = qualification.Edu_EndYear,
-                                itemType = 1
+                                itemType = Constants.TYPE_EDU
                             };
                             lstProfile.Add(listItems);
                         }
@@ -468,7 +468,7 @@ namespace Belrelix.Droid.Fragments.Candidates
                     if (workExperience?.Count > 0)
                     {
                         Profile p = new Profile();
-                        p.viewType = 1;
+                        p.viewType = Constants.TYPE_HEADER;
                         p.Name = GetString(Resource.String.employmentHistory);
                         lstProfile.Add(p);
                         for (int i = 0; i < workExperience.Count; i++)
@@ -482,7 +482,7 @@ namespace Belrelix.Droid.Fragments.Candidates
                                 Exp_StartYear = experience.Exp_StartYear,
                                 Exp_EndYear = experience.Exp_EndYear,
                                 Role = experience.Role,
-                                itemType = 2
+                                itemType = Constants.TYPE_WK_EXP
                             };
                             lstProfile.Add(listItems);
                         }
@@ -694,7 +694,7 @@ namespace Belrelix.Droid.Fragments.Candidates
             if (lstLanguages?.Count > 0)
             {
                 Profile p = new Profile();
-                p.viewType = 1;
+                p.viewType = Constants.TYPE_HEADER;
                 p.Name = GetString(Resource.String.languages);
                 lstProfile.Add(p);
 
@@ -704,8 +704,8 @@ namespace Belrelix.Droid.Fragments.Candidates
                     Reading = GetString(Resource.String.reading),
                     Writing = GetString(Resource.String.writing),
                     Speaking = GetString(Resource.String.speaking),
-                    itemType = 7,
-                    viewType = 3
+                    itemType = Constants.TYPE_LANG_HEADER,
+                    viewType = Constants.TYPE_ITEM_LANG
                 };
                 lstProfile.Add(listHeaders);
                 for (int i = 0; i < lstLanguages.Count; i++)
@@ -718,8 +718,8 @@ namespace Belrelix.Droid.Fragments.Candidates
                         Reading = language.Reading,
                         Writing = language.Writing,
                         Speaking = language.Speaking,
-                        itemType = 8,
-                        viewType = 3
+                        itemType = Constants.TYPE_LANG,
+                        viewType = Constants.TYPE_ITEM_LANG
                     };
                     lstProfile.Add(listItems);
                 }
@@ -733,7 +733,7 @@ namespace Belrelix.Droid.Fragments.Candidates
             if (references?.Count > 0)
             {
                 Profile p = new Profile();
-                p.viewType = 1;
+                p.viewType = Constants.TYPE_HEADER;
                 p.Name = GetString(Resource.String.references);
                 lstProfile.Add(p);
                 for (int i = 0; i < references.Count; i++)
@@ -746,7 +746,7 @@ namespace Belrelix.Droid.Fragments.Candidates
                         Organization = reference.Organization,
                         Ref_StartDate = reference.Ref_StartDate,
                         Ref_EndDate = reference.Ref_EndDate,
-                        itemType = 3
+                        itemType = Constants.TYPE_REF
                     };
                     lstProfile.Add(listItems);
                 }
@@ -773,7 +773,7 @@ namespace Belrelix.Droid.Fragments.Candidates
                     lstRequiredAttributes = p.Value;
 
                     Profile pf = new Profile();
-                    pf.viewType = 1;
+                    pf.viewType = Constants.TYPE_HEADER;
                     pf.Name = p.Key;
                     lstProfile.Add(pf);
 
@@ -793,7 +793,7 @@ namespace Belrelix.Droid.Fragments.Candidates
                         {
                             listItems.Value = attribute.Value;
                         }
-                        listItems.itemType = 5;
+                        listItems.itemType = Constants.TYPE_ATTRIBUTES;
                         lstProfile.Add(listItems);
                     }
                 }
@@ -810,12 +810,12 @@ namespace Belrelix.Droid.Fragments.Candidates
             {
                 var summary = candidateDetails.Summary;
                 Profile p = new Profile();
-                p.viewType = 1;
+                p.viewType = Constants.TYPE_HEADER;
                 p.Name = GetString(Resource.String.summary);
                 lstProfile.Add(p);
                 Profile sum = new Profile
                 {
-                    viewType = 4,
+                    viewType = Constants.TYPE_ITEM_SUMMARY,
                     Summary =  TextColorFormatter.ConvertHtmlToString(summary)
                 };
                 lstProfile.Add(sum);
@@ -827,7 +827,7 @@ namespace Belrelix.Droid.Fragments.Candidates
             if(videoQsList?.Count > 0)
             {
                 Profile p = new Profile();
-                p.viewType = 1;
+                p.viewType = Constants.TYPE_HEADER;
                 p.Name = GetString(Resource.String.videoScreening);
                 lstProfile.Add(p);
                 for (int i = 0; i < videoQsList.Count; i++)
@@ -840,7 +840,7 @@ namespace Belrelix.Droid.Fragments.Candidates
                         Status=videoQs.Status,
                         TimeStamp=videoQs.TimeStamp,
                         IVuePersonId = videoQs.IVuePersonId,
-                        itemType = 12
+                        itemType = Constants.TYPE_VIDEO_QS
                     };
                     lstProfile.Add(listItems);
                 }
@@ -852,7 +852,7 @@ namespace Belrelix.Droid.Fragments.Candidates
             if (questionnareList?.Count > 0)
             {
                 Profile p = new Profile();
-                p.viewType = 1;
+                p.viewType = Constants.TYPE_HEADER;
                 p.Name = GetString(Resource.String.questionnaires);
                 lstProfile.Add(p);
                 for (int i = 0; i < questionnareList.Count; i++)
@@ -865,7 +865,7 @@ namespace Belrelix.Droid.Fragments.Candidates
                         Status = questionnaire.Status,
                         TimeStamp = questionnaire.TimeStamp,
                         QuestionList = questionnaire.CandidateQuestions,
-                        itemType = 11
+                        itemType = Constants.TYPE_QS
                     };
                     lstProfile.Add(listItems);
                 }
@@ -883,19 +883,19 @@ namespace Belrelix.Droid.Fragments.Candidates
             var IsResume = item.IsResume;
             switch (clickType)
             {
-                case 0:
+                case (int)BelrelixEntity.ClickType.click:
                     {
                         DialogAttachmentActions(id, name, IsResume,0);
                     }
                     break;
-                case 2:
+                case (int)BelrelixEntity.ClickType.clickCustomAttr:
                     {
                         // Attribute files are opened with type 1, which hides delete and
                         // set-as-resume. Only view and download are offered for them.
                         DialogAttachmentActions(item.FileAttribute.Id.Value, item.FileAttribute.Name, IsResume,1);
                     }
                     break;
-                case 4:
+                case (int)BelrelixEntity.ClickType.clickVideoQs:
                     {
                         try
                         {
@@ -915,7 +915,7 @@ namespace Belrelix.Droid.Fragments.Candidates
                         }
                     }
                     break;
-                case 5:
+                case (int)BelrelixEntity.ClickType.clickQs:
                     {
                         try
                         {
@@ -924,7 +924,7 @@ namespace Belrelix.Droid.Fragments.Candidates
                             // it, so the list activity gets them as one serialized list.
                             var question = new CandidateQuestion()
                             {
-                                viewType = 1,
+                                viewType = Constants.TYPE_HEADER,
                                 Title = item.Name,
                                 Status = item.Status,
                                 TimeStamp =item.TimeStamp
@@ -1214,7 +1214,7 @@ namespace Belrelix.Droid.Fragments.Candidates
                     if (lstAttachments?.Count > 0)
                     {
                         Profile p = new Profile();
-                        p.viewType = 1;
+                        p.viewType = Constants.TYPE_HEADER;
                         p.Name = GetString(Resource.String.attachments);
                         // The rows are gathered here on a background thread and added to
                         // lstProfile on the UI thread, where the adapter is told about the change.
@@ -1230,7 +1230,7 @@ namespace Belrelix.Droid.Fragments.Candidates
                                 ContentType = attachment.ContentType,
                                 ContentTypeSource = attachment.ContentTypeSource,
                                 IsResume = attachment.IsResume,
-                                itemType = 4
+                                itemType = Constants.TYPE_ATTACHMENTS
                             };
                             attachmentRows.Add(listItems);
                         }

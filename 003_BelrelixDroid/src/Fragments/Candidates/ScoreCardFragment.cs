@@ -215,7 +215,7 @@ namespace Belrelix.Droid.Fragments.Candidates
             // together with the current selection.
             intent.PutExtra("UserReviewers", JsonConvert.SerializeObject(lstUserReviewers));
             intent.PutExtra("reviewerId", reviewerId);
-            StartActivityForResult(intent, 1);
+            StartActivityForResult(intent, Constants.REQUEST_CODE_1);
         }
 
         /// <summary>
@@ -256,7 +256,7 @@ namespace Belrelix.Droid.Fragments.Candidates
 
             // Request code 1 matches the request sent in SelectTenantUserOnClick. A result with no
             // data, such as a cancel, keeps the current filter.
-            if (requestCode == 1 && data != null)
+            if (requestCode == Constants.REQUEST_CODE_1 && data != null)
             {
                 reviewerName = data.GetStringExtra("ReviewerName");
                 reviewerId = data.GetIntExtra("ReviewerId", 0);

@@ -158,7 +158,7 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
             {
                 // Items of type 7 open straight away; every other item shows the action sheet
                 // instead.
-                if (item.ItemType == 7)
+                if (item.ItemType == (int)CrmProfileType.Attributes)
                 {
                     ViewAttachment(item);
                 }

@@ -433,16 +433,16 @@ namespace Belrelix.Droid.Fragments.Interviews
                     switch (selectedStatus)
                     {
                         case "Pending":
-                            selectedStatusId = 1;
+                            selectedStatusId = (int)BelrelixEntity.InterviewStatus.Pending;
                             break;
                         case "Invited":
-                            selectedStatusId = 2;
+                            selectedStatusId = (int)BelrelixEntity.InterviewStatus.Invited;
                             break;
                         case "Confirmed":
-                            selectedStatusId = 3;
+                            selectedStatusId = (int)BelrelixEntity.InterviewStatus.Confirmed;
                             break;
                         case "Declined":
-                            selectedStatusId = 4;
+                            selectedStatusId = (int)BelrelixEntity.InterviewStatus.Declined;
                             break;
                     }
 
@@ -576,7 +576,7 @@ namespace Belrelix.Droid.Fragments.Interviews
         {
             switch (clickType)
             {
-                case 0:
+                case (int)BelrelixEntity.ClickType.click:
                     Intent intent = new Intent(Activity, typeof(CandidateDetailsActivity));
                     // The extra key is passed as spelled here and must match what
                     // CandidateDetailsActivity reads.
@@ -584,7 +584,7 @@ namespace Belrelix.Droid.Fragments.Interviews
                     StartActivity(intent);
                     break;
 
-                case 1:
+                case (int)BelrelixEntity.ClickType.longClick:
                     DialogStatusChange_Delete(item, position);                    
                     break;
             }

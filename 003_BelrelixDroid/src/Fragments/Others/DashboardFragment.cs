@@ -778,25 +778,25 @@ namespace Belrelix.Droid.Fragments.Others
                 if (currentPageTask > PAGE_START_Task)
                 {
                     ivPreviousTask.Clickable = true;
-                    ivPreviousTask.Alpha = 1;
+                    ivPreviousTask.Alpha = BelrelixEntity.AlphaValues.ALPHA_1;
                 }
                 else
                 {
                     // Dims the button to 30% opacity so it reads as disabled.
                     ivPreviousTask.Clickable = false;
-                    ivPreviousTask.Alpha = 0.3f;
+                    ivPreviousTask.Alpha = BelrelixEntity.AlphaValues.ALPHA_03;
                 }
                 // Next stays enabled only while the current page is below the rounded-up total. On
                 // the last page, or when the total is zero, it is dimmed and made unclickable.
                 if (currentPageTask < TOTAL_PAGES_Task)
                 {
                     ivNextTask.Clickable = true;
-                    ivNextTask.Alpha = 1;
+                    ivNextTask.Alpha = BelrelixEntity.AlphaValues.ALPHA_1;
                 }
                 else
                 {
                     ivNextTask.Clickable = false;
-                    ivNextTask.Alpha = 0.3f;
+                    ivNextTask.Alpha = BelrelixEntity.AlphaValues.ALPHA_03;
                 }
             }
             else
@@ -979,24 +979,24 @@ namespace Belrelix.Droid.Fragments.Others
                 if (currentPageInterview > PAGE_START_Interview)
                 {
                     ivPreviousInterviews.Clickable = true;
-                    ivPreviousInterviews.Alpha = 1;
+                    ivPreviousInterviews.Alpha = BelrelixEntity.AlphaValues.ALPHA_1;
                 }
                 else
                 {
                     ivPreviousInterviews.Clickable = false;
-                    ivPreviousInterviews.Alpha = 0.3f;
+                    ivPreviousInterviews.Alpha = BelrelixEntity.AlphaValues.ALPHA_03;
                 }
                 // Next is disabled once currentPageInterview reaches TOTAL_PAGES_Interview. Both
                 // values come from the latest response, so they stay in step.
                 if (currentPageInterview < TOTAL_PAGES_Interview)
                 {
                     ivNextInterviews.Clickable = true;
-                    ivNextInterviews.Alpha = 1;
+                    ivNextInterviews.Alpha = BelrelixEntity.AlphaValues.ALPHA_1;
                 }
                 else
                 {
                     ivNextInterviews.Clickable = false;
-                    ivNextInterviews.Alpha = 0.3f;
+                    ivNextInterviews.Alpha = BelrelixEntity.AlphaValues.ALPHA_03;
                 }
             }
             else

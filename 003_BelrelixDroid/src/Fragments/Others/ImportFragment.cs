@@ -78,7 +78,7 @@ namespace Belrelix.Droid.Fragments.Others
                 {
                     switch (requestCode)
                     {
-                        case 0:
+                        case Constants.REQUEST_CODE_0:
                             try
                             {
                                 // The raw bytes are read first; if they come back null, nothing is
@@ -117,7 +117,7 @@ namespace Belrelix.Droid.Fragments.Others
                                 MyLog.LogError(ex.Message);
                             }
                             break;
-                        case 1:
+                        case Constants.REQUEST_CODE_1:
                             if (data != null)
                             {
                                 images = new List<Bitmap>();
@@ -195,7 +195,7 @@ namespace Belrelix.Droid.Fragments.Others
             // ExtraAllowMultiple lets the gallery return several images through ClipData.
             intent.PutExtra(Intent.ExtraAllowMultiple, true);
             intent.SetAction(Intent.ActionGetContent);
-            StartActivityForResult(Intent.CreateChooser(intent, "Select Picture"), 1);
+            StartActivityForResult(Intent.CreateChooser(intent, "Select Picture"), Constants.REQUEST_CODE_1);
         }
         private void BtnImport_Click()
         {
@@ -204,7 +204,7 @@ namespace Belrelix.Droid.Fragments.Others
                 Intent intent = new Intent(Intent.ActionGetContent);
                 intent.SetType("*/*");
                 // Request code 0 must match the case 0 branch in OnActivityResult.
-                StartActivityForResult(intent, 0);
+                StartActivityForResult(intent, Constants.REQUEST_CODE_0);
             }
             catch (Exception ex)
             {
