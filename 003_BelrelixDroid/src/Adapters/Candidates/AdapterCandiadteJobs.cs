@@ -84,8 +84,7 @@ namespace Belrelix.Droid.Adapters.Candidates
 
         public AdapterCandiadteJobs(Context _context, List<Models.Candidate.Candidate_Job> _lstCandidateJobs,bool _isArchived,bool GDPRWiped)
         {
-            lstCandidateJobs = new List<Models.Candidate.Candidate_Job>();
-            // Keeps the caller's list itself and drops the empty one made above, so the caller's
+            // Keeps the caller's list itself, so the caller's
             // later changes to the list are seen here.
             lstCandidateJobs = _lstCandidateJobs;
             context = _context;

@@ -38,7 +38,6 @@ namespace Belrelix.Droid.Adapters.Interviews
         }
         public AdapterInterviewCandidateList(Context _context, List<InterviewCandidateList> _candidateList)
         {
-            candidateList = new List<InterviewCandidateList>();
             context = _context;
             candidateList = _candidateList;
         }

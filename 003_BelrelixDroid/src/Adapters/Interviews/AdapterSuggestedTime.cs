@@ -31,7 +31,6 @@ namespace Belrelix.Droid.Adapters.Interviews
 
         public AdapterSuggestedTime(Context _context, List<SuggestedTimesVM> _SuggestedTimesList)
         {
-            SuggestedTimesList = new List<SuggestedTimesVM>();
             SuggestedTimesList = _SuggestedTimesList;
             context = _context;
         }

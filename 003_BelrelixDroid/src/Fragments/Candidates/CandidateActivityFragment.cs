@@ -219,7 +219,6 @@ namespace Belrelix.Droid.Fragments.Candidates
                     var items = await _activityService.GetCandidateActivity(objActParams);
                     if (items != null)
                     {
-                        lstActivityFeed = new List<ActivityFeed>();
                         lstActivityFeed = items.Data;
                         TOTAL_ITEMS = items.Total;
                         onScrollListener.getTotalPageCount = Convert.ToInt32(TOTAL_ITEMS);
@@ -284,7 +283,6 @@ namespace Belrelix.Droid.Fragments.Candidates
                     var items = await _activityService.GetCandidateActivity(objActParams);
                     if (items != null)
                     {
-                        lstActivityFeed = new List<ActivityFeed>();
                         lstActivityFeed = items.Data;
                         TOTAL_ITEMS = items.Total;
                         onScrollListener.getTotalPageCount = Convert.ToInt32(TOTAL_ITEMS);

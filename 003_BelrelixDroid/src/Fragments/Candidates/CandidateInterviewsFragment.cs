@@ -153,7 +153,6 @@ namespace Belrelix.Droid.Fragments.Candidates
                 var request = await _candidateService.GetCandidateInterviews(interviewsParams);
                 if (request != null)
                 {
-                    lstInterviews = new List<InterviewData>();
                     lstInterviews = request.Data;
                     TOTAL_ITEMS = request.Total;
                     // The listener takes the raw item total here, not a page count, despite its
@@ -205,7 +204,6 @@ namespace Belrelix.Droid.Fragments.Candidates
                     var request = await _candidateService.GetCandidateInterviews(interviewsParams);
                     if (request != null)
                     {
-                        lstInterviews = new List<InterviewData>();
                         lstInterviews = request.Data;
                         TOTAL_ITEMS = request.Total;
                         onScrollListener.getTotalPageCount = Convert.ToInt32(TOTAL_ITEMS);

@@ -314,7 +314,6 @@ namespace Belrelix.Droid.Fragments.Candidates
                 try
                 {
                     var request = await _todoesService.GetTodoes(datasourceParams);
-                    lstTasks = new List<DataResponseVM>();
                     lstTasks = request.Data;
                     TOTAL_ITEMS = request.Total;
                     onScrollListener.getTotalPageCount = Convert.ToInt32(TOTAL_ITEMS);
@@ -364,7 +363,6 @@ namespace Belrelix.Droid.Fragments.Candidates
                     var request = await _todoesService.GetTodoes(datasourceParams);
                     if (request != null)
                     {
-                        lstTasks = new List<DataResponseVM>();
                         lstTasks = request.Data;
                         TOTAL_ITEMS = request.Total;
                         onScrollListener.getTotalPageCount = Convert.ToInt32(TOTAL_ITEMS);

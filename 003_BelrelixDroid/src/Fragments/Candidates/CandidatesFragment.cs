@@ -555,7 +555,6 @@ namespace Belrelix.Droid.Fragments.Candidates
             aggregateParams = JsonConvert.DeserializeObject<AggregateParams>(candAggJson);
             if (aggregateParams != null)
             {
-                lstFilterList = new List<FilterVM>();
                 lstFilterList = aggregateParams.Filters;
                 // Each group i becomes "f[i][L]" for its logic, and each condition j becomes
                 // "f[i][F][j][P]", "[O]" and "[V]". For example, a second group's first condition
@@ -663,7 +662,6 @@ namespace Belrelix.Droid.Fragments.Candidates
                     if (_lstCandidates != null)
                     {
                         AnalyticsHelper.TrackEvent("Candidate.List");
-                        lstCandidates = new List<CandidateListItem>();
                         lstCandidates = _lstCandidates.Data;
                         // Saves the total the server reports. Comparing it with the items received
                         // decides whether more pages exist.
@@ -886,7 +884,6 @@ namespace Belrelix.Droid.Fragments.Candidates
             aggregateParams = JsonConvert.DeserializeObject<AggregateParams>(candAggJson);
             if (aggregateParams != null)
             {
-                lstFilterList = new List<FilterVM>();
                 lstFilterList = aggregateParams.Filters;
                 int filtercount = lstFilterList.Count;
                 if (filtercount > 0)
@@ -952,7 +949,6 @@ namespace Belrelix.Droid.Fragments.Candidates
                     token.ThrowIfCancellationRequested();
                     if (_lstCandidates != null)
                     {
-                        lstCandidates = new List<CandidateListItem>();
                         lstCandidates = _lstCandidates.Data;
                         TOTAL_ITEMS = _lstCandidates.Total;
 

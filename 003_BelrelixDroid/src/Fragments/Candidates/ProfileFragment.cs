@@ -502,9 +502,6 @@ namespace Belrelix.Droid.Fragments.Candidates
                 {
 
                     //Skills
-                    lstSkills = new List<SkillVM>();
-                    // The skills list from the candidate object replaces the new list made on the
-                    // line above.
                     lstSkills = candidateDetails.Skills;
                     LoadSkills(lstSkills);
                 }
@@ -687,9 +684,7 @@ namespace Belrelix.Droid.Fragments.Candidates
         private void LoadLanguages(CandidateDetails candidateDetails)
         {
             //Languages
-            lstLanguages = new List<Languages>();
-            // The candidate's own list replaces the new list made on the line above. A null list
-            // adds no section.
+            // A null list adds no section.
             lstLanguages = candidateDetails.Languages;
             if (lstLanguages?.Count > 0)
             {
@@ -760,8 +755,6 @@ namespace Belrelix.Droid.Fragments.Candidates
         private void LoadCustomAttributes(CandidateDetails candidateDetails)
         {
             //Attributes
-            lstAttributes = new Dictionary<string, List<CustomAttributeDisplayVM>>();
-            lstRequiredAttributes = new List<CustomAttributeDisplayVM>();
             lstAttributes = candidateDetails.Attributes;
             
             // A candidate whose Attributes is null adds no section. Because this is called from a
@@ -1209,7 +1202,6 @@ namespace Belrelix.Droid.Fragments.Candidates
                     ct.ThrowIfCancellationRequested();
                     List<FileAttribute> response = await _documentService.GetAttachments(candidateId,1);
                     ct.ThrowIfCancellationRequested();
-                    lstAttachments = new List<FileAttribute>();
                     lstAttachments = response;
                     if (lstAttachments?.Count > 0)
                     {
@@ -1299,7 +1291,6 @@ namespace Belrelix.Droid.Fragments.Candidates
                     // list hides the row.
                     if (response != null)
                     {
-                        lstTags = new List<Tags>();
                         lstTags = response;
                         Activity.RunOnUiThread(() =>
                         {
@@ -1561,8 +1552,7 @@ namespace Belrelix.Droid.Fragments.Candidates
                     ct.ThrowIfCancellationRequested();
                     List<Questinnaire> response = await _candidateService.GetVideoQuestionnaireList(_candidateId);
                     ct.ThrowIfCancellationRequested();
-                    videoQuestionnaireList = new List<Questinnaire>();
-                    // A null response replaces the empty list with null. The Load methods handle a
+                    // A null response sets the list to null. The Load methods handle a
                     // null list.
                     videoQuestionnaireList = response;
                 }
@@ -1601,7 +1591,6 @@ namespace Belrelix.Droid.Fragments.Candidates
                     ct.ThrowIfCancellationRequested();
                     List<Questinnaire> response = await _candidateService.GetQuestionnaires(_candidateId);
                     ct.ThrowIfCancellationRequested();
-                    QuestionnareList = new List<Questinnaire>();
                     QuestionnareList = response;
                 }
                 catch (Exception exe)

@@ -161,7 +161,6 @@ namespace Belrelix.Droid.Fragments.Candidates
                     // LoadQuestionnare.
                     if (questionnaireList != null)
                     {
-                        QuestionnareList = new List<Questinnaire>();
                         QuestionnareList = questionnaireList;
 
                         Activity.RunOnUiThread(() => {

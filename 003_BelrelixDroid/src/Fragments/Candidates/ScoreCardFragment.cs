@@ -307,7 +307,6 @@ namespace Belrelix.Droid.Fragments.Candidates
                     
                     if (scoreCard1 != null)
                     {
-                        scoreCard = new NewReviewScoreCard();
                         scoreCard = scoreCard1;
                         Activity.RunOnUiThread(() => {
 

@@ -186,7 +186,6 @@ namespace Belrelix.Droid.Fragments.Candidates
                     // check if cancelation requested.
                     ct.ThrowIfCancellationRequested();
 
-                    videoQuestionnaireList = new List<Questinnaire>();
                     // The field is replaced before the hand-off so GroupExpand indexes the same
                     // list the adapter shows.
                     videoQuestionnaireList = videoScreenings;

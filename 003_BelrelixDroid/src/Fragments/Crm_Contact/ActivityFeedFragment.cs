@@ -273,11 +273,7 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
 
                     if (result != null)
                     {
-                        if (lstActivityFeed == null)
-                        {
-                            lstActivityFeed = new List<ActFeed>();
-                        }
-                        // Replaced straight away with result.Data, which may be null; the later
+                        // The list is replaced with result.Data, which may be null; the later
                         // checks use ?. for that.
                         this.lstActivityFeed = result.Data;
                         TOTAL_ITEMS = result.Total;
@@ -345,10 +341,6 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
 
                     if (result != null)
                     {
-                        if (lstActivityFeed == null)
-                        {
-                            lstActivityFeed = new List<ActFeed>();
-                        }
                         this.lstActivityFeed = result.Data;
                         TOTAL_ITEMS = result.Total;
 

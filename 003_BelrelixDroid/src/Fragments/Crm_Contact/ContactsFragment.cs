@@ -526,7 +526,6 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
                     AnalyticsHelper.TrackEvent("Contact.List");
                     // The list is replaced by the response data, and TOTAL_ITEMS by the response
                     // total.
-                    lstContacts = new List<CrmContacts>();
                     lstContacts = _response.Data;
                     TOTAL_ITEMS = _response.Total;
 
@@ -617,7 +616,6 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
                 ct.ThrowIfCancellationRequested();
                 if (_response != null)
                 {
-                    lstContacts = new List<CrmContacts>();
                     lstContacts = _response.Data;
                     TOTAL_ITEMS = _response.Total;
 

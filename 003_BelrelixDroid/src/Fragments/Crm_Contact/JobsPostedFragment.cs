@@ -126,7 +126,6 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
                 var mHandler = new Android.OS.Handler();
                 Action myAction = async () =>
                 {
-                    _params = new Dictionary<string, string>();
                     _params = _jobService.GetPostedJobsParams(currentPage, contactId);
                     await GetNextPostedJobs(_params);
                 };
@@ -242,7 +241,6 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
                 {
                     progressBar.Visibility = ViewStates.Visible;
 
-                    _params = new Dictionary<string, string>();
                     _params = _jobService.GetPostedJobsParams(PAGE_START, contactId);
                     await GetPostedJobs(_params);
                 }
@@ -267,11 +265,7 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
 
                     if (result != null)
                     {
-                        if (lstJobs == null)
-                        {
-                            lstJobs = new List<ActiveJobListVM>();
-                        }
-                        // The new list is dropped right away in favour of result.Data, which can
+                        // The list is replaced with result.Data, which can
                         // be null; the ?. checks further down cover that case.
                         this.lstJobs = result.Data;
                         TOTAL_ITEMS = result.Total;
@@ -343,10 +337,6 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
 
                     if (result != null)
                     {
-                        if (lstJobs == null)
-                        {
-                            lstJobs = new List<ActiveJobListVM>();
-                        }
                         this.lstJobs = result.Data;
                         TOTAL_ITEMS = result.Total;
 

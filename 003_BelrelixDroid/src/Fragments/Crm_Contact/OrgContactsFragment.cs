@@ -101,7 +101,6 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
                     // the scroll callback itself.
                     new Android.OS.Handler().PostDelayed(async delegate
                     {
-                        _params = new Dictionary<string, string>();
                         _params = _crmService.GetOrgContactListParams(currentPage, contactId);
                         await GetNextOrgContacts(_params);
                     }, Constants.HANDLER_DELAY);
@@ -197,7 +196,6 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
                 if (!string.IsNullOrWhiteSpace(contactId))
                 {
                     progressBar.Visibility = ViewStates.Visible;
-                    _params = new Dictionary<string, string>();
                     _params = _crmService.GetOrgContactListParams(PAGE_START, contactId);
                     await GetOrgContacts(_params);
                 }
@@ -221,7 +219,6 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
                     var contactRequest = await _crmService.GetOrgContactList(_params);
                     if (contactRequest != null)
                     {
-                        lstContacts = new List<Models.CrmContacts>();
                         lstContacts = contactRequest.Data;
                         TOTAL_ITEMS = contactRequest.Total;
                         onScrollListener.getTotalPageCount = Convert.ToInt32(TOTAL_ITEMS);
@@ -280,7 +277,6 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
                     var contactRequest = await _crmService.GetOrgContactList(_params);
                     if (contactRequest != null)
                     {
-                        lstContacts = new List<Models.CrmContacts>();
                         lstContacts = contactRequest.Data;
                         TOTAL_ITEMS = contactRequest.Total;
                         onScrollListener.getTotalPageCount = Convert.ToInt32(TOTAL_ITEMS);

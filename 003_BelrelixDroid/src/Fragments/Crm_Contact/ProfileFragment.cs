@@ -140,7 +140,6 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
             if (contactDetails != null)
             {
                 isContact = contactDetails.IsContact;
-                ProfileList = new List<CrmProfile>();
                 ProfileList = DataHelper.GetCrmProfileList(Activity, contactDetails, isContact);
                 if (ProfileList?.Count > 0)
                 {

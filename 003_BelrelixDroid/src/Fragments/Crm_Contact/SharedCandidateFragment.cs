@@ -189,8 +189,7 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
 
         private async Task GetSubmission(CrmKeys crmKeys)
         {
-            bool _isHostReachable = Connectivity.IsHostReachable();
-            if (_isHostReachable)
+            if (Connectivity.IsHostReachable())
             {
                 try
                 {
@@ -203,7 +202,6 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
                         // gives ceil(2.3) = 3 pages.
                         TOTAL_ITEMS = subListResult.Total;
                         onScrollListener.getTotalPageCount = Convert.ToInt32(TOTAL_ITEMS);
-                        submissionList = new List<CrmSubmission>();
                         submissionList = subListResult.Data;
                         TotalPages = (int)Math.Ceiling((decimal)TOTAL_ITEMS / Constants.PAZE_SIZE_10);
                         // When Data is null, the comparison is null > 0, which is false. A null
@@ -272,8 +270,7 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
 
         private async Task GetNextSubmissionList(CrmKeys crmKeys)
         {
-            bool _isHostReachable = Connectivity.IsHostReachable();
-            if (_isHostReachable)
+            if (Connectivity.IsHostReachable())
             {
                 try
                 {
@@ -282,7 +279,6 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
                     {
                         TOTAL_ITEMS = subListResult.Total;
                         onScrollListener.getTotalPageCount = Convert.ToInt32(TOTAL_ITEMS);
-                        submissionList = new List<CrmSubmission>();
                         submissionList = subListResult.Data;
                         // The footer is removed before new candidates are appended, so they land
                         // above where the footer was. A new footer is added afterwards only if
@@ -345,15 +341,13 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
         /// </summary>
         private async Task GetSharedCandidateList(List<string> candIdList)
         {
-            bool _isHostReachable = Connectivity.IsHostReachable();
-            if (_isHostReachable)
+            if (Connectivity.IsHostReachable())
             {
                 try
                 {
                     var candidateResults = await _candidateService.GetSharedCandidates(candIdList);
                     if (candidateResults != null)
                     {
-                        candidateList = new List<SharedCandidate>();
                         candidateList = candidateResults;
                         // An empty batch shows the empty-state view even when earlier pages
                         // already filled the list.

@@ -311,7 +311,6 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
                     var getTaskResponse = await _crmService.GetTodoes(_params);
                     if (getTaskResponse != null)
                     {
-                        lstTasks = new List<CrmTodo>();
                         lstTasks = getTaskResponse.Data;
                         TOTAL_ITEMS = getTaskResponse.Total;
 
@@ -380,7 +379,6 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
 
                     if (getTaskResponse != null)
                     {
-                        lstTasks = new List<CrmTodo>();
                         lstTasks = getTaskResponse.Data;
                         TOTAL_ITEMS = getTaskResponse.Total;
                         onScrollListener.getTotalPageCount = Convert.ToInt32(TOTAL_ITEMS);

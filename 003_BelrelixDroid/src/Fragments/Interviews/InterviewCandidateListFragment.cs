@@ -177,15 +177,13 @@ namespace Belrelix.Droid.Fragments.Interviews
                         // arrives after cancellation is dropped instead of being bound to the
                         // list.
                         ct.ThrowIfCancellationRequested();
-                        var apid_result = await _interviewsService.GetInterviewCandidateList(interviewId, "Id-asc", string.Empty, 1, filterFormed);
-                        result = apid_result;
+                        result = await _interviewsService.GetInterviewCandidateList(interviewId, "Id-asc", string.Empty, 1, filterFormed);
                         ct.ThrowIfCancellationRequested();
                     }
                     else
                     {
                         ct.ThrowIfCancellationRequested();
-                        var paged_result = await _interviewsService.GetInterviewCandidateList(interviewId, "Id-asc", string.Empty, 0, filterFormed);
-                        result = paged_result;
+                        result = await _interviewsService.GetInterviewCandidateList(interviewId, "Id-asc", string.Empty, 0, filterFormed);
                         ct.ThrowIfCancellationRequested();
                     }
 
@@ -193,7 +191,6 @@ namespace Belrelix.Droid.Fragments.Interviews
                     {
                         // Only the returned Data list is kept. If Data is null, the no-data panel
                         // is shown.
-                        lstInterviewCandidateList = new List<InterviewCandidateList>();
                         lstInterviewCandidateList = result.Data;
 
 

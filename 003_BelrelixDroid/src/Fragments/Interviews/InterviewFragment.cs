@@ -354,9 +354,8 @@ namespace Belrelix.Droid.Fragments.Interviews
                     if (response != null)
                     {
                         AnalyticsHelper.TrackEvent("Interview.List");
-                        // The assignment on the next line replaces this empty list with
+                        // The assignment on the next line replaces the list with
                         // response.Data, which may be null.
-                        interviewList = new List<InterviewList>();
                         interviewList = response.Data;
                         TOTAL_ITEMS = response.Total;
                         // The listener reads the total count to decide whether another page
@@ -439,7 +438,6 @@ namespace Belrelix.Droid.Fragments.Interviews
                     ct.ThrowIfCancellationRequested();
                     if (response != null)
                     {
-                        interviewList = new List<InterviewList>();
                         interviewList = response.Data;
                         TOTAL_ITEMS = response.Total;
                         onScrollListener.getTotalPageCount = Convert.ToInt32(TOTAL_ITEMS);

@@ -253,7 +253,6 @@ namespace Belrelix.Droid.Fragments.Jobs
                     // A null response changes nothing, and the listener flags stay as they were.
                     if (lstData != null)
                     {
-                        lstCandidates = new List<CandidateListItem>();
                         lstCandidates = lstData.Data;
                         TOTAL_ITEMS = lstData.Total;
                         onScrollListener.getTotalPageCount = Convert.ToInt32(TOTAL_ITEMS);
@@ -350,7 +349,6 @@ namespace Belrelix.Droid.Fragments.Jobs
                 {
                     var lstData = await _candidateService.GetCandidateByFilter(candidateData);
 
-                    lstCandidates = new List<CandidateListItem>();
                     lstCandidates = lstData.Data;
                     TOTAL_ITEMS = lstData.Total;
                     onScrollListener.getTotalPageCount = Convert.ToInt32(TOTAL_ITEMS);

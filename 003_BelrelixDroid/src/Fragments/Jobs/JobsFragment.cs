@@ -420,14 +420,12 @@ namespace Belrelix.Droid.Fragments.Jobs
             aggregateParams = JsonConvert.DeserializeObject<AggregateParams>(jsonString);
             if (aggregateParams != null)
             {
-                lstFilterList = new List<FilterVM>();
                 lstFilterList = aggregateParams.Filters;
 
                 // The organisation JSON is always an empty string at this point, so the companyId
                 // filter block below cannot run with what is shown here.
                 String orgJson = "";
-                Models.Aggregates.Bucket org = new Models.Aggregates.Bucket();
-                org = JsonConvert.DeserializeObject<Models.Aggregates.Bucket>(orgJson);
+                Models.Aggregates.Bucket org = JsonConvert.DeserializeObject<Models.Aggregates.Bucket>(orgJson);
                 if (org != null)
                 {
                     if (!string.IsNullOrEmpty(org.Name))
@@ -528,7 +526,6 @@ namespace Belrelix.Droid.Fragments.Jobs
                     if (result != null)
                     {
                         AnalyticsHelper.TrackEvent("Job.List");
-                        lstJobs = new List<JobList>();
                         lstJobs = result.Data;
                         TOTAL_ITEMS = result.Total;
                         onScrollListener.getTotalPageCount = Convert.ToInt32(TOTAL_ITEMS);
@@ -673,12 +670,10 @@ namespace Belrelix.Droid.Fragments.Jobs
             aggregateParams = JsonConvert.DeserializeObject<AggregateParams>(jsonString);
             if (aggregateParams != null)
             {
-                lstFilterList = new List<FilterVM>();
                 lstFilterList = aggregateParams.Filters;
 
                 String orgJson = "";
-                Models.Aggregates.Bucket org = new Models.Aggregates.Bucket();
-                org = JsonConvert.DeserializeObject<Models.Aggregates.Bucket>(orgJson);
+                Models.Aggregates.Bucket org = JsonConvert.DeserializeObject<Models.Aggregates.Bucket>(orgJson);
                 if (org != null)
                 {
                     if (!string.IsNullOrEmpty(org.Name))
@@ -718,7 +713,6 @@ namespace Belrelix.Droid.Fragments.Jobs
                 aggregateParams = JsonConvert.DeserializeObject<AggregateParams>(jsonString);
                 if (aggregateParams != null)
                 {
-                    lstFilterList = new List<FilterVM>();
                     lstFilterList = aggregateParams.Filters;
 
                     int filterCount = lstFilterList.Count;
@@ -861,7 +855,6 @@ namespace Belrelix.Droid.Fragments.Jobs
                     }
                     if (result != null)
                     {
-                        lstJobs = new List<JobList>();
                         lstJobs = result.Data;
                         TOTAL_ITEMS = result.Total;
                         onScrollListener.getTotalPageCount = Convert.ToInt32(TOTAL_ITEMS);

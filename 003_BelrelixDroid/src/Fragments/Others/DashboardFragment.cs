@@ -713,7 +713,6 @@ namespace Belrelix.Droid.Fragments.Others
                         // TaskList is replaced by the response data on the next line. Total must
                         // have a value, or .Value throws and the generic catch shows a timeout
                         // toast.
-                        TaskList = new List<DataResponseVM>();
                         TaskList = pendingTask.Data;
                         TOTAL_ITEMS_Task = pendingTask.Total.Value;
                         var length = TOTAL_ITEMS_Task / Constants.PAZE_SIZE_5;
@@ -925,7 +924,6 @@ namespace Belrelix.Droid.Fragments.Others
                     ct.ThrowIfCancellationRequested();
                     if (upcomingInterviews != null)
                     {
-                        interviewList = new List<InterviewList>();
                         interviewList = upcomingInterviews.Data;
                         TOTAL_ITEMS_Interview = upcomingInterviews.Total.Value;
                         var length = TOTAL_ITEMS_Interview / Constants.PAZE_SIZE_3;

@@ -170,7 +170,6 @@ namespace Belrelix.Droid.Fragments.Others
                     // Checked again after the await so a result that arrives after cancellation is
                     // dropped before touching views.
                     ct.ThrowIfCancellationRequested();
-                    lstNotifications = new List<NotificationsData>();
                     lstNotifications = res.Data;
                     TOTAL_ITEMS = res.Total;
                     onScrollListener.getTotalPageCount = Convert.ToInt32(TOTAL_ITEMS);
@@ -232,7 +231,6 @@ namespace Belrelix.Droid.Fragments.Others
                     // A null response leaves the footer and isLoading as they were.
                     if (res != null)
                     {
-                        lstNotifications = new List<NotificationsData>();
                         lstNotifications = res.Data;
                         TOTAL_ITEMS = res.Total;
                         onScrollListener.getTotalPageCount = Convert.ToInt32(TOTAL_ITEMS);
