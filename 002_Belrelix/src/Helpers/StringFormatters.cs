@@ -56,7 +56,7 @@ namespace Belrelix.Helpers
             {
                 Regex RM_RE_UPPER_BR = new Regex(@"<(br|BR)\s{0,1}\/{0,1}>", RegexOptions.Multiline);
                 Regex RM_RE_HTML = new Regex(@"<[^>]*(>|$)", RegexOptions.Multiline);
-                Regex hndlbD = new Regex(@"(>)(\W|\n|\r)+<", RegexOptions.Multiline);
+                Regex RM_RE_BETWEEN_TAGS = new Regex(@"(>)(\W|\n|\r)+<", RegexOptions.Multiline);
                 string html = content;
 
                 // Decoding first means encoded tags like "&lt;b&gt;" become real tags and are then
@@ -64,7 +64,7 @@ namespace Belrelix.Helpers
                 html = WebUtility.HtmlDecode(html);
                 // Drops non-word characters and line breaks between a tag end and the next tag, so
                 // whitespace between tags does not survive.
-                html = hndlbD.Replace(html, "><");
+                html = RM_RE_BETWEEN_TAGS.Replace(html, "><");
                 // Each br tag becomes a platform newline before all other tags are stripped.
                 html = RM_RE_UPPER_BR.Replace(html, System.Environment.NewLine);
                 // Also removes an unclosed "<..." running to the end of a line.

@@ -81,8 +81,8 @@ namespace Belrelix.Services
             string requestUri = _apiUrl + "contacts/search";
             // The dictionary is passed as a list of key/value pairs, not as a serialized JSON
             // string.
-            var jSonData = contactData.ToList();
-			return await _apiService.PostAsync<DataRequest<CrmContacts>>(requestUri, jSonData);
+            var keyValues = contactData.ToList();
+			return await _apiService.PostAsync<DataRequest<CrmContacts>>(requestUri, keyValues);
 		}
 
 		/// <summary>
@@ -279,8 +279,8 @@ namespace Belrelix.Services
 		{
 			string requestUri = _apiUrl + "contacts/todoes";
             // Same list-of-pairs conversion as GetContactsByFilter.
-            var jSonData = todoesParams.ToList();
-			return await _apiService.PostAsync<DataRequest<CrmTodo>>(requestUri, jSonData);
+            var keyValues = todoesParams.ToList();
+			return await _apiService.PostAsync<DataRequest<CrmTodo>>(requestUri, keyValues);
         }
 
 		public async Task<CrmTodo> CompleteTask(string taskId)

@@ -60,12 +60,12 @@ namespace Belrelix.Utility
         /// </summary>
         public static string Time_With_am_pm(DateTime? dateTime)
         {
-            string year = "";
+            string time = "";
             if (dateTime.HasValue)
             {
-                year = Convert.ToDateTime(dateTime).ToString("hh:mm tt");
+                time = Convert.ToDateTime(dateTime).ToString("hh:mm tt");
             }
-            return year;
+            return time;
         }
 
         /// <summary>
@@ -74,12 +74,12 @@ namespace Belrelix.Utility
         /// </summary>
         public static string Time_With_am_pm(string dateTime)
         {
-            string year = "";
+            string time = "";
             if (dateTime != null)
             {
-                year = Convert.ToDateTime(dateTime).ToString("hh:mm tt");
+                time = Convert.ToDateTime(dateTime).ToString("hh:mm tt");
             }
-            return year;
+            return time;
         }
 
         public static string DateFormated(DateTime? dateTime)

@@ -102,13 +102,13 @@ namespace Belrelix.Utility
         /// <returns></returns>
         public static int GetSmsTemplateId(int Id)
         {
-            int EmailTemplateId = 0;
+            int SmsTemplateId = 0;
             var pipelineStage = LookupsData.SortedPipelineStages.ToList();
             if (pipelineStage != null && pipelineStage.Count > 0)
             {
-                EmailTemplateId = pipelineStage.SingleOrDefault(p => p.Id == Id).SmsTemplateId.Value;
+                SmsTemplateId = pipelineStage.SingleOrDefault(p => p.Id == Id).SmsTemplateId.Value;
             }
-            return EmailTemplateId;
+            return SmsTemplateId;
         }
 
         /// <summary>

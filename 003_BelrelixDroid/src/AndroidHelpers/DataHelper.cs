@@ -92,19 +92,19 @@ namespace Belrelix.Droid.AndroidHelpers
                 if (organisation != null && !string.IsNullOrWhiteSpace(organisation.Id)
                     && !string.IsNullOrWhiteSpace(organisation.Name))
                 {
-                    var headerOwner = new CrmProfile() { Title = c.GetString(Resource.String.organizations), ViewType = 1, ItemType = 5 };
-                    crmProfileList.Add(headerOwner);
+                    var headerOrganisation = new CrmProfile() { Title = c.GetString(Resource.String.organizations), ViewType = 1, ItemType = 5 };
+                    crmProfileList.Add(headerOrganisation);
 
-                    var itemOwner = new CrmProfile() { Title = organisation.Name, ItemType = 5 };
-                    crmProfileList.Add(itemOwner);
+                    var itemOrganisation = new CrmProfile() { Title = organisation.Name, ItemType = 5 };
+                    crmProfileList.Add(itemOrganisation);
                 }
             }
 
             // All tags go in one row that carries the whole list, with no header.
             if (contactDetails.Tags?.Count > 0)
             {
-                var itemOwner = new CrmProfile() { Tags = contactDetails.Tags, ItemType = 6 };
-                crmProfileList.Add(itemOwner);
+                var itemTags = new CrmProfile() { Tags = contactDetails.Tags, ItemType = 6 };
+                crmProfileList.Add(itemTags);
             }
 
             // Attributes have no header row. Each attribute becomes one row with ItemType 7.

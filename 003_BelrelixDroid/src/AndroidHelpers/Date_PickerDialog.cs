@@ -234,29 +234,29 @@ namespace Belrelix.Droid.AndroidHelpers
             builder.SetCancelable(false);
             builder.SetPositiveButton("Set", (senderAlert, args) =>
             {
-                string hourtxt = string.Empty;
-                string imtxt = string.Empty;
+                string hourText = string.Empty;
+                string minuteText = string.Empty;
 
                 // Zero-pads hour and minute to two digits; seconds are always "00", so 9:05
                 // becomes "09:05:00".
                 if (timePicker.Hour < 10)
                 {
-                    hourtxt = "0" + timePicker.Hour;
+                    hourText = "0" + timePicker.Hour;
                 }
                 else
                 {
-                    hourtxt = timePicker.Hour + "";
+                    hourText = timePicker.Hour + "";
                 }
 
                 if (timePicker.Minute < 10)
                 {
-                    imtxt = "0" + timePicker.Minute;
+                    minuteText = "0" + timePicker.Minute;
                 }
                 else
                 {
-                    imtxt = timePicker.Minute + "";
+                    minuteText = timePicker.Minute + "";
                 }
-                selectTime = hourtxt + ":" + imtxt + ":00";
+                selectTime = hourText + ":" + minuteText + ":00";
                 // Result is dates, a space, then the time, e.g. the date text followed by "
                 // 09:05:00".
                 selectedDate = dates + " " + selectTime;
