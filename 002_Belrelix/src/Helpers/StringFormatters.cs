@@ -16,11 +16,11 @@ namespace Belrelix.Helpers
     public static class StringFormatters
     {
         /// <summary>
-        /// Round-trips through the string "True"/"False"; the result always equals the input.
+        /// The result always equals the input.
         /// </summary>
         public static bool ConvertBoolValueToLower(bool ckBox)
         {
-            return Convert.ToBoolean(Convert.ToString(ckBox).ToLower());
+            return ckBox;
         }
 
         /// <summary>

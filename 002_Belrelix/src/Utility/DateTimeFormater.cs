@@ -94,7 +94,7 @@ namespace Belrelix.Utility
 
         public static string FormattedDate(DateTime dateTime)
         {
-            return Convert.ToDateTime(dateTime).ToString("dd-MMM-yyyy");
+            return dateTime.ToString("dd-MMM-yyyy");
         }
 
         public static string FormateDate(string dateTime)
@@ -144,7 +144,7 @@ namespace Belrelix.Utility
         public static string FormatDateTime(DateTime dateTime)
         {
             string Date = "";
-                Date = Convert.ToDateTime(dateTime).ToString("dd MMM yyyy");
+                Date = dateTime.ToString("dd MMM yyyy");
             return Date;
         }
         public static string Formated_DateTime(string dateTime)
@@ -324,7 +324,7 @@ namespace Belrelix.Utility
         {
             var originDate = new DateTime(1970, 1, 1);
             var timeSpan = TimeSpan.FromMilliseconds(milliSec);
-            return Convert.ToDateTime(originDate.Add(timeSpan)).ToString("dd MMM");
+            return originDate.Add(timeSpan).ToString("dd MMM");
         }
 
         public static string GetDateTime(string date, string time)
