@@ -41,11 +41,9 @@ namespace Belrelix.Helpers
 
         public static string GetFileName(string id, string contentType)
         {
-            string fileName = string.Empty;
-
             // Example: id "42", type "pdf" on 5 Mar gives "42-05_03_yyyy.pdf" with the current
             // year. The date comes from local time.
-            fileName = id + "-" + StringFormatters.GetCurremtDate() + "."
+            string fileName = id + "-" + StringFormatters.GetCurremtDate() + "."
                        + contentType;
 
             return fileName;

@@ -340,14 +340,12 @@ namespace Belrelix.Services
             };
 
             var _json = Belrelix.Helpers.XamEssentialsPreference.CandidateAggregateJson;
-            AggregateParams _aggregateParams = new AggregateParams();
             // The saved aggregate state wins. Only when it deserializes to null are the default
             // archived and favourites groups added instead.
-            _aggregateParams = JsonConvert.DeserializeObject<AggregateParams>(_json);
+            AggregateParams _aggregateParams = JsonConvert.DeserializeObject<AggregateParams>(_json);
             if (_aggregateParams != null)
             {
-                List<FilterVM> filterList = new List<FilterVM>();
-                filterList = _aggregateParams.Filters;
+                List<FilterVM> filterList = _aggregateParams.Filters;
 
                 // Once a saved aggregate exists, its Filters list and every group's inner Filters
                 // list must be non-null, or Count throws.

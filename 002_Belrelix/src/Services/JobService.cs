@@ -170,13 +170,11 @@ namespace Belrelix.Services
             };
 
             string jobsAggregateJson = XamEssentialsPreference.JobsAggregateJson;
-            AggregateParams aggregateParams = new AggregateParams();
-            aggregateParams = JsonConvert.DeserializeObject<AggregateParams>(jobsAggregateJson);
+            AggregateParams aggregateParams = JsonConvert.DeserializeObject<AggregateParams>(jobsAggregateJson);
             // A null result means nothing usable was saved, so the tab default is used below.
             if (aggregateParams != null)
             {
-                List<FilterVM> filters = new List<FilterVM>();
-                filters = aggregateParams.Filters;
+                List<FilterVM> filters = aggregateParams.Filters;
                 int filtersCount = filters.Count;
 
                 if (filtersCount > 0)
@@ -300,8 +298,7 @@ namespace Belrelix.Services
         {
             List<FilterPOV_VM> jobsDataList = new List<FilterPOV_VM>();
             string jobsAggregateJson = XamEssentialsPreference.JobsAggregateJson;
-            AggregateParams aggregateParams = new AggregateParams();
-            aggregateParams = JsonConvert.DeserializeObject<AggregateParams>(jobsAggregateJson);
+            AggregateParams aggregateParams = JsonConvert.DeserializeObject<AggregateParams>(jobsAggregateJson);
             if (aggregateParams != null)
             {
                 //remove if the array contains archived element

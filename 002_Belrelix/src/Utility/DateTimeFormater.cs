@@ -143,8 +143,7 @@ namespace Belrelix.Utility
         /// </summary>
         public static string FormatDateTime(DateTime dateTime)
         {
-            string Date = "";
-                Date = dateTime.ToString("dd MMM yyyy");
+            string Date = dateTime.ToString("dd MMM yyyy");
             return Date;
         }
         public static string Formated_DateTime(string dateTime)
@@ -222,8 +221,6 @@ namespace Belrelix.Utility
             }
             else
             {
-                var seconds = ts.Seconds;
-
                 return "a few seconds ago";
             }
         }
@@ -270,8 +267,6 @@ namespace Belrelix.Utility
             }
             else
             {
-                var seconds = ts.Seconds;
-
                 return "a few seconds";
             }
         }
@@ -330,7 +325,6 @@ namespace Belrelix.Utility
         public static string GetDateTime(string date, string time)
         {
             DateTime dt = Convert.ToDateTime(date);
-            string[] formats = { "hhmm", "hmm", "hh\\:mm", "h\\:mm\\:ss", "h:mm", "h:mm tt" };
             DateTime datetime = Convert.ToDateTime(time);
             TimeSpan t = datetime.TimeOfDay;
             // The time of day is added to date as parsed, so any time already in date is kept and
@@ -435,7 +429,6 @@ namespace Belrelix.Utility
 
         public static string DisplayFormatedTime(string datetime)
         {
-            string value = string.Empty;
             return DateTime.Parse(datetime).ToString("dd-MMM-yyyy");
         }
         public static string GetSpecDateFormat(string selectedValue)

@@ -192,7 +192,6 @@ namespace Belrelix.Utility
             // Returns an empty string when the list is empty, and the stage's own Color when the
             // id matches.
             var Color = string.Empty;
-            PipelineStageVM pipelineStageVM = new PipelineStageVM();
             var pipelineStage = LookupsData.SortedPipelineStages.ToList();
             if (pipelineStage != null && pipelineStage.Count > 0)
             {

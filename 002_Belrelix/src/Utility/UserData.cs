@@ -98,10 +98,9 @@ namespace Belrelix.Utility
         public static string CandidateOwner(int CurrentUserId)
         {
             string CandidateOwnerName = string.Empty;
-            List<LookupVM> lst = new List<LookupVM>();
             if (LookupsData.ActiveTenantUsers != null)
             {
-                lst = LookupsData.ActiveTenantUsers.ToList();
+                List<LookupVM> lst = LookupsData.ActiveTenantUsers.ToList();
                 // SingleOrDefault throws when two active users share the same Value; an id with no
                 // match yields null, not an empty string.
                 CandidateOwnerName = lst != null && lst.Count > 0 ? lst.SingleOrDefault(p => p.Value == CurrentUserId.ToString())?.Text : string.Empty;
