@@ -193,7 +193,7 @@ namespace Belrelix
         public static int MINUTE_COUNT = 60;
         public static int HOURS_COUNT = 24;
         /// <summary>
-        /// DateTimeFormater.TimeAgo divides by its own literal 365.0 and does not read this field.
+        /// Days in a year for DateTimeFormater.TimeAgo and TimeScheduledIn.
         /// </summary>
         public static int DAYS_COUNT = 365;
         public static string DeeplinksFragment = string.Empty;

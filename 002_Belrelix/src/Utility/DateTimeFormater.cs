@@ -180,9 +180,9 @@ namespace Belrelix.Utility
         {
             TimeSpan ts = DateTime.UtcNow - dt;
 
-            if (ts.Days >= 365)
+            if (ts.Days >= Constants.DAYS_COUNT)
             {
-                int years = (int)RoundValue((ts.Days / 365.0));
+                int years = (int)RoundValue((ts.Days / (double)Constants.DAYS_COUNT));
                 return string.Format("{0} {1} ago", years, years == 1 ? "year" : "years");
             }
             else if (ts.Days > 30)
@@ -232,9 +232,9 @@ namespace Belrelix.Utility
         public static string TimeScheduledIn(DateTime dt)
         {
             TimeSpan ts = dt - DateTime.UtcNow;
-            if (ts.Days >= 365)
+            if (ts.Days >= Constants.DAYS_COUNT)
             {
-                int years = (int)RoundValue((ts.Days / 365.0));
+                int years = (int)RoundValue((ts.Days / (double)Constants.DAYS_COUNT));
                 return string.Format("{0} {1}", years, years == 1 ? "year" : "years");
             }
             else if (ts.Days > 30)

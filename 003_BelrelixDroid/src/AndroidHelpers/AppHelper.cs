@@ -281,13 +281,13 @@ namespace Belrelix.Droid.AndroidHelpers
         {
             switch (priority)
             {
-                case 3:
+                case (int)Priority.Low:
                     FontIcons.SetDrawableLeftIcon(context, tv, Resource.String.material_icon_normal, Resource.Color.material_background, IconSizes.ICON_12);
                     break;
-                case 2:
+                case (int)Priority.Medium:
                     FontIcons.SetDrawableLeftIcon(context, tv, Resource.String.material_icon_normal, Resource.Color.material_filled, IconSizes.ICON_12);
                     break;
-                case 1:
+                case (int)Priority.High:
                     FontIcons.SetDrawableLeftIcon(context, tv, Resource.String.material_icon_normal, Resource.Color.material_empty, IconSizes.ICON_12);
                     break;
             }

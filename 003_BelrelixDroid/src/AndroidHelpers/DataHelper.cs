@@ -30,41 +30,41 @@ namespace Belrelix.Droid.AndroidHelpers
 
             if (contactDetails.Addresses?.Count > 0)
             {
-                var header = new CrmProfile() { Title = c.GetString(Resource.String.addresses), ViewType = 1, ItemType = 2 };
+                var header = new CrmProfile() { Title = c.GetString(Resource.String.addresses), ViewType = 1, ItemType = (int)CrmProfileType.Address };
                 crmProfileList.Add(header);
                 foreach (var address in contactDetails.Addresses)
                 {
-                    var data = new CrmProfile() { Title = GetAddress(address), Type = address.Type, ItemType = 2 };
+                    var data = new CrmProfile() { Title = GetAddress(address), Type = address.Type, ItemType = (int)CrmProfileType.Address };
                     crmProfileList.Add(data);
                 }
             }
             if (contactDetails.Phones?.Count > 0)
             {
-                var header = new CrmProfile() { Title = c.GetString(Resource.String.phones), ViewType = 1, ItemType = 0 };
+                var header = new CrmProfile() { Title = c.GetString(Resource.String.phones), ViewType = 1, ItemType = (int)CrmProfileType.Phone };
                 crmProfileList.Add(header);
                 foreach (var phone in contactDetails.Phones)
                 {
-                    var data = new CrmProfile() { Title = GetPhone(phone), Type = phone.Type, ItemType = 0 };
+                    var data = new CrmProfile() { Title = GetPhone(phone), Type = phone.Type, ItemType = (int)CrmProfileType.Phone };
                     crmProfileList.Add(data);
                 }
             }
             if (contactDetails.Emails?.Count > 0)
             {
-                var header = new CrmProfile() { Title = c.GetString(Resource.String.emails), ViewType = 1, ItemType = 1 };
+                var header = new CrmProfile() { Title = c.GetString(Resource.String.emails), ViewType = 1, ItemType = (int)CrmProfileType.Email };
                 crmProfileList.Add(header);
                 foreach (var email in contactDetails.Emails)
                 {
-                    var data = new CrmProfile() { Title = email.Value, Type = email.Type, ItemType = 1 };
+                    var data = new CrmProfile() { Title = email.Value, Type = email.Type, ItemType = (int)CrmProfileType.Email };
                     crmProfileList.Add(data);
                 }
             }
             if (contactDetails.Websites?.Count > 0)
             {
-                var header = new CrmProfile() { Title = c.GetString(Resource.String.websites), ViewType = 1, ItemType = 3 };
+                var header = new CrmProfile() { Title = c.GetString(Resource.String.websites), ViewType = 1, ItemType = (int)CrmProfileType.Website };
                 crmProfileList.Add(header);
                 foreach (var website in contactDetails.Websites)
                 {
-                    var data = new CrmProfile() { Title = website.Value, Type = website.Type, ItemType = 3 };
+                    var data = new CrmProfile() { Title = website.Value, Type = website.Type, ItemType = (int)CrmProfileType.Website };
                     crmProfileList.Add(data);
                 }
             }
@@ -76,10 +76,10 @@ namespace Belrelix.Droid.AndroidHelpers
                 var strOwner = UserData.GetOwnerName(contactDetails.CreatedBy);
                 if (!string.IsNullOrWhiteSpace(strOwner))
                 {
-                    var headerOwner = new CrmProfile() { Title = c.GetString(Resource.String.createdBy), ViewType = 1, ItemType = 4 };
+                    var headerOwner = new CrmProfile() { Title = c.GetString(Resource.String.createdBy), ViewType = 1, ItemType = (int)CrmProfileType.Owner };
                     crmProfileList.Add(headerOwner);
 
-                    var itemOwner = new CrmProfile() { Title = strOwner, ItemType = 4 };
+                    var itemOwner = new CrmProfile() { Title = strOwner, ItemType = (int)CrmProfileType.Owner };
                     crmProfileList.Add(itemOwner);
                 }
             }
@@ -92,10 +92,10 @@ namespace Belrelix.Droid.AndroidHelpers
                 if (organisation != null && !string.IsNullOrWhiteSpace(organisation.Id)
                     && !string.IsNullOrWhiteSpace(organisation.Name))
                 {
-                    var headerOrganisation = new CrmProfile() { Title = c.GetString(Resource.String.organizations), ViewType = 1, ItemType = 5 };
+                    var headerOrganisation = new CrmProfile() { Title = c.GetString(Resource.String.organizations), ViewType = 1, ItemType = (int)CrmProfileType.Organization };
                     crmProfileList.Add(headerOrganisation);
 
-                    var itemOrganisation = new CrmProfile() { Title = organisation.Name, ItemType = 5 };
+                    var itemOrganisation = new CrmProfile() { Title = organisation.Name, ItemType = (int)CrmProfileType.Organization };
                     crmProfileList.Add(itemOrganisation);
                 }
             }
@@ -103,7 +103,7 @@ namespace Belrelix.Droid.AndroidHelpers
             // All tags go in one row that carries the whole list, with no header.
             if (contactDetails.Tags?.Count > 0)
             {
-                var itemTags = new CrmProfile() { Tags = contactDetails.Tags, ItemType = 6 };
+                var itemTags = new CrmProfile() { Tags = contactDetails.Tags, ItemType = (int)CrmProfileType.Tags };
                 crmProfileList.Add(itemTags);
             }
 
@@ -116,12 +116,12 @@ namespace Belrelix.Droid.AndroidHelpers
                     // FileUploadAttribute must be set for this type.
                     if(attribute.Type == "FileUpload")
                     {
-                        var data = new CrmProfile() { Title = attribute.Name, SubTitle = attribute.FileUploadAttribute.Name, Id = attribute.FileUploadAttribute.Id, AttributeType = attribute.Type, ItemType = 7 };
+                        var data = new CrmProfile() { Title = attribute.Name, SubTitle = attribute.FileUploadAttribute.Name, Id = attribute.FileUploadAttribute.Id, AttributeType = attribute.Type, ItemType = (int)CrmProfileType.Attributes };
                         crmProfileList.Add(data);
                     }
                     else
                     {
-                        var data = new CrmProfile() { Title = attribute.Name, SubTitle = attribute.Value, AttributeType = attribute.Type, ItemType = 7 };
+                        var data = new CrmProfile() { Title = attribute.Name, SubTitle = attribute.Value, AttributeType = attribute.Type, ItemType = (int)CrmProfileType.Attributes };
                         crmProfileList.Add(data);
                     }                    
                 }
@@ -131,12 +131,12 @@ namespace Belrelix.Droid.AndroidHelpers
             {
                 // This header has no ViewType 1. It is marked only by AttributeType "Header", so
                 // adapters must read AttributeType to tell it apart from the document rows.
-                var header = new CrmProfile() { Title = c.GetString(Resource.String.attachments), ItemType = 8, AttributeType = "Header" };
+                var header = new CrmProfile() { Title = c.GetString(Resource.String.attachments), ItemType = (int)CrmProfileType.Attachment, AttributeType = "Header" };
                 crmProfileList.Add(header);
                 foreach (var doc in contactDetails.Documents)
                 {
                     // SubTitle holds the document id, not display text.
-                    var data = new CrmProfile() { Title = doc.Name, SubTitle = doc.Id, AttributeType = "FileUpload", ItemType = 8 };
+                    var data = new CrmProfile() { Title = doc.Name, SubTitle = doc.Id, AttributeType = "FileUpload", ItemType = (int)CrmProfileType.Attachment };
                     crmProfileList.Add(data);
                 }
             }
@@ -174,22 +174,22 @@ namespace Belrelix.Droid.AndroidHelpers
         {
             switch (itemType)
             {
-                case 0:
+                case (int)CrmProfileType.Phone:
                     FontIcons.SetIconForImageView(context, ivHeaderIcon, Resource.String.material_icon_phone, Resource.Color.colorTitle, IconSizes.ICON_24);
                     break;
-                case 1:
+                case (int)CrmProfileType.Email:
                     FontIcons.SetIconForImageView(context, ivHeaderIcon, Resource.String.material_icon_email, Resource.Color.colorTitle, IconSizes.ICON_24);
                     break;
-                case 2:
+                case (int)CrmProfileType.Address:
                     FontIcons.SetIconForImageView(context, ivHeaderIcon, Resource.String.material_icon_address, Resource.Color.colorTitle, IconSizes.ICON_24);
                     break;
-                case 3:
+                case (int)CrmProfileType.Website:
                     FontIcons.SetIconForImageView(context, ivHeaderIcon, Resource.String.material_icon_website, Resource.Color.colorTitle, IconSizes.ICON_24);
                     break;
-                case 4:
+                case (int)CrmProfileType.Owner:
                     FontIcons.SetIconForImageView(context, ivHeaderIcon, Resource.String.material_icon_owner, Resource.Color.colorTitle, IconSizes.ICON_24);
                     break;
-                case 5:
+                case (int)CrmProfileType.Organization:
                     FontIcons.SetIconForImageView(context, ivHeaderIcon, Resource.String.material_icon_organization, Resource.Color.colorTitle, IconSizes.ICON_24);
                     break;
                 
