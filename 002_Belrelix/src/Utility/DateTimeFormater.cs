@@ -60,12 +60,12 @@ namespace Belrelix.Utility
         /// </summary>
         public static string Time_With_am_pm(DateTime? dateTime)
         {
-            string year = "";
+            string time = "";
             if (dateTime.HasValue)
             {
-                year = Convert.ToDateTime(dateTime).ToString("hh:mm tt");
+                time = Convert.ToDateTime(dateTime).ToString("hh:mm tt");
             }
-            return year;
+            return time;
         }
 
         /// <summary>
@@ -74,12 +74,12 @@ namespace Belrelix.Utility
         /// </summary>
         public static string Time_With_am_pm(string dateTime)
         {
-            string year = "";
+            string time = "";
             if (dateTime != null)
             {
-                year = Convert.ToDateTime(dateTime).ToString("hh:mm tt");
+                time = Convert.ToDateTime(dateTime).ToString("hh:mm tt");
             }
-            return year;
+            return time;
         }
 
         public static string DateFormated(DateTime? dateTime)
@@ -94,7 +94,7 @@ namespace Belrelix.Utility
 
         public static string FormattedDate(DateTime dateTime)
         {
-            return Convert.ToDateTime(dateTime).ToString("dd-MMM-yyyy");
+            return dateTime.ToString("dd-MMM-yyyy");
         }
 
         public static string FormateDate(string dateTime)
@@ -143,8 +143,7 @@ namespace Belrelix.Utility
         /// </summary>
         public static string FormatDateTime(DateTime dateTime)
         {
-            string Date = "";
-                Date = Convert.ToDateTime(dateTime).ToString("dd MMM yyyy");
+            string Date = dateTime.ToString("dd MMM yyyy");
             return Date;
         }
         public static string Formated_DateTime(string dateTime)
@@ -181,9 +180,9 @@ namespace Belrelix.Utility
         {
             TimeSpan ts = DateTime.UtcNow - dt;
 
-            if (ts.Days >= 365)
+            if (ts.Days >= Constants.DAYS_COUNT)
             {
-                int years = (int)RoundValue((ts.Days / 365.0));
+                int years = (int)RoundValue((ts.Days / (double)Constants.DAYS_COUNT));
                 return string.Format("{0} {1} ago", years, years == 1 ? "year" : "years");
             }
             else if (ts.Days > 30)
@@ -222,8 +221,6 @@ namespace Belrelix.Utility
             }
             else
             {
-                var seconds = ts.Seconds;
-
                 return "a few seconds ago";
             }
         }
@@ -235,9 +232,9 @@ namespace Belrelix.Utility
         public static string TimeScheduledIn(DateTime dt)
         {
             TimeSpan ts = dt - DateTime.UtcNow;
-            if (ts.Days >= 365)
+            if (ts.Days >= Constants.DAYS_COUNT)
             {
-                int years = (int)RoundValue((ts.Days / 365.0));
+                int years = (int)RoundValue((ts.Days / (double)Constants.DAYS_COUNT));
                 return string.Format("{0} {1}", years, years == 1 ? "year" : "years");
             }
             else if (ts.Days > 30)
@@ -270,8 +267,6 @@ namespace Belrelix.Utility
             }
             else
             {
-                var seconds = ts.Seconds;
-
                 return "a few seconds";
             }
         }
@@ -324,13 +319,12 @@ namespace Belrelix.Utility
         {
             var originDate = new DateTime(1970, 1, 1);
             var timeSpan = TimeSpan.FromMilliseconds(milliSec);
-            return Convert.ToDateTime(originDate.Add(timeSpan)).ToString("dd MMM");
+            return originDate.Add(timeSpan).ToString("dd MMM");
         }
 
         public static string GetDateTime(string date, string time)
         {
             DateTime dt = Convert.ToDateTime(date);
-            string[] formats = { "hhmm", "hmm", "hh\\:mm", "h\\:mm\\:ss", "h:mm", "h:mm tt" };
             DateTime datetime = Convert.ToDateTime(time);
             TimeSpan t = datetime.TimeOfDay;
             // The time of day is added to date as parsed, so any time already in date is kept and
@@ -435,7 +429,6 @@ namespace Belrelix.Utility
 
         public static string DisplayFormatedTime(string datetime)
         {
-            string value = string.Empty;
             return DateTime.Parse(datetime).ToString("dd-MMM-yyyy");
         }
         public static string GetSpecDateFormat(string selectedValue)

@@ -102,13 +102,13 @@ namespace Belrelix.Utility
         /// <returns></returns>
         public static int GetSmsTemplateId(int Id)
         {
-            int EmailTemplateId = 0;
+            int SmsTemplateId = 0;
             var pipelineStage = LookupsData.SortedPipelineStages.ToList();
             if (pipelineStage != null && pipelineStage.Count > 0)
             {
-                EmailTemplateId = pipelineStage.SingleOrDefault(p => p.Id == Id).SmsTemplateId.Value;
+                SmsTemplateId = pipelineStage.SingleOrDefault(p => p.Id == Id).SmsTemplateId.Value;
             }
-            return EmailTemplateId;
+            return SmsTemplateId;
         }
 
         /// <summary>
@@ -192,7 +192,6 @@ namespace Belrelix.Utility
             // Returns an empty string when the list is empty, and the stage's own Color when the
             // id matches.
             var Color = string.Empty;
-            PipelineStageVM pipelineStageVM = new PipelineStageVM();
             var pipelineStage = LookupsData.SortedPipelineStages.ToList();
             if (pipelineStage != null && pipelineStage.Count > 0)
             {

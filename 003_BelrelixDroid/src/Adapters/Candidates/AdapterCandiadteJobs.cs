@@ -84,8 +84,7 @@ namespace Belrelix.Droid.Adapters.Candidates
 
         public AdapterCandiadteJobs(Context _context, List<Models.Candidate.Candidate_Job> _lstCandidateJobs,bool _isArchived,bool GDPRWiped)
         {
-            lstCandidateJobs = new List<Models.Candidate.Candidate_Job>();
-            // Keeps the caller's list itself and drops the empty one made above, so the caller's
+            // Keeps the caller's list itself, so the caller's
             // later changes to the list are seen here.
             lstCandidateJobs = _lstCandidateJobs;
             context = _context;
@@ -96,8 +95,8 @@ namespace Belrelix.Droid.Adapters.Candidates
         #region Create new views (invoked by the layout manager)
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
-            View earthquakeRowView = LayoutInflater.From(parent.Context).Inflate(Droid.Resource.Layout.partial_candidate_jobs, parent, false);
-            var vh = new ViewHolder(earthquakeRowView);
+            View itemView = LayoutInflater.From(parent.Context).Inflate(Droid.Resource.Layout.partial_candidate_jobs, parent, false);
+            var vh = new ViewHolder(itemView);
             return vh;
         }
         #endregion
@@ -153,11 +152,11 @@ namespace Belrelix.Droid.Adapters.Candidates
             {
                 vh.tvLabel.Visibility = ViewStates.Gone;
 
-                vh.tvCandidateJob.Alpha = 0.3f;
-                vh.tvPipelineStages.Alpha = 0.3f;
+                vh.tvCandidateJob.Alpha = BelrelixEntity.AlphaValues.ALPHA_03;
+                vh.tvPipelineStages.Alpha = BelrelixEntity.AlphaValues.ALPHA_03;
 
-                vh.ivClose.Alpha = 0.3f;
-                vh.ivNext.Alpha = 0.3f;
+                vh.ivClose.Alpha = BelrelixEntity.AlphaValues.ALPHA_03;
+                vh.ivNext.Alpha = BelrelixEntity.AlphaValues.ALPHA_03;
 
                 vh.ivClose.Clickable = false;
                 vh.ivNext.Clickable = false;
@@ -181,11 +180,11 @@ namespace Belrelix.Droid.Adapters.Candidates
             {
                 vh.tvLabel.Visibility = ViewStates.Visible;
 
-                vh.tvCandidateJob.Alpha = 0.3f;
-                vh.tvPipelineStages.Alpha = 0.3f;
+                vh.tvCandidateJob.Alpha = BelrelixEntity.AlphaValues.ALPHA_03;
+                vh.tvPipelineStages.Alpha = BelrelixEntity.AlphaValues.ALPHA_03;
 
-                vh.ivClose.Alpha = 0.3f;
-                vh.ivNext.Alpha = 0.3f;
+                vh.ivClose.Alpha = BelrelixEntity.AlphaValues.ALPHA_03;
+                vh.ivNext.Alpha = BelrelixEntity.AlphaValues.ALPHA_03;
 
                 vh.ivClose.Clickable = false;
                 vh.ivNext.Clickable = false;
@@ -209,11 +208,11 @@ namespace Belrelix.Droid.Adapters.Candidates
                 // the 20 px top padding.
                 vh.linCandidateJobs.SetPadding(0, 20, 0, 0);
                 vh.tvLabel.Visibility = ViewStates.Gone;
-                vh.tvCandidateJob.Alpha = 1f;
-                vh.tvPipelineStages.Alpha = 1f;
+                vh.tvCandidateJob.Alpha = BelrelixEntity.AlphaValues.ALPHA_1;
+                vh.tvPipelineStages.Alpha = BelrelixEntity.AlphaValues.ALPHA_1;
 
-                vh.ivClose.Alpha = 1f;
-                vh.ivNext.Alpha = 1f;
+                vh.ivClose.Alpha = BelrelixEntity.AlphaValues.ALPHA_1;
+                vh.ivNext.Alpha = BelrelixEntity.AlphaValues.ALPHA_1;
 
                 vh.ivClose.Clickable = true;
                 vh.ivNext.Clickable = true;

@@ -79,10 +79,10 @@ namespace Belrelix.Droid.Fragments.Candidates
             if (Arguments != null)
             {
                 candidateId = Arguments.GetInt("CandiadteId");
-                string myOjb = Arguments.GetString("candidateDetails");
+                string candidateDetailsJson = Arguments.GetString("candidateDetails");
                 // A missing "candidateDetails" argument deserializes to null, which is later
                 // passed to the delete permission check.
-                candidateDetails = JsonConvert.DeserializeObject<CandidateDetails>(myOjb);
+                candidateDetails = JsonConvert.DeserializeObject<CandidateDetails>(candidateDetailsJson);
 
             }
         }
@@ -115,7 +115,7 @@ namespace Belrelix.Droid.Fragments.Candidates
                     isLoading = true;
                     // Integer division drops the footer if present, so 20 rows gives 20/10+1 = 3
                     // and 20 rows plus footer gives 21/10+1 = 3.
-                    currentPage = adapterTasks.ItemCount / Convert.ToInt32(Constants.PAZE_SIZE_10) + 1;
+                    currentPage = adapterTasks.ItemCount / Constants.PAZE_SIZE_10 + 1;
                     Handler handler = new Handler();
                     handler.PostDelayed(async () =>
                     {
@@ -314,7 +314,6 @@ namespace Belrelix.Droid.Fragments.Candidates
                 try
                 {
                     var request = await _todoesService.GetTodoes(datasourceParams);
-                    lstTasks = new List<DataResponseVM>();
                     lstTasks = request.Data;
                     TOTAL_ITEMS = request.Total;
                     onScrollListener.getTotalPageCount = Convert.ToInt32(TOTAL_ITEMS);
@@ -364,7 +363,6 @@ namespace Belrelix.Droid.Fragments.Candidates
                     var request = await _todoesService.GetTodoes(datasourceParams);
                     if (request != null)
                     {
-                        lstTasks = new List<DataResponseVM>();
                         lstTasks = request.Data;
                         TOTAL_ITEMS = request.Total;
                         onScrollListener.getTotalPageCount = Convert.ToInt32(TOTAL_ITEMS);

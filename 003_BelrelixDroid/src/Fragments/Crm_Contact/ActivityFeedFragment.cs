@@ -273,11 +273,7 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
 
                     if (result != null)
                     {
-                        if (lstActivityFeed == null)
-                        {
-                            lstActivityFeed = new List<ActFeed>();
-                        }
-                        // Replaced straight away with result.Data, which may be null; the later
+                        // The list is replaced with result.Data, which may be null; the later
                         // checks use ?. for that.
                         this.lstActivityFeed = result.Data;
                         TOTAL_ITEMS = result.Total;
@@ -345,10 +341,6 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
 
                     if (result != null)
                     {
-                        if (lstActivityFeed == null)
-                        {
-                            lstActivityFeed = new List<ActFeed>();
-                        }
                         this.lstActivityFeed = result.Data;
                         TOTAL_ITEMS = result.Total;
 
@@ -483,11 +475,11 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
                     // the fragment is destroyed.
                     ct.ThrowIfCancellationRequested();
 
-                    var strByteArray = await _crmService.DownloadAttachmentViaUrl(docId);
+                    var fileBytes = await _crmService.DownloadAttachmentViaUrl(docId);
 
                     ct.ThrowIfCancellationRequested();
 
-                    if (strByteArray != null)
+                    if (fileBytes != null)
                     {
                         string extension = AttachmentsHelper.FileExtension(docName);
                         string directory = Context.GetExternalFilesDir(null)?.ToString() + "/download/";
@@ -511,7 +503,7 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
                             Java.IO.FileOutputStream outStream = new Java.IO.FileOutputStream(outputFile);
                             // The stream is not closed if Write throws; the exception then reaches
                             // the catch, which dismisses the dialog.
-                            outStream.Write(strByteArray);
+                            outStream.Write(fileBytes);
                             outStream.Close();
 
                             Activity.RunOnUiThread(() =>

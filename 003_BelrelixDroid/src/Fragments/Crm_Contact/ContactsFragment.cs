@@ -112,7 +112,7 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
                     // Works out the next page from the rows already shown. Integer division drops
                     // the loading footer, if present. For example, with a page size of 20 and 40
                     // rows, 40 / 20 + 1 = 41 / 20 + 1 = 3.
-                    currentPage = (adapterContacts.ItemCount / Convert.ToInt32(Constants.PAZE_SIZE_20)) + 1;
+                    currentPage = (adapterContacts.ItemCount / Constants.PAZE_SIZE_20) + 1;
                     // Passing ct means the task never starts once the source has been cancelled.
                     // Cancellation raised inside the task is logged and not rethrown.
                     Task.Run(async () =>
@@ -526,7 +526,6 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
                     AnalyticsHelper.TrackEvent("Contact.List");
                     // The list is replaced by the response data, and TOTAL_ITEMS by the response
                     // total.
-                    lstContacts = new List<CrmContacts>();
                     lstContacts = _response.Data;
                     TOTAL_ITEMS = _response.Total;
 
@@ -617,7 +616,6 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
                 ct.ThrowIfCancellationRequested();
                 if (_response != null)
                 {
-                    lstContacts = new List<CrmContacts>();
                     lstContacts = _response.Data;
                     TOTAL_ITEMS = _response.Total;
 

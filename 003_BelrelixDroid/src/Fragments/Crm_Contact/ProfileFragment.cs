@@ -140,7 +140,6 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
             if (contactDetails != null)
             {
                 isContact = contactDetails.IsContact;
-                ProfileList = new List<CrmProfile>();
                 ProfileList = DataHelper.GetCrmProfileList(Activity, contactDetails, isContact);
                 if (ProfileList?.Count > 0)
                 {
@@ -158,7 +157,7 @@ namespace Belrelix.Droid.Fragments.Crm_Contact
             {
                 // Items of type 7 open straight away; every other item shows the action sheet
                 // instead.
-                if (item.ItemType == 7)
+                if (item.ItemType == (int)CrmProfileType.Attributes)
                 {
                     ViewAttachment(item);
                 }

@@ -177,15 +177,13 @@ namespace Belrelix.Droid.Fragments.Interviews
                         // arrives after cancellation is dropped instead of being bound to the
                         // list.
                         ct.ThrowIfCancellationRequested();
-                        var apid_result = await _interviewsService.GetInterviewCandidateList(interviewId, "Id-asc", string.Empty, 1, filterFormed);
-                        result = apid_result;
+                        result = await _interviewsService.GetInterviewCandidateList(interviewId, "Id-asc", string.Empty, 1, filterFormed);
                         ct.ThrowIfCancellationRequested();
                     }
                     else
                     {
                         ct.ThrowIfCancellationRequested();
-                        var paged_result = await _interviewsService.GetInterviewCandidateList(interviewId, "Id-asc", string.Empty, 0, filterFormed);
-                        result = paged_result;
+                        result = await _interviewsService.GetInterviewCandidateList(interviewId, "Id-asc", string.Empty, 0, filterFormed);
                         ct.ThrowIfCancellationRequested();
                     }
 
@@ -193,7 +191,6 @@ namespace Belrelix.Droid.Fragments.Interviews
                     {
                         // Only the returned Data list is kept. If Data is null, the no-data panel
                         // is shown.
-                        lstInterviewCandidateList = new List<InterviewCandidateList>();
                         lstInterviewCandidateList = result.Data;
 
 
@@ -255,7 +252,7 @@ namespace Belrelix.Droid.Fragments.Interviews
         private void DialogStatusChange_Delete(InterviewCandidateList item, int position)
         {
             var mbuilder = new Android.App.AlertDialog.Builder(Activity, Resource.Style.AppCompatAlertDialogStyle);
-            Android.Views.LayoutInflater inflater = ((Activity)Activity).LayoutInflater;
+            Android.Views.LayoutInflater inflater = Activity.LayoutInflater;
             View mview = inflater.Inflate(Resource.Layout.dialog_interview_change, null);
             mbuilder.SetView(mview);
             var alertDialog = mbuilder.Create();
@@ -433,16 +430,16 @@ namespace Belrelix.Droid.Fragments.Interviews
                     switch (selectedStatus)
                     {
                         case "Pending":
-                            selectedStatusId = 1;
+                            selectedStatusId = (int)BelrelixEntity.InterviewStatus.Pending;
                             break;
                         case "Invited":
-                            selectedStatusId = 2;
+                            selectedStatusId = (int)BelrelixEntity.InterviewStatus.Invited;
                             break;
                         case "Confirmed":
-                            selectedStatusId = 3;
+                            selectedStatusId = (int)BelrelixEntity.InterviewStatus.Confirmed;
                             break;
                         case "Declined":
-                            selectedStatusId = 4;
+                            selectedStatusId = (int)BelrelixEntity.InterviewStatus.Declined;
                             break;
                     }
 
@@ -576,7 +573,7 @@ namespace Belrelix.Droid.Fragments.Interviews
         {
             switch (clickType)
             {
-                case 0:
+                case (int)BelrelixEntity.ClickType.click:
                     Intent intent = new Intent(Activity, typeof(CandidateDetailsActivity));
                     // The extra key is passed as spelled here and must match what
                     // CandidateDetailsActivity reads.
@@ -584,7 +581,7 @@ namespace Belrelix.Droid.Fragments.Interviews
                     StartActivity(intent);
                     break;
 
-                case 1:
+                case (int)BelrelixEntity.ClickType.longClick:
                     DialogStatusChange_Delete(item, position);                    
                     break;
             }

@@ -160,8 +160,8 @@ namespace Belrelix.Droid.Fragments.Interviews
         {
             relMyInterviews = (RelativeLayout)view.FindViewById(Resource.Id.relMyInterviews);
             relAllInterviews = (RelativeLayout)view.FindViewById(Resource.Id.relAllInterviews);
-            vMy = (View)view.FindViewById(Resource.Id.viewMy);
-            vAll = (View)view.FindViewById(Resource.Id.viewAll);
+            vMy = view.FindViewById(Resource.Id.viewMy);
+            vAll = view.FindViewById(Resource.Id.viewAll);
             linDate = (LinearLayout)view.FindViewById(Resource.Id.linDate);
             ivPrevious = (ImageView)view.FindViewById(Resource.Id.ivPrevious);
             ivNext = (ImageView)view.FindViewById(Resource.Id.ivNext);
@@ -295,8 +295,8 @@ namespace Belrelix.Droid.Fragments.Interviews
         #region Date Function
         private void DialogDatePicker()
         {
-            LayoutInflater view = LayoutInflater.From(Activity);
-            View layoutView = view.Inflate(Resource.Layout.custom_datepicker, null);
+            LayoutInflater inflater = LayoutInflater.From(Activity);
+            View layoutView = inflater.Inflate(Resource.Layout.custom_datepicker, null);
             DatePicker datepicker = layoutView.FindViewById<DatePicker>(Resource.Id.datePicker);
             Android.Support.V7.App.AlertDialog.Builder builder = new Android.Support.V7.App.AlertDialog.Builder(Activity, Resource.Style.MyDialogTheme);
             builder.SetView(layoutView);
@@ -354,9 +354,8 @@ namespace Belrelix.Droid.Fragments.Interviews
                     if (response != null)
                     {
                         AnalyticsHelper.TrackEvent("Interview.List");
-                        // The assignment on the next line replaces this empty list with
+                        // The assignment on the next line replaces the list with
                         // response.Data, which may be null.
-                        interviewList = new List<InterviewList>();
                         interviewList = response.Data;
                         TOTAL_ITEMS = response.Total;
                         // The listener reads the total count to decide whether another page
@@ -439,7 +438,6 @@ namespace Belrelix.Droid.Fragments.Interviews
                     ct.ThrowIfCancellationRequested();
                     if (response != null)
                     {
-                        interviewList = new List<InterviewList>();
                         interviewList = response.Data;
                         TOTAL_ITEMS = response.Total;
                         onScrollListener.getTotalPageCount = Convert.ToInt32(TOTAL_ITEMS);

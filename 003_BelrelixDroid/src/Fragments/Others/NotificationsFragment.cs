@@ -170,11 +170,10 @@ namespace Belrelix.Droid.Fragments.Others
                     // Checked again after the await so a result that arrives after cancellation is
                     // dropped before touching views.
                     ct.ThrowIfCancellationRequested();
-                    lstNotifications = new List<NotificationsData>();
                     lstNotifications = res.Data;
                     TOTAL_ITEMS = res.Total;
                     onScrollListener.getTotalPageCount = Convert.ToInt32(TOTAL_ITEMS);
-                    ((Activity)Activity).RunOnUiThread(() =>
+                    Activity.RunOnUiThread(() =>
                     {
                         LoadNotificationsList(lstNotifications);
                         // A footer is added only while fewer rows are shown than the server total,
@@ -197,7 +196,7 @@ namespace Belrelix.Droid.Fragments.Others
                 }
                 catch (System.Exception ex)
                 {
-                    ((Activity)Activity).RunOnUiThread(() =>
+                    Activity.RunOnUiThread(() =>
                     {
                         MyToast.ToastShort(Activity, Constants.TIMEOUT_ERROR);
                         onScrollListener.isLastPage = isLastPage;
@@ -209,7 +208,7 @@ namespace Belrelix.Droid.Fragments.Others
             }
             else
             {
-                ((Activity)Activity).RunOnUiThread(() =>
+                Activity.RunOnUiThread(() =>
                 {
                     MyToast.ToastShort(Activity, Constants.CONNECTION_MESG);
                 });
@@ -232,11 +231,10 @@ namespace Belrelix.Droid.Fragments.Others
                     // A null response leaves the footer and isLoading as they were.
                     if (res != null)
                     {
-                        lstNotifications = new List<NotificationsData>();
                         lstNotifications = res.Data;
                         TOTAL_ITEMS = res.Total;
                         onScrollListener.getTotalPageCount = Convert.ToInt32(TOTAL_ITEMS);
-                        ((Activity)Activity).RunOnUiThread(() =>
+                        Activity.RunOnUiThread(() =>
                         {
                             adapterNotifications.removeLoadingFooter();
                             isLoading = false;
@@ -264,7 +262,7 @@ namespace Belrelix.Droid.Fragments.Others
                 }
                 catch (System.Exception ex)
                 {
-                    ((Activity)Activity).RunOnUiThread(() =>
+                    Activity.RunOnUiThread(() =>
                     {
                         MyToast.ToastShort(Activity, Constants.TIMEOUT_ERROR);
                         onScrollListener.isLastPage = isLastPage;
@@ -276,7 +274,7 @@ namespace Belrelix.Droid.Fragments.Others
             }
             else
             {
-                ((Activity)Activity).RunOnUiThread(() =>
+                Activity.RunOnUiThread(() =>
                 {
                     // With no connection the footer is still removed and isLoading cleared, so a
                     // later scroll can try again.
