@@ -1,5 +1,5 @@
-// Stand-in for the Android and Java peer classes that both the chat binding (001) and the app
-// (003) name. The classes are partial: the JNI side and the framework side each add members in
+// Stand-in for the Android and Java peer classes that both the chat binding (IOIntercom) and the app
+// (BelrelixDroid) name. The classes are partial: the JNI side and the framework side each add members in
 // their own files. Each keeps the (IntPtr, JniHandleOwnership) constructor that bindings chain.
 using System;
 using Android.Runtime;

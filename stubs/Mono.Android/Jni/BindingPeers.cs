@@ -1,5 +1,5 @@
-// Stand-in for the Java and Android peer types that only the chat binding (001) names: each
-// wraps a handle; the interfaces carry the members 001 implements.
+// Stand-in for the Java and Android peer types that only the chat binding (IOIntercom) names: each
+// wraps a handle; the interfaces carry the members IOIntercom implements.
 using System;
 using Android.Runtime;
 

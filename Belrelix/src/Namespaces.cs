@@ -1,4 +1,4 @@
-// Namespaces that 002's files import but that hold no types.
+// Namespaces that Belrelix's files import but that hold no types.
 namespace Belrelix.Common { }
 namespace Belrelix.DTO.Interviews { }
 namespace Belrelix.DTO.Lookups { }
