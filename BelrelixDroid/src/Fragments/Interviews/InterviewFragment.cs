@@ -477,6 +477,9 @@ namespace Belrelix.Droid.Fragments.Interviews
                             // connectivity below.
                             if (adapterInterview != null)
                                 adapterInterview.RemoveLoadingFooter();
+                            isLoading = false;
+                            onScrollListener.isLoading = isLoading;
+                            onScrollListener.serviceCalled = false;
                         });
                     }
                 }
@@ -486,6 +489,7 @@ namespace Belrelix.Droid.Fragments.Interviews
                     {
                         if (adapterInterview != null)
                             adapterInterview.RemoveLoadingFooter();
+                        isLoading = false;
                         if (e.Message.Equals(Constants.STATUS_CODE_429))
                         {
                             UserLogout.Logout(Activity);

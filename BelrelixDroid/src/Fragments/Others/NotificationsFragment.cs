@@ -264,6 +264,7 @@ namespace Belrelix.Droid.Fragments.Others
                 {
                     Activity.RunOnUiThread(() =>
                     {
+                        isLoading = false;
                         MyToast.ToastShort(Activity, Constants.TIMEOUT_ERROR);
                         onScrollListener.isLastPage = isLastPage;
                         onScrollListener.isLoading = isLoading;
