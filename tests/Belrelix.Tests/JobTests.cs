@@ -102,6 +102,9 @@ namespace Belrelix.Tests
             Assert.Equal("SelectOrganizationActivity", device.Activity);
             device.Tap("linOrganization", 0);
             Assert.Equal("Globex Corp", device.TextOf("tvJobOrganization"));
+            Assert.Contains("menu: action_clear", device.Tap("tvJobOrganization"));
+            device.Back();
+            Assert.Equal("Globex Corp", device.TextOf("tvJobOrganization"));
             Assert.Contains("toast: Job created", device.Menu("menuDecoratedSaveId"));
             Assert.Equal("QA Engineer", device.TextOf("tvJobName", 0));
             Assert.Equal("org-1", (string)Job("QA Engineer")["CompanyId"]);

@@ -57,6 +57,7 @@ namespace Belrelix.Droid.Activities.Jobs
             {
                 Intent intent = new Intent(this, typeof(SelectOrganizationActivity));
                 intent.PutExtra("OranizationId", selectedOrganization?.Id);
+                intent.PutExtra("selectedOrganization", JsonConvert.SerializeObject(selectedOrganization));
                 StartActivityForResult(intent, Constants.REQUEST_CODE_0);
             };
             cts = new CancellationTokenSource();

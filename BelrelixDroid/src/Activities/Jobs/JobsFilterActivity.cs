@@ -117,6 +117,7 @@ namespace Belrelix.Droid.Activities.Jobs
             _jobService.ApplyFilter(searchTerm, swArchivedJobs.Checked);
             Intent intent = new Intent(this, typeof(Select_OrganizationActivity));
             intent.PutExtra("OranizationId", selectedOrganization?.Name);
+            intent.PutExtra("selectedOrganization", JsonConvert.SerializeObject(selectedOrganization));
             StartActivityForResult(intent, Constants.REQUEST_CODE_0);
         }
 

@@ -95,9 +95,8 @@ namespace Belrelix.Droid.Activities.Jobs
                 OranizationId = Intent.Extras.GetString("OranizationId");
             }
 
-            // intentData is always the empty string here, so selectedOrganization depends on how
-            // JsonConvert handles empty input, and it can end up null.
-            string intentData = "";
+            // The caller's current selection, as JSON; without one JsonConvert gives null.
+            string intentData = Intent.GetStringExtra("selectedOrganization") ?? "";
             OrganizationList entityData = JsonConvert.DeserializeObject<OrganizationList>(intentData);
             selectedOrganization = entityData;
 
@@ -417,12 +416,11 @@ namespace Belrelix.Droid.Activities.Jobs
 
         public override void OnBackPressed()
         {
-            // base.OnBackPressed runs before SetResult, so the activity may already be finishing
-            // when the result is set.
-            base.OnBackPressed();
+            // The result is set before base.OnBackPressed finishes the activity.
             Intent intent = new Intent();
             intent.PutExtra("selectedOrganization", JsonConvert.SerializeObject(selectedOrganization));
             SetResult(Result.Ok, intent);
+            base.OnBackPressed();
             Finish();
         }
         #endregion

@@ -95,9 +95,8 @@ namespace Belrelix.Droid.Activities.Jobs
             onScrollListener = new PaginationRVOnScrollListener_v2(mLayoutManager);
             rvOrganization.AddOnScrollListener(onScrollListener);
 
-            // intentData is always empty, so selectedOrganization depends on how JsonConvert
-            // handles empty input, and it can be null.
-            string intentData = "";
+            // The caller's current selection, as JSON; without one JsonConvert gives null.
+            string intentData = Intent.GetStringExtra("selectedOrganization") ?? "";
             Bucket entityData = JsonConvert.DeserializeObject<Bucket>(intentData);
             selectedOrganization = entityData;
 
