@@ -166,17 +166,17 @@ namespace Belrelix.Droid.Adapters.Candidates
                                 FontIcons.SetDrawableRightIcon(context, vh.tvATTitle, Resource.String.Restricted, Resource.Color.ToastyOrange, IconSizes.ICON_16);
                             else if (!note.ShowAdmin || !note.ShowExternal || !note.ShowManager || !note.ShowPublic || !note.ShowUser)
                                 FontIcons.SetDrawableRightIcon(context, vh.tvATTitle, Resource.String.Personal, Resource.Color.ToastyOrange, IconSizes.ICON_16);
-                            // This checks Click listeners but adds a LongClick handler, so the
-                            // guard does not stop the long-press handler being added again on each
-                            // rebind.
-                            if (!vh.linActivityType.HasOnClickListeners)
-                                vh.linActivityType.LongClick += Vh_linActivityType_RestrictedClick;
-                            if (!vh.wvATContent.HasOnClickListeners)
-                                vh.wvATContent.LongClick += Vh_linATContent_RestrictedClick;
+                            // Removing the handlers first keeps a rebind from adding them again.
+                            vh.linActivityType.LongClick -= Vh_linActivityType_RestrictedClick;
+                            vh.linActivityType.LongClick += Vh_linActivityType_RestrictedClick;
+                            vh.wvATContent.LongClick -= Vh_linATContent_RestrictedClick;
+                            vh.wvATContent.LongClick += Vh_linATContent_RestrictedClick;
                         }
                         else
                         {
                             vh.tvATTitle.SetCompoundDrawables(null, null, null, null);
+                            vh.linActivityType.LongClick -= Vh_linActivityType_RestrictedClick;
+                            vh.wvATContent.LongClick -= Vh_linATContent_RestrictedClick;
                         }
                         break;
                     case (int)ConstantValues.CandidateActivityType.EmailStatusChange: //3
@@ -343,13 +343,14 @@ namespace Belrelix.Droid.Adapters.Candidates
                                 FontIcons.SetDrawableRightIcon(context, vhReview.tvATTitleReview, Resource.String.Restricted, Resource.Color.ToastyOrange, IconSizes.ICON_16);
                             else if (!retPrivacy.ShowAdmin || !retPrivacy.ShowExternal || !retPrivacy.ShowManager || !retPrivacy.ShowPublic || !retPrivacy.ShowUser)
                                 FontIcons.SetDrawableRightIcon(context, vhReview.tvATTitleReview, Resource.String.Personal, Resource.Color.ToastyOrange, IconSizes.ICON_16);
-                            // This handler is added on every bind with no guard, so a recycled row
-                            // can collect several copies.
+                            // Removing the handler first keeps a rebind from adding it again.
+                            vhReview.linATReview.LongClick -= Vh_linATReview_RestrictedClick;
                             vhReview.linATReview.LongClick += Vh_linATReview_RestrictedClick;
                         }
                         else
                         {
                             vhReview.tvATTitleReview.SetCompoundDrawables(null, null, null, null);
+                            vhReview.linATReview.LongClick -= Vh_linATReview_RestrictedClick;
                         }
 
                         // The star value is rounded up to the next half star. For example, 3.2
@@ -791,10 +792,9 @@ namespace Belrelix.Droid.Adapters.Candidates
                             vhSMS.tvATTime.Text = Belrelix.Utility.DateTimeFormater.TimeAgo((DateTime)objReport.TimeStamp);
                         }
 
-                        // The guard checks Click listeners, but the handler added is LongClick, so
-                        // it does not stop duplicates.
-                        if (!vhSMS.linActivityType.HasOnClickListeners)
-                            vhSMS.linActivityType.LongClick += Vh_linSms_LongClick;
+                        // Removing the handler first keeps a rebind from adding it again.
+                        vhSMS.linActivityType.LongClick -= Vh_linSms_LongClick;
+                        vhSMS.linActivityType.LongClick += Vh_linSms_LongClick;
                         break;
 
                     case (int)ConstantValues.CandidateActivityType.QuestionnaireSent: // 16
@@ -853,8 +853,8 @@ namespace Belrelix.Droid.Adapters.Candidates
                             vQS.tvATTime.Text = Belrelix.Utility.DateTimeFormater.TimeAgo((DateTime)objReport.TimeStamp);
                         }
 
-                        if (!vQS.linActivityType.HasOnClickListeners)
-                            vQS.linActivityType.LongClick += Vh_linQs_LongClick;
+                        vQS.linActivityType.LongClick -= Vh_linQs_LongClick;
+                        vQS.linActivityType.LongClick += Vh_linQs_LongClick;
                         break;
                     case (int)ConstantValues.CandidateActivityType.ConsentRecord: // 17
                         vh = holder as ViewHolderActivityType;
@@ -981,8 +981,8 @@ namespace Belrelix.Droid.Adapters.Candidates
                             vhVQS.tvATTime.Text = Belrelix.Utility.DateTimeFormater.TimeAgo((DateTime)objReport.TimeStamp);
                         }
 
-                        if (!vhVQS.linActivityType.HasOnClickListeners)
-                            vhVQS.linActivityType.LongClick += Vh_linVQs_LongClick;
+                        vhVQS.linActivityType.LongClick -= Vh_linVQs_LongClick;
+                        vhVQS.linActivityType.LongClick += Vh_linVQs_LongClick;
                         break;
                     case (int)ConstantValues.CandidateActivityType.RTW: // 21
                         vh = holder as ViewHolderActivityType;
