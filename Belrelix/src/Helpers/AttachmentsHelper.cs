@@ -1,3 +1,5 @@
+using System.Net;
+
 namespace Belrelix.Helpers
 {
     public static class AttachmentsHelper
@@ -19,15 +21,15 @@ namespace Belrelix.Helpers
             // uppercase ones included after lower-casing, uses the document endpoint.
             if (extension.Equals(".jpg") || extension.Equals(".jpeg") || extension.Equals(".png"))
             {
-                // The bearer token is sent in the query string, so the link authenticates itself
-                // wherever it is opened.
+                // The bearer token is sent in the query string, URL-encoded, so the link
+                // authenticates itself wherever it is opened.
                 uri = Config.BaseUrl_Attachment + "document/viewimage/" + docId.ToString() +
-                              "?bearer=" + XamEssentialsPreference.BearerToken;
+                              "?bearer=" + WebUtility.UrlEncode(XamEssentialsPreference.BearerToken);
             }
             else
             {
                 uri = Config.BaseUrl_Attachment + "document/viewdocument/" + docId.ToString() +
-                              "?bearer=" + XamEssentialsPreference.BearerToken;
+                              "?bearer=" + WebUtility.UrlEncode(XamEssentialsPreference.BearerToken);
             }
             return uri;
         }
@@ -35,7 +37,7 @@ namespace Belrelix.Helpers
         public static string DownloadEmailAttachmentURL(int docId)
         {
             string uri = Config.BaseUrl_Attachment + "document/emailattachment/" + docId.ToString() +
-                             "?bearer=" + XamEssentialsPreference.BearerToken;
+                             "?bearer=" + WebUtility.UrlEncode(XamEssentialsPreference.BearerToken);
             return uri;
         }
 

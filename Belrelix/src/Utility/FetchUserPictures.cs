@@ -11,26 +11,26 @@ namespace Belrelix.Utility
         public static string _apiCRMUrl = "crm/contacts/";
 
         /// <summary>
-        /// Only spaces are escaped to %20; other characters in size, dateModified or the token pass
-        /// through unchanged. The bearer token is read on each call, so every link carries the
-        /// current token.
+        /// The token is URL-encoded; of size and dateModified only spaces are escaped to %20, and
+        /// other characters pass through unchanged. The bearer token is read on each call, so every
+        /// link carries the current token.
         /// </summary>
         public static string GetUserPictureURL(int id, string size, string dateModified)
         {
             return (Config.BaseUrl_Attachment + _apiUrl + "userpicture?id=" + id + "&size=" + size
-                    + "&datemodified=" + dateModified + "&bearer=" + XamEssentialsPreference.BearerToken).Replace(" ", "%20");
+                    + "&datemodified=" + dateModified + "&bearer=" + System.Net.WebUtility.UrlEncode(XamEssentialsPreference.BearerToken)).Replace(" ", "%20");
         }
 
         public static string GetCandidatePictureURL(int id, string size, string dateModified)
         {
             return (Config.BaseUrl_Attachment + _apiUrl + "candidatepicture?id=" + id + "&size=" + size
-                + "&datemodified=" + dateModified + "&bearer=" + XamEssentialsPreference.BearerToken).Replace(" ", "%20");
+                + "&datemodified=" + dateModified + "&bearer=" + System.Net.WebUtility.UrlEncode(XamEssentialsPreference.BearerToken)).Replace(" ", "%20");
         }
 
         public static string GetCandidatePictureURL(string id, string size, string dateModified)
         {
             return (Config.BaseUrl_Attachment + _apiUrl + "candidatepicture?id=" + id + "&size=" + size
-                + "&datemodified=" + dateModified + "&bearer=" + XamEssentialsPreference.BearerToken).Replace(" ", "%20");
+                + "&datemodified=" + dateModified + "&bearer=" + System.Net.WebUtility.UrlEncode(XamEssentialsPreference.BearerToken)).Replace(" ", "%20");
         }
 
         /// <summary>
@@ -40,7 +40,7 @@ namespace Belrelix.Utility
         public static string GetContactPictureURL(string id, string size, string dateModified)
         {
             return (Config.BaseUrl + _apiCRMUrl + "contactpicture?id=" + id + "&size=" + size
-                + "&modifiedDate=" + dateModified + "&bearer=" + XamEssentialsPreference.BearerToken).Replace(" ", "%20");
+                + "&modifiedDate=" + dateModified + "&bearer=" + System.Net.WebUtility.UrlEncode(XamEssentialsPreference.BearerToken)).Replace(" ", "%20");
         }
 
         /// <summary>
