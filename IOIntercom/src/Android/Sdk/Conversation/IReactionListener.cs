@@ -5,11 +5,17 @@ using Java.Interop;
 
 namespace IO.Intercom.Android.Sdk.Conversation {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='io.intercom.android.sdk.conversation']/interface[@name='ReactionListener']"
+	/// <summary>
+	/// Binds the Java reaction-listener interface through the invoker named here.
+	/// </summary>
 	[Register ("io/intercom/android/sdk/conversation/ReactionListener", "", "IO.Intercom.Android.Sdk.Conversation.IReactionListenerInvoker")]
 	public interface IReactionListener : IJavaObject
 	{
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='io.intercom.android.sdk.conversation']/interface[@name='ReactionListener']/method[@name='onReactionSelected' and count(parameter)=1 and parameter[1][@type='io.intercom.android.sdk.models.Reaction']]"
+		/// <summary>
+		/// Receives the Java Reaction model as its bound C# type. The return type is void (V).
+		/// </summary>
 		[Register ("onReactionSelected", "(Lio/intercom/android/sdk/models/Reaction;)V", "GetOnReactionSelected_Lio_intercom_android_sdk_models_Reaction_Handler:IO.Intercom.Android.Sdk.Conversation.IReactionListenerInvoker, MivoNix")]
 		void OnReactionSelected (global::IO.Intercom.Android.Sdk.Models.Reaction? p0);
 

@@ -5,19 +5,33 @@ using Java.Interop;
 
 namespace IO.Intercom.Android.Sdk.Conversation {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='io.intercom.android.sdk.conversation']/interface[@name='UploadProgressListener']"
+	/// <summary>
+	/// Binds the Java upload-progress listener. Each of its three callbacks registers its own
+	/// handler.
+	/// </summary>
 	[Register ("io/intercom/android/sdk/conversation/UploadProgressListener", "", "IO.Intercom.Android.Sdk.Conversation.IUploadProgressListenerInvoker")]
 	public interface IUploadProgressListener : IJavaObject
 	{
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='io.intercom.android.sdk.conversation']/interface[@name='UploadProgressListener']/method[@name='uploadNotice' and count(parameter)=1 and parameter[1][@type='byte']]"
+		/// <summary>
+		/// The B in the signature is a Java byte, which is signed, so it maps to sbyte. Values run
+		/// from -128 to 127.
+		/// </summary>
 		[Register ("uploadNotice", "(B)V", "GetUploadNotice_BHandler:IO.Intercom.Android.Sdk.Conversation.IUploadProgressListenerInvoker, MivoNix")]
 		void UploadNotice (sbyte p0);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='io.intercom.android.sdk.conversation']/interface[@name='UploadProgressListener']/method[@name='uploadStarted' and count(parameter)=0]"
+		/// <summary>
+		/// No arguments and no return value. Java calls it by the name uploadStarted.
+		/// </summary>
 		[Register ("uploadStarted", "()V", "GetUploadStartedHandler:IO.Intercom.Android.Sdk.Conversation.IUploadProgressListenerInvoker, MivoNix")]
 		void UploadStarted ();
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='io.intercom.android.sdk.conversation']/interface[@name='UploadProgressListener']/method[@name='uploadStopped' and count(parameter)=0]"
+		/// <summary>
+		/// No arguments and no return value. Java calls it by the name uploadStopped.
+		/// </summary>
 		[Register ("uploadStopped", "()V", "GetUploadStoppedHandler:IO.Intercom.Android.Sdk.Conversation.IUploadProgressListenerInvoker, MivoNix")]
 		void UploadStopped ();
 
