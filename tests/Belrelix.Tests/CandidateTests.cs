@@ -233,7 +233,12 @@ namespace Belrelix.Tests
         [Fact]
         public void TheProfileTabShowsTheCandidateAndItsAttachments()
         {
+            var docs = (JArray)api.Store.Find("Candidates", 1)["Attachments"];
+            var references = new JObject { ["Id"] = 90, ["Name"] = "Alice_References", ["ContentType"] = "text/plain", ["ShowUser"] = true };
+            docs.Add(references);
             using var device = Open("Alice");
+            docs.Remove(references);
+            Assert.Contains("Alice_References", device.Screen());
             Assert.Equal("alice.johnson@mail.test", device.TextOf("tv_email"));
             Assert.Equal("4/5", device.TextOf("rbCandidate"));
             string screen = device.Screen();

@@ -6,11 +6,11 @@ namespace Belrelix.Helpers
     {
         /// <summary>
         /// Lower-cased extension including the dot, e.g. "Cv.PDF" gives ".pdf". A name without a
-        /// dot makes LastIndexOf return -1 and Substring throw. A null name throws.
+        /// dot gives "". A null name throws.
         /// </summary>
         public static string FileExtension(string name)
         {
-            return name.Substring(name.LastIndexOf("." )).ToLower();
+            return System.IO.Path.GetExtension(name).ToLower();
         }
         public static string DownloadAttachmentURL(string name, int docId)
         {
